@@ -1,0 +1,167 @@
+using System;
+
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Jalvanor.Infrastructure.Interface;
+using Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess;
+using Jalvanor.SRM3006.Infrastructure.Interface;
+using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Services.Interfaces;
+
+namespace Jalvanor.SRM3006.Database
+{
+    /// <summary>
+    /// Presents the active dataset of trace measurement frames in a generic table view.
+    /// </summary>
+    public class GenericTablePresenter : Presenter<IGenericTable>
+    {
+        private IObjectModelService _objectModelInstance;
+        private Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.Interfaces.IGenericTableData _genericTableData;
+        private bool _tableEnable;
+
+        public override void OnViewReady()
+        {
+            base.OnViewReady();
+            _objectModelInstance = WorkItem.Services.Get<IObjectModelService>();
+            _genericTableData = new GenericTableData(((IObjectModelServiceDatasetAccess)_objectModelInstance).DatasetCompleteActive);
+            _tableEnable = false;
+            // The table starts off and is only filled at startup when a dataset is loaded and its
+            // string data exists.
+            if (_objectModelInstance.ObjectModelState == ModelState.datasetLoaded)
+                if (_objectModelInstance.ModelDataAsStrings != null)
+                {
+                    _tableEnable = true;
+                    ShowNewDataset();
+                }
+        }
+
+        public void OnCloseView()
+        {
+            CloseView();
+        }
+
+        [EventSubscription("ObjectModelNotification", ThreadOption.UserInterface)]
+        public void ShowDeviceMemoryDataset(object sender, EventArgsObjectModel e)
+        {
+            try
+            {
+                _objectModelInstance = WorkItem.Services.Get<IObjectModelService>();
+                // Notifications that arrive before a measurement frame exists are dropped; only
+                // trace measurement frames reach the switch below.
+                if (_objectModelInstance.MeasurementFrame == null)
+                    return;
+                if (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType ==
+                    Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementFrameDataType.TraceMeasurements)
+                {
+                    switch (e.Notification)
+                    {
+                        case Jalvanor.SRM3006.ObjectModel.Services.Interfaces.Notifications.MeasurementSetFrameChanged:
+                            // A new frame invalidates the shown rows, so the table is cleared and
+                            // stays off until a dataset change or display mode switch turns it on
+                            // again.
+                            _tableEnable = false;
+                            View.ClearTable();
+                            break;
+
+                        case Jalvanor.SRM3006.ObjectModel.Services.Interfaces.Notifications.DatasetChanged:
+                            // The enabled flag follows the display mode on every dataset change,
+                            // so a dataset loaded in another mode leaves the table off.
+                            _tableEnable = _objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.table;
+                            if (_tableEnable)
+                                ShowNewDataset();
+                            break;
+
+                        case Jalvanor.SRM3006.ObjectModel.Services.Interfaces.Notifications.DatasetViewOptionsChanged:
+                            // While the table is shown, a change of display mode or unit rebuilds
+                            // the table data; any other view option only refreshes the existing
+                            // data in place.
+                            if (_tableEnable)
+                            {
+                                if (e.Comment.Equals("ViewOptions.DataDisplayMode") || e.Comment.Equals("ViewOptions.Unit"))
+                                    ShowNewDataset();
+                                else
+                                {
+                                    _genericTableData.UpdateTable();
+                                    View.UpdateTable(_genericTableData);
+                                }
+                            }
+                            else
+                            {
+                                // While hidden, only a switch of the display mode to table turns
+                                // the table on; other option changes are ignored until then.
+                                if (e.Comment.Equals("ViewOptions.DataDisplayMode") &&
+                                    _objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.table)
+                                {
+                                    _tableEnable = true;
+                                    ShowNewDataset();
+                                }
+                            }
+                            break;
+
+                        // Evaluation changes check the current display mode instead of the enabled
+                        // flag.
+                        case Jalvanor.SRM3006.ObjectModel.Services.Interfaces.Notifications.DatasetEvaluationChanged:
+                            if (_objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.table)
+                                ShowNewDataset();
+                            break;
+                    }
+                }
+            }
+            catch (Exception)
+            { }
+        }
+
+        [EventSubscription("OnLanguageChanged", ThreadOption.UserInterface)]
+        public void OnLanguageChanged(object sender, EventArgs<string> e)
+        {
+            try
+            {
+                // The service is only fetched in OnViewReady or on a model notification, so it can
+                // still be null here; the table data is rebuilt only when a dataset is loaded.
+                if (_objectModelInstance != null)
+                    if (_objectModelInstance.ObjectModelState == ModelState.datasetLoaded)
+                        _genericTableData = new GenericTableData(((IObjectModelServiceDatasetAccess)_objectModelInstance).DatasetCompleteActive);
+                // Runs even when no dataset is loaded, so the view's own texts follow the language
+                // change either way.
+                View.LocalizeThis();
+            }
+            catch (Exception ex)
+            { }
+        }
+
+        private void ShowNewDataset()
+        {
+            // The frame type decides the table content: the first group leaves the table as it is,
+            // the second builds new table data from the active dataset, and Scope clears the
+            // table. Other types fall through without any change.
+            switch (_objectModelInstance.DisplayViewFrameInfo.Type)
+            {
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Cw:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Iq4MHz:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.CwModulated:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.CwModulated2:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Digital:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Iq40MHz:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Iq160MHz:
+
+                    break;
+
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Auto:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Level:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Radiation:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Emf:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.EmfHiRes:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.RtsaSweep:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.CustomData:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.CustomSpectrum:
+                    _genericTableData = new GenericTableData(((IObjectModelServiceDatasetAccess)_objectModelInstance).DatasetCompleteActive);
+                    View.ShowTable(_genericTableData);
+
+                    break;
+
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Scope:
+                    View.ClearTable();
+                    break;
+            }
+        }
+    }
+}

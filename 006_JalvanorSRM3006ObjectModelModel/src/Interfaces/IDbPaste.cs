@@ -1,0 +1,10 @@
+namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
+{
+  public interface IDbPaste : IDatabaseBase
+  {
+    /// <summary>
+    /// Hides the DatabaseType inherited from IDatabaseBase.
+    /// </summary>
+    DatabaseType DatabaseType { get; }
+  }
+}

@@ -1,0 +1,21 @@
+using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
+
+namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
+{
+  public interface IDeviceMemory : IDatabaseBase
+  {
+    /// <summary>
+    /// Typed as the basic part info, not IDeviceInfo, so no firmware version is available here.
+    /// </summary>
+    IDevicePartInfo DeviceInfo { get; }
+
+    /// <summary>
+    /// Returned as an int; its unit is not defined in this interface.
+    /// </summary>
+    int FreeMemory { get; }
+
+    DatabaseType DatabaseType { get; }
+
+    int NoOfMeasurementSets { get; }
+  }
+}

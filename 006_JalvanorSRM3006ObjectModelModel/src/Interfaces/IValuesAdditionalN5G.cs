@@ -1,0 +1,17 @@
+namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
+{
+  using System;
+
+  public interface IValuesAdditionalN5G : IEquatable<IValuesAdditionalN5G>
+  {
+    float AnalogValue { get; }
+
+    NoiseFlag AnalogNF { get; }
+
+    /// <summary>
+    /// Includes digital and analog value as linear sum.
+    /// </summary>
+    float TotalValue { get; }
+
+  }
+}

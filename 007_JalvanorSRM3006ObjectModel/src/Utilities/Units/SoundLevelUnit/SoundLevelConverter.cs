@@ -1,0 +1,98 @@
+using System;
+using Jalvanor.SRM3006.ObjectModel.Utilities.Units.SoundLevelUnit.Interfaces;
+
+namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units.SoundLevelUnit
+{
+    /// <summary>
+    /// Converts SoundLevelUnits.
+    /// </summary>
+    internal static class SoundLevelConverter
+    {
+        /// <summary>
+        /// Converts from RawValue to SoundLevelUnit.
+        ///</summary>
+        /// <param name="value">The value to convert as double</param>
+        /// <param name="to">SoundLevelUnit</param>
+        /// <returns></returns>
+        internal static double Convert(double value, ISoundLevelUnit to)
+        {           
+            // The single-argument overload treats the input as a raw value, so converting to
+            // RawValue returns it unchanged.
+            ISoundLevelUnit from = UnitFlyweightFactory.Instance.GetSoundLevelUnit(SoundLevelUnitKeys.RawValue);
+            return Convert(value, from, to);
+        }
+
+        /// <summary>
+        /// Converts from a defined to SoundLevelUnit.
+        ///</summary>
+        /// <param name="value">The value to convert as double</param>
+        /// <param name="from">SoundLevelUnit from which the value must convert </param>
+        /// <param name="to">SoundLevelUnit to which the value must convert</param>
+        /// <returns></returns>
+        internal static double Convert(double value, ISoundLevelUnit from, ISoundLevelUnit to)
+        {
+            // if the conversion is null, then the levelSource is returned and no conversion is executed.
+            if (from == null)
+                return value;
+
+            if (to == null)
+                return value;
+
+            // if the conversion is from the type of unit conversion is 1
+            if (from.GetType() == to.GetType())
+                return value;
+
+            // Two steps: convert the input into the base (squared) quantity, then from base into
+            // the target unit. For example, 3 A becomes base 9, and 9 back to A gives 3.
+            double unitValue = GetBaseValueInUnit(value, from);
+            double result = GetUnitValueFromBaseValue(unitValue, to);
+
+            return result;
+        }
+
+        /// <summary>
+        /// Gets the value in the unit.
+        /// </summary>
+        /// <param name="value">The value for the calculation</param>
+        /// <param name="from">The from-unit</param>
+        /// <returns></returns>
+        private static double GetUnitValueFromBaseValue(double value, ISoundLevelUnit from)
+        {
+            // The parameter is the target unit despite its name. A unit not listed here, including
+            // RawValue, yields 0.
+            Type fromType = from.GetType();
+            double valueInTargetUnit = 0;
+
+            // Square root undoes the squaring done when converting into base. Math.Log is the
+            // natural log, matching the Math.E power below; a base of 0 gives negative infinity.
+            if (fromType == typeof(UnitA))
+                valueInTargetUnit = Math.Sqrt(value);
+            else if (fromType == typeof(UnitDezibelA))
+                valueInTargetUnit = SrmUnitConverter.kdB * Math.Log(value);
+
+            return valueInTargetUnit;
+        }
+
+        /// <summary>
+        /// Gets the value in base unit.
+        /// </summary>
+        /// <param name="baseValue">The value for the calculation</param>
+        /// <param name="to">The to-unit.</param>
+        /// <returns></returns>
+        private static double GetBaseValueInUnit(double baseValue, ISoundLevelUnit to)
+        {
+            // The parameter is the source unit despite its name. A unit not listed here yields 0.
+            Type toType = to.GetType();
+            double valueInBaseUnit = 0;
+
+            if (toType == typeof(UnitA))
+                valueInBaseUnit = Math.Pow(baseValue, 2);
+            else if (toType == typeof(UnitDezibelA))
+                valueInBaseUnit = Math.Pow(Math.E, baseValue / SrmUnitConverter.kdB);
+            else if (toType == typeof(UnitRawValue))
+                valueInBaseUnit = baseValue;
+
+            return valueInBaseUnit;
+        }
+    }
+}
