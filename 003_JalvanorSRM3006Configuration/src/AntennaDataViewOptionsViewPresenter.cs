@@ -69,13 +69,13 @@ namespace Jalvanor.SRM3006.Configuration
                     // antennas list every unit except dBOhms.
                     if (_shownAntenna.Property == FieldType.TE400_Shutdown)
                     {
-                        if (key != AntennaFactorUnitKeys.Unit_V_PER_M &&
-                            key != AntennaFactorUnitKeys.Unit_DB_UV_PER_M)
+                        if (key != AntennaFactorUnitKeys.DezibelIsotropic &&
+                            key != AntennaFactorUnitKeys.DezibelPerMeter)
                             _settings.UnitList.Add(
                                 UnitFlyweightFactory.Instance.GetAntennaFactorUnit(key).ToString());
                     } else
                     {
-                        if (key != AntennaFactorUnitKeys.Unit_dBOhms) //filter out dBOhms Unit
+                        if (key != AntennaFactorUnitKeys.DezibelOhms) //filter out dBOhms Unit
                             _settings.UnitList.Add(
                                 UnitFlyweightFactory.Instance.GetAntennaFactorUnit(key).ToString());
                     }
@@ -332,7 +332,7 @@ namespace Jalvanor.SRM3006.Configuration
 
             // Both frequencies are compared in MHz so limits with different units can be compared.
             ICombinedSIUnit inputUnit =
-                UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Unit_MHZ);
+                UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MegaHertz);
             double frequency = entry.Frequency.Convert(entry.FrequencyUnit, inputUnit);
 
             double minFrequency = minFreqVal.Convert(minFreqUnit, inputUnit);
@@ -351,7 +351,7 @@ namespace Jalvanor.SRM3006.Configuration
             // The calibration value is converted at its frequency in Hz, since the antenna-factor
             // conversion depends on frequency.
             inputUnit =
-                UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Unit_HZ);
+                UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz);
             frequency = entry.Frequency.Convert(entry.FrequencyUnit, inputUnit);
 
             // The point is converted into the axis unit before it is compared with the axis
@@ -415,23 +415,23 @@ namespace Jalvanor.SRM3006.Configuration
             // Fallback frequency axis is 9 kHz to 6 GHz.
             _settings.FreqValMin = 9;
             _settings.FreqMinUnit =
-                    UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Unit_KHZ);
+                    UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.KiloHertz);
             _settings.FreqValMax = 6;
             _settings.FreqMaxUnit =
-                    UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Unit_GHZ);
+                    UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.GigaHertz);
         }
 
         private void SetVerticalSettings(IUnitAntennaFactor unit)
         {
             IUnitAntennaFactor voltPerMeterUnit =
                     UnitFlyweightFactory.Instance.GetAntennaFactorUnit(
-                            AntennaFactorUnitKeys.Unit_V_PER_M);
+                            AntennaFactorUnitKeys.DezibelIsotropic);
             IUnitAntennaFactor dBMicroVoltPerMeterUnit =
                     UnitFlyweightFactory.Instance.GetAntennaFactorUnit(
-                            AntennaFactorUnitKeys.Unit_DB_UV_PER_M);
+                            AntennaFactorUnitKeys.DezibelPerMeter);
             IUnitAntennaFactor dBOhmsUnit =
                     UnitFlyweightFactory.Instance.GetAntennaFactorUnit(
-                            AntennaFactorUnitKeys.Unit_dBOhms);
+                            AntennaFactorUnitKeys.DezibelOhms);
             // Units are matched by their text. A unit other than these three leaves the vertical
             // limits untouched.
             if (unit.ToString() == voltPerMeterUnit.ToString())

@@ -80,10 +80,10 @@ namespace Jalvanor.SRM3006.Configuration
         /// </summary>
         public void OnGraphResize(double minX, double maxX, double minY, double maxY)
         {
-            ICombinedSIUnit unitFreqMin = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MHZ);
+            ICombinedSIUnit unitFreqMin = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MegaHertz);
             double valMinFreq_MHZ = SrmUnitConverter.Convert(minX, unitFreqMin, this._settings.FreqMinUnit);
 
-            ICombinedSIUnit unitFreqMax = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MHZ);
+            ICombinedSIUnit unitFreqMax = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MegaHertz);
             double valMaxFreq_MHZ = SrmUnitConverter.Convert(maxX, unitFreqMax, this._settings.FreqMaxUnit);
 
             this._settings.FreqValMin = valMinFreq_MHZ;

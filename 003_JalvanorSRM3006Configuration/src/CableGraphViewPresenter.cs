@@ -58,7 +58,7 @@ namespace Jalvanor.SRM3006.Configuration
         public void OnGraphResize(double minX, double maxX, double minY, double maxY)
         {
             // Convert values to unit
-            ICombinedSIUnit unitHz = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.C_hz);
+            ICombinedSIUnit unitHz = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz);
 
             // The zoom comes in as Hz; each limit is stored in its own unit from the settings, so
             // min and max may use different units.

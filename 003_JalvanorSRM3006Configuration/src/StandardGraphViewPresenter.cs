@@ -9,6 +9,7 @@ using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryStandard.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.ObjectModel.Utilities.Units;
+using Jalvanor.SRM3006.ObjectModel.Utilities.Units.CombinedSIUnitConverter.Interfaces;
 using EventArgs = System.EventArgs;
 
 namespace Jalvanor.SRM3006.Configuration

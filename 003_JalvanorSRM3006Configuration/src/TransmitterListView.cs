@@ -7,7 +7,7 @@ using Microsoft.Practices.ObjectBuilder;
 using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.CategoryConfigPartsPresenter;
 using Jalvanor.SRM3006.ObjectModel;
-using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryTransmitter;
+using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryTransmitterTable;
 using Jalvanor.SRM3006.Windows.Forms.UserControls;
 using Jalvanor.SRM3006.Configuration.Helper;
 using Jalvanor.SRM3006.Configuration.BaseViews;

@@ -45,9 +45,9 @@ namespace Jalvanor.SRM3006.Configuration.ViewHelper
             if (unit == null) return value;
 
             double value_Hz;
-            if (unit != UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.HZ))
+            if (unit != UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz))
             {
-                value_Hz = SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.HZ));
+                value_Hz = SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz));
             }
             else
             {
@@ -60,15 +60,15 @@ namespace Jalvanor.SRM3006.Configuration.ViewHelper
             // input unit is respected.
             if (value_Hz >= Math.Pow(10, 9))
             {
-                baseValue = SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.GHZ));
+                baseValue = SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.GigaHertz));
             }
             else if (value_Hz >= Math.Pow(10, 6))
             {
-                baseValue = SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MHZ));
+                baseValue = SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MegaHertz));
             }
             else if (value_Hz >= Math.Pow(10, 3))
             {
-                baseValue = SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.KHZ));
+                baseValue = SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.KiloHertz));
             }
             
             return baseValue;
@@ -84,9 +84,9 @@ namespace Jalvanor.SRM3006.Configuration.ViewHelper
 
             double value_Hz;
 
-            if (unit != UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.HZ))
+            if (unit != UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz))
             {
-                value_Hz = SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.HZ));
+                value_Hz = SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz));
             }
             else
             {
@@ -97,23 +97,23 @@ namespace Jalvanor.SRM3006.Configuration.ViewHelper
 
             if (value_Hz >= Math.Pow(10, 9))
             {
-                baseUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.GHZ);
+                baseUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.GigaHertz);
                 return baseUnit;
             }
             
             if (value_Hz >= Math.Pow(10, 6))
             {
-                baseUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MHZ);
+                baseUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MegaHertz);
                 return baseUnit;
             }
             
             if (value_Hz >= Math.Pow(10, 3))
             {
-                baseUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.KHZ);
+                baseUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.KiloHertz);
                 return baseUnit;
             }
 
-            baseUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.HZ);
+            baseUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz);
             return baseUnit;
         }
 
@@ -136,7 +136,7 @@ namespace Jalvanor.SRM3006.Configuration.ViewHelper
             if (shownAntUnit == null) return antValue;
 
             //Frequenz muss in MHz vorliegen
-            ICombinedSIUnit mhzUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MHZ);
+            ICombinedSIUnit mhzUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MegaHertz);
 
             double value_MHz = freqValue;
             if (freqUnit != mhzUnit)

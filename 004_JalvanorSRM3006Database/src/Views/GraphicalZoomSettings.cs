@@ -123,7 +123,7 @@ namespace Jalvanor.SRM3006.Database.Views
 
         IUnitAntennaFactor DefaultUnitAntennaFactor
         {
-            get { return UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DB_M); }
+            get { return UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DezibelPerMeter); }
         }
 
         public override String SelectedUnit
@@ -141,15 +141,15 @@ namespace Jalvanor.SRM3006.Database.Views
                 // The comparison is case-insensitive against the unit's ToString text, which is
                 // the same text FillUnitList adds to UnitList.
                 if (value.ToUpper() ==
-                    UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DB_M).ToString().ToUpper())
+                    UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DezibelPerMeter).ToString().ToUpper())
                 {
-                    SelectedUnitAntennaFactor = UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DB_M);
+                    SelectedUnitAntennaFactor = UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DezibelPerMeter);
                     return;
                 }
                 if (value.ToUpper() ==
-                    UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DBUV_PER_M).ToString().ToUpper())
+                    UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DezibelPerMeter).ToString().ToUpper())
                 {
-                    SelectedUnitAntennaFactor = UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DBUV_PER_M);
+                    SelectedUnitAntennaFactor = UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DezibelPerMeter);
                 }
 
             }

@@ -2,12 +2,13 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
 {
   public enum MeasurementFrameDataType
   {
-    Data,
-    Screenshot,
+    DatasetMeasurementAndSpectrum,
+    DatasetScreenshot,
     /// <summary>
-    /// Unknown is not the default; Data, at 0, is.
+    /// Unknown is not the default; DatasetMeasurementAndSpectrum, at 0, is.
     /// </summary>
     Unknown,
-    DemodRec
+    DemodulationRecord,
+    DatasetViewFrameData
   }
 }

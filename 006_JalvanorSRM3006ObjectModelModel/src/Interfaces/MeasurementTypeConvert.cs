@@ -28,10 +28,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
                     case MeasurementType.DirectionExternal:                 retval = MeasurementTypeAlritra.DirectionExternal; break;
                     case MeasurementType.LevelRecorder:                     retval = MeasurementTypeAlritra.LevelRecorder; break;
                     case MeasurementType.Lte:                               retval = MeasurementTypeAlritra.Lte; break;
-                    case MeasurementType.LteTDD:                            retval = MeasurementTypeAlritra.LteTdd; break;
+                    case MeasurementType.LteTDD:                            retval = MeasurementTypeAlritra.LteTDD; break;
                     case MeasurementType.N5G:                               retval = MeasurementTypeAlritra.N5G; break;
                     case MeasurementType.Safety:                            retval = MeasurementTypeAlritra.Safety; break;
-                    case MeasurementType.SafetyCon:                         retval = MeasurementTypeAlritra.SafetyCon; break;
+                    case MeasurementType.SafetyCon:                         retval = MeasurementTypeAlritra.Safety_Condensed; break;
                     case MeasurementType.Scope:                             retval = MeasurementTypeAlritra.Scope; break;
                     case MeasurementType.Spectrum:                          retval = MeasurementTypeAlritra.Spectrum; break;
                     case MeasurementType.Umts:                              retval = MeasurementTypeAlritra.Umts; break;
@@ -64,10 +64,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
                     case MeasurementTypeAlritra.DirectionExternal:              retval = MeasurementType.DirectionExternal; break;
                     case MeasurementTypeAlritra.LevelRecorder:                  retval = MeasurementType.LevelRecorder; break;
                     case MeasurementTypeAlritra.Lte:                            retval = MeasurementType.Lte; break;
-                    case MeasurementTypeAlritra.LteTdd:                         retval = MeasurementType.LteTDD; break;
+                    case MeasurementTypeAlritra.LteTDD:                         retval = MeasurementType.LteTDD; break;
                     case MeasurementTypeAlritra.N5G:                            retval = MeasurementType.N5G; break;
                     case MeasurementTypeAlritra.Safety:                         retval = MeasurementType.Safety; break;
-                    case MeasurementTypeAlritra.SafetyCon:                      retval = MeasurementType.SafetyCon; break;
+                    case MeasurementTypeAlritra.Safety_Condensed:                      retval = MeasurementType.SafetyCon; break;
                     case MeasurementTypeAlritra.Scope:                          retval = MeasurementType.Scope; break;
                     case MeasurementTypeAlritra.Spectrum:                       retval = MeasurementType.Spectrum; break;
                     case MeasurementTypeAlritra.Umts:                           retval = MeasurementType.Umts; break;

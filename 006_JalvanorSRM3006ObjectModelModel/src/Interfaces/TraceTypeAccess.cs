@@ -15,7 +15,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
         /// Returns the statistic part of a trace kind. For example, Rs2MxA gives MxA and SssMaxMin
         /// gives Min.
         /// </summary>
-        public static TraceTypes GetTraceSeriesType(TraceTypes aTraceType)
+        public static TraceTypes GetTraceSeriesType(this TraceTypes aTraceType)
         {
             switch (aTraceType)
             {

@@ -12,7 +12,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
         /// <summary>
         /// Umsetzung des SRM Tracetype in ALRITRA Traceype
         /// </summary>
-        public static TraceType GetTraceTypeAlritra(TraceTypes aTraceType)
+        public static TraceType GetTraceTypeAlritra(this TraceTypes aTraceType)
         {
 
             // Act is the result for any input that no case below matches, so the return value
@@ -30,15 +30,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
                     case TraceTypes.Avg: ret = TraceType.Avg; break;
                     case TraceTypes.I: ret = TraceType.I; break;
                     case TraceTypes.Max: ret = TraceType.Max; break;
-                    case TraceTypes.MaxPeak: ret = TraceType.MaxPeak; break;
-                    case TraceTypes.MaxRMS: ret = TraceType.MaxRMS; break;
+                    case TraceTypes.MaxPeak: ret = TraceType.Max_Peak; break;
+                    case TraceTypes.MaxRMS: ret = TraceType.Max_RMS; break;
                     case TraceTypes.Min: ret = TraceType.Min; break;
-                    case TraceTypes.MnA: ret = TraceType.MnA; break;
-                    case TraceTypes.MxA: ret = TraceType.MxA; break;
+                    case TraceTypes.MnA: ret = TraceType.Min_Avg; break;
+                    case TraceTypes.MxA: ret = TraceType.Max_Avg; break;
                     case TraceTypes.Peak: ret = TraceType.Peak; break;
                     case TraceTypes.Q: ret = TraceType.Q; break;
                     case TraceTypes.RMS: ret = TraceType.RMS; break;
-                    case TraceTypes.SpA: ret = TraceType.SpA; break;
+                    case TraceTypes.SpA: ret = TraceType.SAvg; break;
                     case TraceTypes.Std: ret = TraceType.Std; break;
                     // From here each name joins a source prefix to a statistic suffix. The nine
                     // prefixes are Pss, Rs0 to Rs3, RsAvg, RsMax, RsSum and Sss. Each takes the
@@ -226,19 +226,19 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
                     case TraceType.Max:
                         ret = TraceTypes.Max;
                         break;
-                    case TraceType.MxA:
+                    case TraceType.Max_Avg:
                         ret = TraceTypes.MxA;
                         break;
-                    case TraceType.MaxPeak:
+                    case TraceType.Max_Peak:
                         ret = TraceTypes.MaxPeak;
                         break;
-                    case TraceType.MaxRMS:
+                    case TraceType.Max_RMS:
                         ret = TraceTypes.MaxRMS;
                         break;
                     case TraceType.Min:
                         ret = TraceTypes.Min;
                         break;
-                    case TraceType.MnA:
+                    case TraceType.Min_Avg:
                         ret = TraceTypes.MnA;
                         break;
                     case TraceType.Peak:
@@ -247,7 +247,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
                     case TraceType.RMS:
                         ret = TraceTypes.RMS;
                         break;
-                    case TraceType.SpA:
+                    case TraceType.SAvg:
                         ret = TraceTypes.SpA;
                         break;
                     case TraceType.Std:

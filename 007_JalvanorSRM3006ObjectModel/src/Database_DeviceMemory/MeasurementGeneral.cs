@@ -5,6 +5,7 @@ using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer.Intefaces;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 
 namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory
 {
@@ -60,7 +61,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory
 		{
 			// The 1 passed here is kept as given; the comment starts empty and is changed only
 			// through SetComment or TrySetComment.
-			_measurementInfo = new MeasurementInfoAlritra(info, 1, deviceSerial, type, StoringMode.Man,
+			_measurementInfo = new MeasurementInfoAlritra(info, 1, deviceSerial, type, StoringMode.MAN,
 				new DateTime(2000, 1, 1), String.Empty);
 			_gpsData = new GpsData();
 			_antennaPartInfo = new DevicePartInfo();

@@ -71,7 +71,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
             _commandToBeExecuted = list;
             _commInterface = commInterface;
 
-            Configuration configFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+            System.Configuration.Configuration configFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
             string appPath = Path.GetDirectoryName(configFile.FilePath);
             // One receive file per user configuration folder. Every executer instance for the same
             // user shares this path, so it is deleted before each send.
@@ -525,7 +525,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
                         {
                             StopTimer();
                             string s = "Exec: MessageReadState: " + _messageReadState;
-                            Logger.WriteError(s);
+                            Logger.WriteError(s, Category.Communication);
                             break;
                         }
                     case MessageReadState.Overflow:
@@ -533,7 +533,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
                             StopTimer(); // the regular timer stops the endless reception during command sequences (dataStream)
                             _overflowTimer.Stop(); // overflow timer was not stopped sufficiently before
                             string s = "Exec: MessageReadState: " + _messageReadState;
-                            Logger.WriteError(s);
+                            Logger.WriteError(s, Category.Communication);
                             _overflowTimer.Interval = OverflowTimeout; 
                             _overflowTimer.Start();
                             return;
@@ -562,7 +562,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
                 // The partial file is dropped so a retry starts from empty.
                 DeleteTempReceiveFile();
                 string s = "Exec: Exception in Receiving:" + ex.Message;
-                Logger.WriteError(s);
+                Logger.WriteError(s, Category.Communication);
             }
         }
 
@@ -590,7 +590,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
                     if (i % 50 == 0)
                     {
                         string s = "Exec: Waiting (up to 2s) for write access to: " + _rcvFileName + "; " + ex.Message;
-                        Alritra.Logging.Logger.WriteError(s);
+                        Alritra.Logging.Logger.WriteError(s, Category.Communication);
                     }
                     Thread.Sleep(10);
                     continue;
@@ -622,7 +622,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
                     if (i % 50 == 0)
                     {
                         string s2 = "Exec: Waiting (up to 2s) for read access to: " + _rcvFileName + "; " + ex.Message;
-                        Alritra.Logging.Logger.WriteError(s2);
+                        Alritra.Logging.Logger.WriteError(s2, Category.Communication);
                     }
                 }
             }
@@ -650,7 +650,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
                     if (i % 50 == 0)
                     {
                         string s = "Exec: Waiting (up to 2s) for deletion of: " + _rcvFileName + "; " + ex.Message;
-                        Alritra.Logging.Logger.WriteError(s);
+                        Alritra.Logging.Logger.WriteError(s, Category.Communication);
                     }
                 }
             }

@@ -37,9 +37,9 @@ namespace SRMUserControls
             // The auto value and unit go into the list, so the offered entries depend on the
             // current auto RBW.
             List<AvailableRbwValueEntry> availablerbwValueList = AvailableRbwValueList.GetAvailableRbwValueList(autoRbwValue, autoRbwUnit);
-            // Both sides are converted into the HzDIVs unit, so values stored in different units
+            // Both sides are converted into hertz, so values stored in different units
             // can still match, e.g. 1 kHz and 1000 Hz.
-            var destinationUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.HzDIVs);
+            var destinationUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz);
             double rBWSrvEntry = Jalvanor.SRM3006.ObjectModel.Utilities.Units.SrmUnitConverter.Convert(serviceTableEntry.ServiceRBW, serviceTableEntry.UnitRBW, destinationUnit);
             foreach (var item in availablerbwValueList)
             {
@@ -76,10 +76,10 @@ namespace SRMUserControls
         /// </summary>
         public static AvailableCbwValueEntry GetSelectedCbwValue(ITransmitterTableEntry transmitterTableEntry, double autoCbwValue, ICombinedSIUnit autoCbwUnit)
         {
-            // Same matching rule as for RBW: the transmitter CBW is converted into HzDIVs and
+            // Same matching rule as for RBW: the transmitter CBW is converted into hertz and
             // compared exactly with each allowed entry.
             List<AvailableCbwValueEntry> availablerbwValueList = AvailableCbwValueList.GetAvailableCbwValueList(autoCbwValue, autoCbwUnit);
-            var destinationUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.HzDIVs);
+            var destinationUnit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz);
             double rBWSrvEntry = Jalvanor.SRM3006.ObjectModel.Utilities.Units.SrmUnitConverter.Convert(transmitterTableEntry.TransmitterCBW, transmitterTableEntry.UnitCBW, destinationUnit);
             foreach (var item in availablerbwValueList)
             {

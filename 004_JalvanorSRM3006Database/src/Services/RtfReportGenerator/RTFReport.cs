@@ -10,7 +10,7 @@ using Jalvanor.SRM3006.Database.Services.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.ObjectModel.Services.Interfaces;
 using Jalvanor.SRM3006.Infrastructure.Interface;
-using Jalvanor.SRM3006.ObjectModel.Common.Interface;
+using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
 
 namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
 {

@@ -8,7 +8,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseInfoView
     /// Location view over the record's attached info. Name, description and coordinates are read
     /// through the model, while the map choice lives in user settings.
     /// </summary>
-    public class DatabaseInfoLocationData : Jalvanor.SRM3006.SRMUserControls.GlobalizedObject, IDatabaseInfoLocationData
+    public class DatabaseInfoLocationData : SRMUserControls.GlobalizedObject, IDatabaseInfoLocationData
     {
         public DatabaseInfoLocationData(Jalvanor.SRM3006.ObjectModel.Services.Interfaces.IObjectModelService aObjectModelInstance, System.Collections.Generic.IList<String> aMapServices)
         {
@@ -19,22 +19,22 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseInfoView
             _mapServices = aMapServices;
         }
 
-        [Jalvanor.SRM3006.SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocation")]
+        [SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocation")]
         public Jalvanor.SRM3006.ObjectModel.ModelExtensions.Interfaces.ILocationDescriptionModel LocationInfo { get { return _locationDescription; } }
 
-        [Jalvanor.SRM3006.SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocationName")]
+        [SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocationName")]
         public System.String Name { get { return _locationDescription.Name; } }
 
-        [Jalvanor.SRM3006.SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocationSiteDescription")]
+        [SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocationSiteDescription")]
         public System.String Description { get { return _locationDescription.Description; } }
 
-        [Jalvanor.SRM3006.SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocationLatitude")]
+        [SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocationLatitude")]
         public double Latitude { get { return _locationDescription.Latitude; } }
 
-        [Jalvanor.SRM3006.SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocationLongitude")]
+        [SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocationLongitude")]
         public double Longitude { get { return _locationDescription.Longitude; } }
 
-        [Jalvanor.SRM3006.SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocationMapService")]
+        [SRMUserControls.GlobalizedProperty(DisplayName = "ID_InfoLocationMapService")]
         public string SelectedMapService
         {
             // This is a per-user setting shared by every instance, not the record's own

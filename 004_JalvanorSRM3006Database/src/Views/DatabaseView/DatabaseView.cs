@@ -663,7 +663,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
             this.LoadItems();
         }
 
-        public Jalvanor.SRM3006.Windows.Forms.SRMInterchange.CopyToClipboardData GetClipboardData()
+        public SRMInterchange.CopyToClipboardData GetClipboardData()
         {
             return null;
         }
@@ -672,7 +672,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
         {
             get
             {
-                return Jalvanor.SRM3006.Windows.Forms.SRMInterchange.ProvideCopyToClipboardDataHelper.ClipboardDataAvailable(
+                return SRMInterchange.ProvideCopyToClipboardDataHelper.ClipboardDataAvailable(
                     this._itemList);
             }
         }

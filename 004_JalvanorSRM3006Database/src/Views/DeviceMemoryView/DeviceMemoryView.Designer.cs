@@ -20,6 +20,8 @@ namespace Jalvanor.SRM3006.Database.Views.DeviceMemoryView {
     using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer;
     using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
     using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfaces;
+using IDatabaseBase = Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfaces.IDatabaseBase;
+using IDeviceMemory = Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfaces.IDeviceMemory;
     using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Screenshots;
     using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Screenshots.Interfaces;
     using Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView;

@@ -9,6 +9,7 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfaces;
+using IDatabaseBase = Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfaces.IDatabaseBase;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Screenshots;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Screenshots.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Model;

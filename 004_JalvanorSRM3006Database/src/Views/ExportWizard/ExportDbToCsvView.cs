@@ -251,7 +251,7 @@ namespace Jalvanor.SRM3006.Database.Views.ExportWizard
             // Unknown stored values fall back to DegDec, and altitude falls back to Meter.
             switch (SRMUserSettings.Instance.SelectedGpsFormat)
             {
-                case GPSFormat.DegDec:
+                case GPSFormat.DegreeDecimal:
                     rbDegDec.Checked = true;
                     break;
 
@@ -259,7 +259,7 @@ namespace Jalvanor.SRM3006.Database.Views.ExportWizard
                     rbDMS.Checked = true;
                     break;
 
-                case GPSFormat.MinDec:
+                case GPSFormat.MinutesDecimal:
                     rbMinDec.Checked = true;
                     break;
 
@@ -441,12 +441,12 @@ namespace Jalvanor.SRM3006.Database.Views.ExportWizard
 
             if (rbMinDec.Checked)
             {
-                return GPSFormat.MinDec;
+                return GPSFormat.MinutesDecimal;
             }
 
             if (rbDegDec.Checked)
             {
-                return GPSFormat.DegDec;
+                return GPSFormat.DegreeDecimal;
             }
             // Fallback when nothing is checked is DMS, while SetGpsFormatSettings falls back to
             // DegDec.

@@ -1,4 +1,4 @@
-using SRMUserControls = Jalvanor.SRM3006.Windows.Forms.UserControls;
+using SRMUserControls;
 
 namespace Jalvanor.SRM3006.Database.Views.GeneralInfoView
 {

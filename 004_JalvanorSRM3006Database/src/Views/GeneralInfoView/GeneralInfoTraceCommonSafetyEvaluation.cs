@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
-using SRMUserControls = Jalvanor.SRM3006.Windows.Forms.UserControls;
+using SRMUserControls;
 
 namespace Jalvanor.SRM3006.Database.Views.GeneralInfoView
 {

@@ -3,6 +3,7 @@ using Jalvanor.SRM3006.Database.Services;
 using Jalvanor.SRM3006.ObjectModel;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Utilities;
+using Units = Jalvanor.SRM3006.ObjectModel.Utilities.Units;
 
 namespace Jalvanor.SRM3006.Database.Views.GeneralInfoView
 {

@@ -6,6 +6,7 @@ using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer.Intefaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.N5G.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 
 namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.N5G
 {

@@ -30,7 +30,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
                 ci.NumberFormat.NumberGroupSeparator = "";
                 return ci.NumberFormat;
             }
-            else if (sep == DecimalSeperator.Point)
+            else if (sep == DecimalSeperator.Dot)
             {
                 ci.NumberFormat.NumberDecimalSeparator = ".";
                 ci.NumberFormat.NumberGroupSeparator = "";

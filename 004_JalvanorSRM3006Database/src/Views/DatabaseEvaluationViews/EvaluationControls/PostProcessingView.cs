@@ -7,6 +7,7 @@ using Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.Interfaces;
 using DevComponents.DotNetBar;
 using Jalvanor.SRM3006.Infrastructure.Interface.Constants;
 using Jalvanor.SRM3006.Windows.Forms.UserControls;
+using SRMUserControls;
 
 namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationControls
 {

@@ -21,6 +21,7 @@ using Jalvanor.SRM3006.Infrastructure.Interface.Services;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfaces;
+using IDatabaseBase = Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfaces.IDatabaseBase;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Screenshots.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Device_Communication;
 using Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.Common;

@@ -1,6 +1,7 @@
 using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer.Intefaces;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 
 namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.LevelRecorder.Interfaces
 {

@@ -1,6 +1,7 @@
 using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer.Intefaces;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 
 namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Lte.Interfaces
 {
@@ -121,5 +122,13 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Lte.Interfaces
         /// <param name="rbw"></param>
         /// <returns>true if assignment was ok</returns>
         bool TrySetRbw(double rbw);
+
+        /// <summary>
+        /// Assigns the power correction factor and whether it is applied
+        /// </summary>
+        /// <param name="correctionFactor"></param>
+        /// <param name="isCorrectionOn"></param>
+        /// <returns>true if assignment was ok</returns>
+        bool TrySetCorrectionFactor(float correctionFactor, bool isCorrectionOn);
     }
 }

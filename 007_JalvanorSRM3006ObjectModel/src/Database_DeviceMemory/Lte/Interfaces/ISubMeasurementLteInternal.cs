@@ -1,4 +1,5 @@
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer;
+using Jalvanor.SRM3006.ObjectModel.Model;
 
 namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Lte.Interfaces
 {

@@ -1,6 +1,7 @@
 using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer.Intefaces;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using SafetySetup = Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Safety;
 
 namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Safety.Interfaces
@@ -18,7 +19,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Safety.Interfaces
         /// <summary>
         /// Auto, Manual
         /// </summary>
-        RbwModes RbwMode { get; set; }
+        RbwMode RbwMode { get; set; }
         
         /// <summary>
         /// Resolution Bandwidth used in manual mode
@@ -28,7 +29,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Safety.Interfaces
         /// <summary>
         /// Limits or Margin
         /// </summary>
-        DisplayConditions DisplayCondition { get; set; }
+        MeasurementResolution DisplayCondition { get; set; }
         
         /// <summary>
         /// Absolute, Normalized, None

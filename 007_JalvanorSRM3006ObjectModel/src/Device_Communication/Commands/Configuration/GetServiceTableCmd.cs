@@ -1,6 +1,7 @@
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Utilities;
+using Jalvanor.SRM3006.ObjectModel.Utilities.Constants;
 using Jalvanor.SRM3006.ObjectModel.Utilities.Units;
 using System;
 

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Jalvanor.SRM3006.ObjectModel;
-using Jalvanor.SRM3006.ObjectModel.Common.Interface;
+using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
 using Jalvanor.Windows.Forms.Controls;
 
 namespace Jalvanor.SRM3006.Configuration

@@ -2,6 +2,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Steema.TeeChart;
+using Styles = Steema.TeeChart.Styles;
+using Tools = Steema.TeeChart.Tools;
 
 namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
 {
@@ -260,7 +262,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             _lineAct.Color = Color.FromArgb(0, 0, 0);
             _lineAct.ColorEach = false;
-            _lineAct.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _lineAct.HorizAxis = Styles.HorizontalAxis.Top;
             _lineAct.LinePen.Color = Color.FromArgb(68, 102, 163);
             _lineAct.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _lineAct.Marks.Callout.ArrowHeadSize = 8;
@@ -280,7 +282,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             _lineMax.Color = Color.FromArgb(132, 0, 0);
             _lineMax.ColorEach = false;
-            _lineMax.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _lineMax.HorizAxis = Styles.HorizontalAxis.Top;
             _lineMax.LinePen.Color = Color.FromArgb(132, 0, 0);
             _lineMax.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _lineMax.Marks.Callout.ArrowHeadSize = 8;
@@ -301,7 +303,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             _lineMxA.Color = Color.FromArgb(255, 0, 0);
             _lineMxA.ColorEach = false;
-            _lineMxA.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _lineMxA.HorizAxis = Styles.HorizontalAxis.Top;
             _lineMxA.LinePen.Color = Color.FromArgb(255, 0, 0);
             _lineMxA.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _lineMxA.Marks.Callout.ArrowHeadSize = 8;
@@ -322,7 +324,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             _lineAvg.Color = Color.FromArgb(0, 128, 0);
             _lineAvg.ColorEach = false;
-            _lineAvg.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _lineAvg.HorizAxis = Styles.HorizontalAxis.Top;
             _lineAvg.LinePen.Color = Color.FromArgb(0, 128, 0);
             _lineAvg.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _lineAvg.Marks.Callout.ArrowHeadSize = 8;
@@ -343,7 +345,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             _lineMnA.Color = Color.FromArgb(0, 0, 255);
             _lineMnA.ColorEach = false;
-            _lineMnA.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _lineMnA.HorizAxis = Styles.HorizontalAxis.Top;
             _lineMnA.LinePen.Color = Color.FromArgb(0, 0, 255);
             _lineMnA.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _lineMnA.Marks.Callout.ArrowHeadSize = 8;
@@ -364,7 +366,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             _lineSpA.Color = Color.FromArgb(0, 0, 255);
             _lineSpA.ColorEach = false;
-            _lineSpA.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _lineSpA.HorizAxis = Styles.HorizontalAxis.Top;
             _lineSpA.LinePen.Color = Color.FromArgb(0, 0, 255);
             _lineSpA.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _lineSpA.Marks.Callout.ArrowHeadSize = 8;
@@ -385,7 +387,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             _lineMin.Color = Color.FromArgb(0, 0, 132);
             _lineMin.ColorEach = false;
-            _lineMin.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _lineMin.HorizAxis = Styles.HorizontalAxis.Top;
             _lineMin.LinePen.Color = Color.FromArgb(0, 0, 132);
             _lineMin.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _lineMin.Marks.Callout.ArrowHeadSize = 8;
@@ -407,7 +409,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             _lineStd.Color = Color.FromArgb(132, 0, 132);
             _lineStd.ColorEach = false;
             _lineStd.CustomVertAxis = _axisSecondaryY;
-            _lineStd.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _lineStd.HorizAxis = Styles.HorizontalAxis.Top;
             _lineStd.LinePen.Color = Color.FromArgb(132, 0, 132);
             _lineStd.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _lineStd.Marks.Callout.ArrowHeadSize = 8;
@@ -430,7 +432,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             _barStd.Color = Color.FromArgb(127, 255, 192, 255);
             _barStd.ColorEach = false;
             _barStd.CustomVertAxis = _axisSecondaryY;
-            _barStd.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _barStd.HorizAxis = Styles.HorizontalAxis.Top;
             _barStd.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _barStd.Marks.Callout.ArrowHeadSize = 8;
             _barStd.Marks.Callout.Brush.Color = Color.Black;
@@ -459,7 +461,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             _barMax.Brush.Color = Color.FromArgb(192, 0, 0);
             _barMax.Color = Color.FromArgb(192, 0, 0);
             _barMax.ColorEach = false;
-            _barMax.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _barMax.HorizAxis = Styles.HorizontalAxis.Top;
             _barMax.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _barMax.Marks.Callout.ArrowHeadSize = 8;
             _barMax.Marks.Callout.Brush.Color = Color.Black;
@@ -487,7 +489,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             _barMxA.Brush.Color = Color.FromArgb(255, 0, 0);
             _barMxA.Color = Color.FromArgb(255, 0, 0);
             _barMxA.ColorEach = false;
-            _barMxA.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _barMxA.HorizAxis = Styles.HorizontalAxis.Top;
             _barMxA.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _barMxA.Marks.Callout.ArrowHeadSize = 8;
             _barMxA.Marks.Callout.Brush.Color = Color.Black;
@@ -515,7 +517,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             _barAvg.Brush.Color = Color.FromArgb(0, 128, 0);
             _barAvg.Color = Color.FromArgb(0, 128, 0);
             _barAvg.ColorEach = false;
-            _barAvg.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _barAvg.HorizAxis = Styles.HorizontalAxis.Top;
             _barAvg.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _barAvg.Marks.Callout.ArrowHeadSize = 8;
             _barAvg.Marks.Callout.Brush.Color = Color.Black;
@@ -543,7 +545,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             _barMnA.Brush.Color = Color.FromArgb(62, 62, 255);
             _barMnA.Color = Color.FromArgb(0, 0, 255);
             _barMnA.ColorEach = false;
-            _barMnA.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _barMnA.HorizAxis = Styles.HorizontalAxis.Top;
             _barMnA.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _barMnA.Marks.Callout.ArrowHeadSize = 8;
             _barMnA.Marks.Callout.Brush.Color = Color.Black;
@@ -571,7 +573,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             _barSpA.Brush.Color = Color.FromArgb(62, 62, 255);
             _barSpA.Color = Color.FromArgb(0, 0, 255);
             _barSpA.ColorEach = false;
-            _barSpA.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _barSpA.HorizAxis = Styles.HorizontalAxis.Top;
             _barSpA.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _barSpA.Marks.Callout.ArrowHeadSize = 8;
             _barSpA.Marks.Callout.Brush.Color = Color.Black;
@@ -599,7 +601,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             _barMin.Brush.Color = Color.FromArgb(0, 0, 128);
             _barMin.Color = Color.FromArgb(0, 0, 128);
             _barMin.ColorEach = false;
-            _barMin.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _barMin.HorizAxis = Styles.HorizontalAxis.Top;
             _barMin.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _barMin.Marks.Callout.ArrowHeadSize = 8;
             _barMin.Marks.Callout.Brush.Color = Color.Black;
@@ -627,7 +629,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             _barAct.Brush.Color = Color.FromArgb(68, 102, 163);
             _barAct.Color = Color.FromArgb(0, 0, 0);
             _barAct.ColorEach = false;
-            _barAct.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _barAct.HorizAxis = Styles.HorizontalAxis.Top;
             _barAct.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             _barAct.Marks.Callout.ArrowHeadSize = 8;
             _barAct.Marks.Callout.Brush.Color = Color.Black;
@@ -684,7 +686,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             customYaxis.Color = Color.FromArgb(68, 102, 163);
             customYaxis.ColorEach = false;
-            customYaxis.HorizAxis = Styles.HorizontalAxis.Bottom;
+            customYaxis.HorizAxis = Styles.HorizontalAxis.Top;
             customYaxis.LinePen.Color = Color.FromArgb(41, 61, 98);
             customYaxis.Marks.Callout.ArrowHead = Styles.ArrowHeadStyles.None;
             customYaxis.Marks.Callout.ArrowHeadSize = 8;
@@ -983,7 +985,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             _markerDecoA.Color = Color.FromArgb(178, 255, 255, 255);
             _markerDecoA.ColorEach = false;
-            _markerDecoA.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _markerDecoA.HorizAxis = Styles.HorizontalAxis.Top;
             _markerDecoA.LinePen.Color = Color.FromArgb(146, 94, 32);
             _markerDecoA.Marks.Arrow.Visible = false;
             _markerDecoA.Marks.Brush.Color = Color.White;
@@ -1024,7 +1026,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             _markerDecoB.Color = Color.FromArgb(178, 255, 255, 255);
             _markerDecoB.ColorEach = false;
-            _markerDecoB.HorizAxis = Styles.HorizontalAxis.Bottom;
+            _markerDecoB.HorizAxis = Styles.HorizontalAxis.Top;
             _markerDecoB.LinePen.Color = Color.FromArgb(145, 46, 12);
             _markerDecoB.Marks.Brush.Color = Color.White;
             _markerDecoB.Marks.Brush.Visible = false;

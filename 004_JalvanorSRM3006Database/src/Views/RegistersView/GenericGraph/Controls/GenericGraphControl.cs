@@ -16,6 +16,8 @@ using Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Interfaces;
 using Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Utils;
 
 using Steema.TeeChart;
+using Styles = Steema.TeeChart.Styles;
+using Tools = Steema.TeeChart.Tools;
 
 namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
 {

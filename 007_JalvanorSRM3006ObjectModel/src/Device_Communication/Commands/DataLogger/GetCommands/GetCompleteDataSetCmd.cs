@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer.Intefaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.LevelRecorder;

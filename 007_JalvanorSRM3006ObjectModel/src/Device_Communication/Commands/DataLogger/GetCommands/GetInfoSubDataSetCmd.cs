@@ -1,5 +1,6 @@
 using System;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.LevelRecorder;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Lte;
@@ -188,11 +189,11 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
                     submeas = new SubMeasurementSafetyEvaluationAlritra(indxInfo, serialNo);
                     break;
 
-                case MeasurementTypeAlritra.UMTS:
+                case MeasurementTypeAlritra.Umts:
                     submeas = new SubMeasurementUmtsAlritra(indxInfo, serialNo);
                     break;
 
-                case MeasurementTypeAlritra.Level:
+                case MeasurementTypeAlritra.LevelRecorder:
                     submeas = new SubMeasurementLevelRecorderAlritra(indxInfo, serialNo);
                     break;
 
@@ -216,10 +217,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
                     submeas = new SubMeasurementSafetyEvaluation_ConAlritra(indxInfo, serialNo);
                     break;
 
-                case MeasurementTypeAlritra.None:
+                case MeasurementTypeAlritra.Unknown:
                 default:
                     submeas = new SubMeasurementSpectrumAlritra(indxInfo, serialNo);
-                    submeas.Type = MeasurementTypeAlritra.None;
+                    submeas.Type = MeasurementTypeAlritra.Unknown;
                     break;
             }
 

@@ -3,6 +3,7 @@ using System.Globalization;
 using Jalvanor.SRM3006.ObjectModel.Utilities;
 
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Scope.Interfaces;
 
@@ -38,7 +39,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             }
             else if (value == "UMTS")
             {
-                measType = MeasurementTypeAlritra.UMTS;
+                measType = MeasurementTypeAlritra.Umts;
             }
             else if (value == "SCOPE")
             {
@@ -46,7 +47,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             }
             else if (value == "LEVEL")
             {
-                measType = MeasurementTypeAlritra.Level;
+                measType = MeasurementTypeAlritra.LevelRecorder;
             }
             else if (value == "LTE")
             {
@@ -72,7 +73,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             {
                 // None plus false lets a caller tell an unknown mode apart from a real Spectrum
                 // reply.
-                measType = MeasurementTypeAlritra.None;
+                measType = MeasurementTypeAlritra.Unknown;
                 return false;
             }
             return true;
@@ -373,7 +374,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             else if (value == "SAVG")
                 type = TraceType.SAvg;
             else if (value == "STD")
-                type = TraceType.STD;
+                type = TraceType.Std;
             else
                 return false;
 

@@ -1,0 +1,64 @@
+using System;
+using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common;
+using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.DataContainer.Intefaces;
+using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Lte.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
+
+namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Lte
+{
+    /// <summary>
+    /// The LTE trace of one signal: total level, analog level and the values.
+    /// </summary>
+    [Serializable]
+    public class TraceLteAlritra : TraceAlritra<ITraceLteValueAlritra>, ITraceLteAlritra
+    {
+        private readonly float _total;
+        private readonly IValue_NoiseFlag_Pair _analog;
+        private readonly SignalType _signalType;
+        private readonly bool _signalSelected;
+
+        public TraceLteAlritra(TraceType traceType, bool overdriven, float total, IValue_NoiseFlag_Pair analog,
+            SignalType signalType, bool signalSelected)
+            : base(traceType, overdriven)
+        {
+            _total = total;
+            _analog = analog;
+            _signalType = signalType;
+            _signalSelected = signalSelected;
+        }
+
+        public IValue_NoiseFlag_Pair Analog
+        {
+            get { return _analog; }
+        }
+
+        public float Total
+        {
+            get { return _total; }
+        }
+
+        public SignalType SignalType
+        {
+            get { return _signalType; }
+        }
+
+        public bool SignalSelected
+        {
+            get { return _signalSelected; }
+        }
+
+        public override bool Equals(object obj)
+        {
+            TraceLteAlritra other = obj as TraceLteAlritra;
+            return other != null && base.Equals(obj) && other._total.Equals(_total) &&
+                   Equals(other._analog, _analog) && other._signalType == _signalType &&
+                   other._signalSelected == _signalSelected;
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using Jalvanor.SRM3006.ObjectModel.Common;
+using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryMeasurementRoutine.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
+
+namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryMeasurementRoutine
+{
+    /// <summary>
+    /// Measurement routine of the library; changes of its steps are passed on as its own
+    /// OnItemChanged.
+    /// </summary>
+    [Serializable]
+    public class MeasurementRoutine : ItemLongNameBase, IMeasurementRoutine
+    {
+        private readonly SetupSequenceEntryCollection _setupSequences = new SetupSequenceEntryCollection();
+
+        public MeasurementRoutine(string longname)
+            : base(longname)
+        {
+            _setupSequences.Parent = this;
+            _setupSequences.OnItemChanged += SetupSequences_OnItemChanged;
+        }
+
+        public ISetupSequenceEntryCollection SetupSequences
+        {
+            get { return _setupSequences; }
+        }
+
+        public bool CheckMinTableEntriesForTransfer(out List<IMinCheckDto> failedItems)
+        {
+            return _setupSequences.CheckMinTableEntriesForTransfer(out failedItems,
+                LanguagePicker.Instance.GetValueForID("ID_MinCheckTypeSetupSequenceEntryCollection"), LongName);
+        }
+
+        private void SetupSequences_OnItemChanged(object obj, ItemEventArgs args)
+        {
+            NotifyItemChanged(obj, args);
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using Jalvanor.SRM3006.ObjectModel.Common;
+using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
+
+namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
+{
+    /// <summary>
+    /// Entry table of a library item (calibration points, services, transmitters, setup
+    /// sequences). Its Parent is the item that owns it, and added entries get that item as their
+    /// Parent.
+    /// </summary>
+    [Serializable]
+    public abstract class TableEntryCollection<T> : ItemBaseWithRemoveCollection<T>
+        where T : IItemBase
+    {
+        /// <summary>
+        /// Number of entries the device needs before it accepts the table.
+        /// </summary>
+        protected virtual int MinEntriesForTransfer
+        {
+            get { return 1; }
+        }
+
+        /// <summary>
+        /// On false, failedItems holds one entry naming the table (typeName) and its item.
+        /// </summary>
+        public bool CheckMinTableEntriesForTransfer(out List<IMinCheckDto> failedItems, string typeName, string itemName)
+        {
+            failedItems = null;
+            if (Count >= MinEntriesForTransfer)
+            {
+                return true;
+            }
+            failedItems = new List<IMinCheckDto>();
+            failedItems.Add(new MinCheckDto(typeName, itemName, MinEntriesForTransfer));
+            return false;
+        }
+
+        protected void AddEntry(T entry)
+        {
+            entry.Parent = Parent;
+            Add(entry);
+        }
+
+        protected void InsertEntry(int index, T entry)
+        {
+            entry.Parent = Parent;
+            Insert(index, entry);
+        }
+
+        /// <summary>
+        /// False, with the reason in LastError, for null or an entry of another table.
+        /// </summary>
+        protected bool CheckEntryInCollection(T entry)
+        {
+            if (entry == null)
+            {
+                LastError = LanguagePicker.Instance.GetValueForID("ID_NullItem");
+                return false;
+            }
+            if (!List.Contains(entry))
+            {
+                LastError = LanguagePicker.Instance.GetValueForID("ID_ItemNotFound");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// False, with the reason in LastError, for a name that is too long or holds characters
+        /// the device cannot take.
+        /// </summary>
+        protected bool CheckText(string text, int maxChars)
+        {
+            if (text == null)
+            {
+                LastError = LanguagePicker.Instance.GetValueForID("ID_NullItem");
+                return false;
+            }
+            if (text.Length > maxChars)
+            {
+                LastError = string.Format(LanguagePicker.Instance.GetValueForID("ID_StringExceedsMaximumNumber"), maxChars);
+                return false;
+            }
+            if (!InvalidCharacterChecker.CheckStringForInvalidCharacters(text))
+            {
+                LastError = LanguagePicker.Instance.GetValueForID("ID_InvalidCharactersInString");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Raises OnItemChanged for an entry changed through the table.
+        /// </summary>
+        protected void NotifyEntryChanged(T entry)
+        {
+            NotifyItemChanged(this, new ItemEventArgs(entry));
+        }
+    }
+}

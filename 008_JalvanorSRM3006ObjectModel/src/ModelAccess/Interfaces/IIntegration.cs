@@ -1,0 +1,9 @@
+namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
+{
+    /// <summary>
+    /// TODO
+    /// </summary>
+    public interface IIntegration
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
+{
+    /// <summary>
+    /// The traces of a Lte dataset as a table, one row per trace index.
+    /// </summary>
+    public interface ITraceCollectionTableLte : ITraceCollectionTable<ITraceCollectionRowLte>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
+{
+    /// <summary>
+    /// The traces of a SafetyCon dataset as a table, one row per trace index.
+    /// </summary>
+    public interface ITraceCollectionTableSafetyCon : ITraceCollectionTable<ITraceCollectionRowSafetyCon>
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
+{
+    /// <summary>
+    /// The values of a trace as plain numbers.
+    /// </summary>
+    public interface ITraceVirtAsFloats
+    {
+        /// <summary>
+        /// The value at an index
+        /// </summary>
+        float this[int aIndex] { get; }
+
+        /// <summary>
+        /// Number of values
+        /// </summary>
+        int Count { get; }
+    }
+}

@@ -1,0 +1,8 @@
+// Namespaces that the program's files import without using a type from them.
+namespace Jalvanor.SRM3006.Infrastructure.Interface.Events
+{
+}
+
+namespace Jalvanor.SRM3006.Infrastructure.Interface.Logging
+{
+}
