@@ -1,9 +1,11 @@
+using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
+
 namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
 {
     /// <summary>
-    /// TODO
+    /// Post-processing of the levels of the shown dataset.
     /// </summary>
-    public interface IPostprocessingDescriptor
+    public interface IPostprocessingDescriptor : IPostprocessingDescriptorModel
     {
     }
 }

@@ -1,9 +1,13 @@
+using System.Collections.Generic;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
+
 namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
 {
     /// <summary>
-    /// TODO
+    /// How the signals of the shown dataset are drawn.
     /// </summary>
-    public interface ISignalAttributesCollection
+    public interface ISignalAttributesCollection : IDictionary<SignalTypes, ITraceAttributesModel>
     {
     }
 }

@@ -1,0 +1,60 @@
+using System;
+using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
+
+namespace Jalvanor.SRM3006.ObjectModel.ModelAdornments.ViewOptions
+{
+    /// <summary>
+    /// A range of the graph: x from Xmin to Xmax, y from Ymin to Ymax.
+    /// </summary>
+    [Serializable]
+    public class DisplayRange : IDisplayRange
+    {
+        private readonly double _xmin;
+        private readonly double _xmax;
+        private readonly double _ymin;
+        private readonly double _ymax;
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public DisplayRange(double aXmin, double aXmax, double aYmin, double aYmax)
+        {
+            _xmin = aXmin;
+            _xmax = aXmax;
+            _ymin = aYmin;
+            _ymax = aYmax;
+        }
+
+        /// <summary>
+        /// Lower end of x
+        /// </summary>
+        public double Xmin
+        {
+            get { return _xmin; }
+        }
+
+        /// <summary>
+        /// Upper end of x
+        /// </summary>
+        public double Xmax
+        {
+            get { return _xmax; }
+        }
+
+        /// <summary>
+        /// Lower end of y
+        /// </summary>
+        public double Ymin
+        {
+            get { return _ymin; }
+        }
+
+        /// <summary>
+        /// Upper end of y
+        /// </summary>
+        public double Ymax
+        {
+            get { return _ymax; }
+        }
+    }
+}

@@ -1,9 +1,0 @@
-namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
-{
-    /// <summary>
-    /// TODO
-    /// </summary>
-    public interface IPeakTableDescriptor
-    {
-    }
-}
