@@ -1,6 +1,6 @@
 using System;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Jalvanor.SRM3006.Configuration.BaseViews.CategoryBaseListView;
+using static Jalvanor.SRM3006.Configuration.BaseViews.CategoryBaseListView;
 using Jalvanor.SRM3006.Infrastructure.Interface;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces;
@@ -265,7 +265,7 @@ namespace Jalvanor.SRM3006.Configuration {
 
             if (entry == null) {
                 Alritra.Logging.Logger.WriteError(
-                "Error during change an servicetable entry", Alritra.Logging.Category.UIError);
+                "Error during change an servicetable entry", Alritra.Logging.Category.UI);
                 return false;
             }
 

@@ -22,6 +22,14 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
         #region constructors
 
         /// <summary>
+        /// Constructor of a missing value (NaN)
+        /// </summary>
+        public TraceValue()
+            : this(float.NaN)
+        {
+        }
+
+        /// <summary>
         /// Constructor
         /// </summary>
         /// <param name="aTraceValue">the value</param>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
 
 namespace Jalvanor.SRM3006.ObjectModel.Common
@@ -82,6 +83,19 @@ namespace Jalvanor.SRM3006.ObjectModel.Common
             if (handler != null)
             {
                 handler(sender, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// The collection listens to its items again after it was read from a file, since
+        /// listeners are not stored.
+        /// </summary>
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            foreach (T item in _list)
+            {
+                item.OnItemChanged += Item_OnItemChanged;
             }
         }
 

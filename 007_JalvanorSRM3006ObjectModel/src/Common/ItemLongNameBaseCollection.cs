@@ -85,6 +85,23 @@ namespace Jalvanor.SRM3006.ObjectModel.Common
             return RemoveItem(item);
         }
 
+        void IItemLongNameBaseCategory.SetOwner(IItemBase owner)
+        {
+            SetOwner(owner);
+        }
+
+        /// <summary>
+        /// Makes owner (the library) the Parent of the collection and of its items.
+        /// </summary>
+        internal void SetOwner(IItemBase owner)
+        {
+            Parent = owner;
+            foreach (T item in List)
+            {
+                item.Parent = owner;
+            }
+        }
+
         /// <summary>
         /// Takes over the items of another collection (for a copy of a library); the items keep
         /// their Parent.
@@ -108,5 +125,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Common
         bool Contains(IItemBase item);
 
         bool RemoveItem(IItemBase item);
+
+        void SetOwner(IItemBase owner);
     }
 }

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using Jalvanor.SRM3006.ObjectModel.Common;
 using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryAntenna.Interfaces;
@@ -29,11 +32,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
 
         protected LibraryBase()
         {
-            foreach (IItemBase category in Categories)
-            {
-                category.Parent = this;
-                category.OnItemChanged += Category_OnItemChanged;
-            }
+            LinkCategories();
         }
 
         public IItemLongNameBaseCollection<IAntenna> Antennas
@@ -158,6 +157,52 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Writes the library with all its items to a file (BinaryFormatter, like the program's
+        /// dataset files).
+        /// </summary>
+        public void Save(string path)
+        {
+            using (FileStream stream = new FileStream(path, FileMode.Create, FileAccess.Write))
+            {
+                new BinaryFormatter().Serialize(stream, this);
+            }
+        }
+
+        /// <summary>
+        /// Reads a library that Save wrote, of the type it was saved as. The links that are not
+        /// stored (Parent, change events) are made again. A missing or foreign file throws.
+        /// </summary>
+        public static LibraryBase Load(string path)
+        {
+            using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+            {
+                return (LibraryBase)new BinaryFormatter().Deserialize(stream);
+            }
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            LinkCategories();
+            // A standard listens to its limit tables only from their setters on, so the tables
+            // are set again.
+            foreach (IStandard standard in _standards)
+            {
+                standard.EField = standard.EField;
+                standard.HField = standard.HField;
+            }
+        }
+
+        private void LinkCategories()
+        {
+            foreach (IItemLongNameBaseCategory category in Categories)
+            {
+                category.SetOwner(this);
+                ((IItemBase)category).OnItemChanged += Category_OnItemChanged;
+            }
         }
 
         private bool RemoveFromCategory(IItemBase item)

@@ -39,6 +39,18 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
             return false;
         }
 
+        /// <summary>
+        /// Makes owner (the item the table belongs to) the Parent of the table and of its entries.
+        /// </summary>
+        internal void SetOwner(IItemBase owner)
+        {
+            Parent = owner;
+            foreach (T entry in List)
+            {
+                entry.Parent = owner;
+            }
+        }
+
         protected void AddEntry(T entry)
         {
             entry.Parent = Parent;

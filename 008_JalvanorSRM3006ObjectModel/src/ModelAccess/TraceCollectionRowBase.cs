@@ -68,9 +68,9 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
 		{
 			get
 			{
-				if (!_traceCollection.IsTraceAvailable(TraceTypes.MaxRms))
+				if (!_traceCollection.IsTraceAvailable(TraceTypes.MaxRMS))
 					return CreateNew();
-				return _traceCollection.GetTrace(TraceTypes.MaxRms)[_rowIndex];
+				return _traceCollection.GetTrace(TraceTypes.MaxRMS)[_rowIndex];
 			}
 		}
 
@@ -88,9 +88,9 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
 		{
 			get
 			{
-				if (!_traceCollection.IsTraceAvailable(TraceTypes.Mna))
+				if (!_traceCollection.IsTraceAvailable(TraceTypes.MnA))
 					return CreateNew();
-				return _traceCollection.GetTrace(TraceTypes.Mna)[_rowIndex];
+				return _traceCollection.GetTrace(TraceTypes.MnA)[_rowIndex];
 			}
 		}
 
@@ -98,9 +98,9 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
 		{
 			get
 			{
-				if (!_traceCollection.IsTraceAvailable(TraceTypes.Mxa))
+				if (!_traceCollection.IsTraceAvailable(TraceTypes.MxA))
 					return CreateNew();
-				return _traceCollection.GetTrace(TraceTypes.Mxa)[_rowIndex];
+				return _traceCollection.GetTrace(TraceTypes.MxA)[_rowIndex];
 			}
 		}
 
@@ -118,9 +118,9 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
 		{
 			get
 			{
-				if (!_traceCollection.IsTraceAvailable(TraceTypes.Rms))
+				if (!_traceCollection.IsTraceAvailable(TraceTypes.RMS))
 					return CreateNew();
-				return _traceCollection.GetTrace(TraceTypes.Rms)[_rowIndex];
+				return _traceCollection.GetTrace(TraceTypes.RMS)[_rowIndex];
 			}
 		}
 
@@ -128,9 +128,9 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
 		{
 			get
 			{
-				if (!_traceCollection.IsTraceAvailable(TraceTypes.Spa))
+				if (!_traceCollection.IsTraceAvailable(TraceTypes.SpA))
 					return CreateNew();
-				return _traceCollection.GetTrace(TraceTypes.Spa)[_rowIndex];
+				return _traceCollection.GetTrace(TraceTypes.SpA)[_rowIndex];
 			}
 		}
 

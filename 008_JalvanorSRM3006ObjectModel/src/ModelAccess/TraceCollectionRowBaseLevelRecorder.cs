@@ -1,6 +1,4 @@
 using Jalvanor.SRM3006.ObjectModel.Model;
-using Jalvanor.SRM3006.ObjectModel.ModelAccess.Services;
-using Jalvanor.SRM3006.ObjectModel.ModelAccess.Services.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces;
 

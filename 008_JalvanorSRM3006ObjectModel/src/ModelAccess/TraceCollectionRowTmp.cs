@@ -13,7 +13,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         private Y _avgValue = default(Y);
         private Y _maxValue = default(Y);
         /// <summary>
-        /// MaxAvgValue maps to TraceTypes.Mxa and MinAvgValue to TraceTypes.Mna in getValue and
+        /// MaxAvgValue maps to TraceTypes.MxA and MinAvgValue to TraceTypes.MnA in getValue and
         /// setValue.
         /// </summary>
         private Y _maxAvgValue = default(Y);
@@ -230,28 +230,28 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
                 case TraceTypes.Max:
                     result =  _maxValue;
                     break;
-                case TraceTypes.Mxa:
+                case TraceTypes.MxA:
                     result =  _maxAvgValue;
                     break;
                 case TraceTypes.MaxPeak:
                     result = _maxPeakValue;
                     break;
-                case TraceTypes.MaxRms:
+                case TraceTypes.MaxRMS:
                     result = _maxRmsValue;
                     break;
                 case TraceTypes.Min:
                     result = _minValue;
                     break;
-                case TraceTypes.Mna:
+                case TraceTypes.MnA:
                     result = _minAvgValue;
                     break;
                 case TraceTypes.Peak:
                     result = _peakValue;
                     break;
-                case TraceTypes.Rms:
+                case TraceTypes.RMS:
                     result = _rmsValue;
                     break;
-                case TraceTypes.Spa:
+                case TraceTypes.SpA:
                     result = _sAvgValue;
                     break;
                 case TraceTypes.Std:
@@ -281,28 +281,28 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
                 case TraceTypes.Max:
                     _maxValue = aValue;
                     break;
-                case TraceTypes.Mxa:
+                case TraceTypes.MxA:
                     _maxAvgValue = aValue;
                     break;
                 case TraceTypes.MaxPeak:
                     _maxPeakValue = aValue;
                     break;
-                case TraceTypes.MaxRms:
+                case TraceTypes.MaxRMS:
                     _maxRmsValue = aValue;
                     break;
                 case TraceTypes.Min:
                     _minValue = aValue;
                     break;
-                case TraceTypes.Mna:
+                case TraceTypes.MnA:
                     _minAvgValue = aValue;
                     break;
                 case TraceTypes.Peak:
                     _peakValue = aValue;
                     break;
-                case TraceTypes.Rms:
+                case TraceTypes.RMS:
                     _rmsValue = aValue;
                     break;
-                case TraceTypes.Spa:
+                case TraceTypes.SpA:
                     _sAvgValue = aValue;
                     break;
                 case TraceTypes.Std:

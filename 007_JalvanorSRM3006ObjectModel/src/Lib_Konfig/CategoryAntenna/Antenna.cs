@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using Jalvanor.SRM3006.ObjectModel.Common;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryAntenna.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces;
@@ -23,8 +24,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryAntenna
         {
             _property = property;
             _coding = coding;
-            _calibrationPoints.Parent = this;
-            _calibrationPoints.OnItemChanged += CalibrationPoints_OnItemChanged;
+            LinkTable();
         }
 
         public FieldType Property
@@ -46,6 +46,22 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryAntenna
         {
             return _calibrationPoints.CheckMinTableEntriesForTransfer(out failedItems,
                 LanguagePicker.Instance.GetValueForID("ID_MinCheckTypeAntennaCalibrationPointCollection"), LongName);
+        }
+
+        /// <summary>
+        /// The links of the table are not stored with the item, so they are made again after it
+        /// was read from a file.
+        /// </summary>
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            LinkTable();
+        }
+
+        private void LinkTable()
+        {
+            _calibrationPoints.SetOwner(this);
+            _calibrationPoints.OnItemChanged += CalibrationPoints_OnItemChanged;
         }
 
         private void CalibrationPoints_OnItemChanged(object obj, ItemEventArgs args)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Runtime.Serialization;
 using Jalvanor.SRM3006.ObjectModel.Common;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryCable.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces;
@@ -32,8 +33,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryCable
         protected Cable(string longname)
             : base(longname)
         {
-            _calibrationPoints.Parent = this;
-            _calibrationPoints.OnItemChanged += CalibrationPoints_OnItemChanged;
+            LinkTable();
         }
 
         public string TypeNumber
@@ -159,6 +159,22 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryCable
             }
             frequencyHz = SrmUnitConverter.Convert(value, unit, hertz);
             return true;
+        }
+
+        /// <summary>
+        /// The links of the table are not stored with the item, so they are made again after it
+        /// was read from a file.
+        /// </summary>
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            LinkTable();
+        }
+
+        private void LinkTable()
+        {
+            _calibrationPoints.SetOwner(this);
+            _calibrationPoints.OnItemChanged += CalibrationPoints_OnItemChanged;
         }
 
         private void CalibrationPoints_OnItemChanged(object obj, ItemEventArgs args)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using Jalvanor.SRM3006.ObjectModel.Common;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryMeasurementRoutine.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces;
@@ -19,8 +20,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryMeasurementRoutine
         public MeasurementRoutine(string longname)
             : base(longname)
         {
-            _setupSequences.Parent = this;
-            _setupSequences.OnItemChanged += SetupSequences_OnItemChanged;
+            LinkTable();
         }
 
         public ISetupSequenceEntryCollection SetupSequences
@@ -32,6 +32,22 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryMeasurementRoutine
         {
             return _setupSequences.CheckMinTableEntriesForTransfer(out failedItems,
                 LanguagePicker.Instance.GetValueForID("ID_MinCheckTypeSetupSequenceEntryCollection"), LongName);
+        }
+
+        /// <summary>
+        /// The links of the table are not stored with the item, so they are made again after it
+        /// was read from a file.
+        /// </summary>
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            LinkTable();
+        }
+
+        private void LinkTable()
+        {
+            _setupSequences.SetOwner(this);
+            _setupSequences.OnItemChanged += SetupSequences_OnItemChanged;
         }
 
         private void SetupSequences_OnItemChanged(object obj, ItemEventArgs args)

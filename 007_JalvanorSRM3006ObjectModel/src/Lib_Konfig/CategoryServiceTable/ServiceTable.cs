@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using Jalvanor.SRM3006.ObjectModel.Common;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces;
@@ -22,8 +23,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable
         public ServiceTable(string longname)
             : base(longname)
         {
-            _services.Parent = this;
-            _services.OnItemChanged += Services_OnItemChanged;
+            LinkTable();
         }
 
         public string ShortName
@@ -55,6 +55,22 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable
         {
             return _services.CheckMinTableEntriesForTransfer(out failedItems,
                 LanguagePicker.Instance.GetValueForID("ID_MinCheckTypeServiceTableEntryCollection"), LongName);
+        }
+
+        /// <summary>
+        /// The links of the table are not stored with the item, so they are made again after it
+        /// was read from a file.
+        /// </summary>
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            LinkTable();
+        }
+
+        private void LinkTable()
+        {
+            _services.SetOwner(this);
+            _services.OnItemChanged += Services_OnItemChanged;
         }
 
         private void Services_OnItemChanged(object obj, ItemEventArgs args)

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Jalvanor.SRM3006.ObjectModel.Common;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryTransmitterTable.Interfaces;
 
@@ -18,8 +19,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryTransmitterTable
         public TransmitterTable(string longname)
             : base(longname)
         {
-            _transmitters.Parent = this;
-            _transmitters.OnItemChanged += Transmitters_OnItemChanged;
+            LinkTable();
         }
 
         public ITransmitterTableEntryCollection Transmitters
@@ -33,6 +33,22 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryTransmitterTable
         public bool TrySetShortName(string value)
         {
             return TrySetText(ref _shortName, value, MaxCharsForShortname);
+        }
+
+        /// <summary>
+        /// The links of the table are not stored with the item, so they are made again after it
+        /// was read from a file.
+        /// </summary>
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            LinkTable();
+        }
+
+        private void LinkTable()
+        {
+            _transmitters.SetOwner(this);
+            _transmitters.OnItemChanged += Transmitters_OnItemChanged;
         }
 
         private void Transmitters_OnItemChanged(object obj, ItemEventArgs args)

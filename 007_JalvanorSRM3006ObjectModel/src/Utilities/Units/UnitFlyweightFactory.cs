@@ -28,10 +28,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units
         private UnitFlyweightFactory()
         {
             UnitHertz hertz = new UnitHertz();
-            _combinedSIUnits.Add(CombinedSIUnitKeys.Hertz, new CombinedSIUnit(new UnitNoPrefix(), hertz));
-            _combinedSIUnits.Add(CombinedSIUnitKeys.KiloHertz, new CombinedSIUnit(new UnitKilo(), hertz));
-            _combinedSIUnits.Add(CombinedSIUnitKeys.MegaHertz, new CombinedSIUnit(new UnitMega(), hertz));
-            _combinedSIUnits.Add(CombinedSIUnitKeys.GigaHertz, new CombinedSIUnit(new UnitGiga(), hertz));
+            _combinedSIUnits.Add(CombinedSIUnitKeys.Hertz, new CombinedSIUnit(CombinedSIUnitKeys.Hertz, new UnitNoPrefix(), hertz));
+            _combinedSIUnits.Add(CombinedSIUnitKeys.KiloHertz, new CombinedSIUnit(CombinedSIUnitKeys.KiloHertz, new UnitKilo(), hertz));
+            _combinedSIUnits.Add(CombinedSIUnitKeys.MegaHertz, new CombinedSIUnit(CombinedSIUnitKeys.MegaHertz, new UnitMega(), hertz));
+            _combinedSIUnits.Add(CombinedSIUnitKeys.GigaHertz, new CombinedSIUnit(CombinedSIUnitKeys.GigaHertz, new UnitGiga(), hertz));
 
             _antennaFactorUnits.Add(AntennaFactorUnitKeys.DezibelIsotropic, new UnitDezibelIsotropic());
             _antennaFactorUnits.Add(AntennaFactorUnitKeys.DezibelPerMeter, new UnitDezibelPerMeter());

@@ -72,7 +72,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation
 		public void SetAsPeak(IMarkerModel aMarker, TraceTypes aTraceType, bool aNoiseFlag)
 		{
 			ITraceMarkerModel lMarkerModel = (ITraceMarkerModel)this._markerModel;
-			if (lMarkerModel.State != MarkerState.Peak || !lMarkerModel.IsOn || lMarkerModel.X != aMarker.X || lMarkerModel.Y != aMarker.Y || lMarkerModel.Trace != aTraceType || lMarkerModel.NoiseFlag != aNoiseFlag)
+			if (lMarkerModel.State != MarkerState.OnPeak || !lMarkerModel.IsOn || lMarkerModel.X != aMarker.X || lMarkerModel.Y != aMarker.Y || lMarkerModel.Trace != aTraceType || lMarkerModel.NoiseFlag != aNoiseFlag)
 			{
 				lMarkerModel.SetAsPeak(aMarker, aTraceType, aNoiseFlag);
 				this.Changed?.Invoke(this._name + ".ToPeak");
@@ -84,7 +84,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation
 			ITraceMarkerModel lMarkerModel = (ITraceMarkerModel)this._markerModel;
 			// A marker in Peak state is always re-set, even when the position, trace and flag
 			// already match, so that it leaves Peak state.
-			if (lMarkerModel.State == MarkerState.Peak || lMarkerModel.IsOn != aMarker.IsOn || lMarkerModel.X != aMarker.X || lMarkerModel.Y != aMarker.Y || lMarkerModel.Trace != aTraceType || lMarkerModel.NoiseFlag != aNoiseFlag)
+			if (lMarkerModel.State == MarkerState.OnPeak || lMarkerModel.IsOn != aMarker.IsOn || lMarkerModel.X != aMarker.X || lMarkerModel.Y != aMarker.Y || lMarkerModel.Trace != aTraceType || lMarkerModel.NoiseFlag != aNoiseFlag)
 			{
 				lMarkerModel.Set(aMarker, aTraceType, aNoiseFlag);
 				this.Changed?.Invoke(this._name + ".ToTrace");

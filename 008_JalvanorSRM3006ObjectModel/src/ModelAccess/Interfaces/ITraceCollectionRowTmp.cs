@@ -1,3 +1,5 @@
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
+
 namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
 {
     /// <summary>
