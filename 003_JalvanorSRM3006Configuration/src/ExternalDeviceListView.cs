@@ -1,3 +1,5 @@
+using Jalvanor.SRM3006.Configuration.BaseViews;
+
 namespace Jalvanor.SRM3006.Configuration
 {
     /// <summary>

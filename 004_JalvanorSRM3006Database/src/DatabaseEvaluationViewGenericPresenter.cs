@@ -122,13 +122,13 @@ namespace Jalvanor.SRM3006.Database
 
                                 // Only the types listed here show the panel; any other type,
                                 // including ones added to MeasurementType later, hides it.
-                                case MeasurementType.BarGraph:
-                                case MeasurementType.LineGraph:
-                                case MeasurementType.LineGraphPeak:
-                                case MeasurementType.Table:
-                                case MeasurementType.TableSingleResult:
-                                case MeasurementType.FrequencyScan:
-                                case MeasurementType.Spectrogram:
+                                case MeasurementType.Safety:
+                                case MeasurementType.Spectrum:
+                                case MeasurementType.LevelRecorder:
+                                case MeasurementType.Lte:
+                                case MeasurementType.Umts:
+                                case MeasurementType.SafetyCon:
+                                case MeasurementType.N5G:
                                 case MeasurementType.Scope:
                                     base.View.Available = true;
 
@@ -249,7 +249,7 @@ namespace Jalvanor.SRM3006.Database
 
         /// <summary>
         /// The measurement type decides which additional result is stored. The trace is stored only
-        /// for the line, bar and single-result table types; for any other type the result is None
+        /// for the line, bar and single-result table types; for any other type the result is Off
         /// and aTrace is not used.
         /// </summary>
         public void OnAdditionalResultsSettingsChanged(bool aIsOn, TraceTypes aTrace)
@@ -258,21 +258,21 @@ namespace Jalvanor.SRM3006.Database
 
             switch (this._objectModelInstance.DisplayViewFrameInfo.Type)
             {
-                case MeasurementType.LineGraph: // Line graph
-                case MeasurementType.LineGraphPeak:
-                    additionalResultSetModel = new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.AdditionalResultSetModel(AdditionalResult.PFD, aIsOn);
+                case MeasurementType.Spectrum: // Line graph
+                case MeasurementType.LevelRecorder:
+                    additionalResultSetModel = new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.AdditionalResultSetModel(AdditionalResult.DutyCycle, aIsOn);
                     additionalResultSetModel.TraceType = aTrace;
                     break;
-                case MeasurementType.BarGraph: // Bar graph
-                    additionalResultSetModel = new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.AdditionalResultSetModel(AdditionalResult.Statistic, aIsOn);
+                case MeasurementType.Safety: // Bar graph
+                    additionalResultSetModel = new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.AdditionalResultSetModel(AdditionalResult.Distribution, aIsOn);
                     additionalResultSetModel.TraceType = aTrace;
                     break;
-                case MeasurementType.TableSingleResult:
-                    additionalResultSetModel = new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.AdditionalResultSetModel(AdditionalResult.NarrowbandTable, aIsOn);
+                case MeasurementType.Umts:
+                    additionalResultSetModel = new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.AdditionalResultSetModel(AdditionalResult.UmtsRatio, aIsOn);
                     additionalResultSetModel.TraceType = aTrace;
                     break;
                 default:
-                    additionalResultSetModel = new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.AdditionalResultSetModel(AdditionalResult.None, aIsOn);
+                    additionalResultSetModel = new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.AdditionalResultSetModel(AdditionalResult.Off, aIsOn);
                     break;
 
             }
@@ -372,10 +372,10 @@ namespace Jalvanor.SRM3006.Database
         {
             // Markers are handled only for line, line-peak, bar and frequency-scan views; for
             // every other type the call does nothing.
-            if ((this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.LineGraph) ||
-                (this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.LineGraphPeak) ||
-                (this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.BarGraph) ||
-                (this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.FrequencyScan))
+            if ((this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Spectrum) ||
+                (this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.LevelRecorder) ||
+                (this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Safety) ||
+                (this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.SafetyCon))
             {
                 // The flag is cleared while the marker writes below run and set back to true after
                 // the type check.
@@ -429,9 +429,9 @@ namespace Jalvanor.SRM3006.Database
                     else
                     {
                         // When the stored X is out of range, the marker goes to the highest peak
-                        // of its trace. On the Statistics trace it goes to the middle of the graph
+                        // of its trace. On the Std trace it goes to the middle of the graph
                         // instead.
-                        if (markerA.Trace != TraceTypes.Statistics)
+                        if (markerA.Trace != TraceTypes.Std)
                         {
                             this._markerDataWriter.SetToHighestPeak(markerA, markerA.Trace, markerB);
                         }
@@ -465,7 +465,7 @@ namespace Jalvanor.SRM3006.Database
         {
             // Peak moves apply only in graphic display mode; in tabular mode the call does
             // nothing.
-            if (this._objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Graphic)
+            if (this._objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Graphical)
             {
                 IMarkerSet markerSet = this._objectModelInstance.EvaluationSet.MarkerSet;
 
@@ -545,7 +545,7 @@ namespace Jalvanor.SRM3006.Database
                 (this._objectModelInstance.ObjectModelState != ModelState.databaseBaseObsolete) &&
                 (this._objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.Dummy))
             {
-                if ((this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.FrequencyScan)
+                if ((this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.SafetyCon)
                     && (this._objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Tabular))
                 {
                     return new PeakTableData(this._objectModelInstance);

@@ -172,12 +172,12 @@ namespace Jalvanor.SRM3006.Database
 							// the view.
 							switch (_objectModelInstance.DisplayViewFrameInfoOverview.Type)
 							{
-								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Analyze:
-								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Frequency:
-								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.LineScan:
-								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.RealTime:
-								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.ZeroSpan:
-								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.TRX:
+								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Spectrum:
+								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Safety:
+								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.SafetyCon:
+								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Scope:
+								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.LevelRecorder:
+								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Umts:
 								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Lte:
 								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.LteTDD:
 								case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.N5G:

@@ -90,12 +90,12 @@ namespace Jalvanor.SRM3006.Database
                         {
                             switch (WorkItem.Services.Get<IObjectModelService>().DisplayViewFrameInfoOverview.Type)
                             {
-                                case MeasurementType.Analyze:
-                                case MeasurementType.Frequency:
-                                case MeasurementType.LineScan:
-                                case MeasurementType.RealTime:
-                                case MeasurementType.ZeroSpan:
-                                case MeasurementType.TRX:
+                                case MeasurementType.Spectrum:
+                                case MeasurementType.Safety:
+                                case MeasurementType.SafetyCon:
+                                case MeasurementType.Scope:
+                                case MeasurementType.LevelRecorder:
+                                case MeasurementType.Umts:
                                 case MeasurementType.Lte:
                                 case MeasurementType.LteTDD:
                                 case MeasurementType.N5G:

@@ -293,7 +293,7 @@ namespace Jalvanor.SRM3006.Database
             }
             // For frame measurements the view is told to redraw the markers when X was snapped, so
             // it shows the corrected position and not the raw drag point.
-            if (adaptedX != aX && _objectModelInstance.Dataset.DatasetHeader.MeasurementType == MeasurementType.Frame)
+            if (adaptedX != aX && _objectModelInstance.Dataset.DatasetHeader.MeasurementType == MeasurementType.Spectrum)
             {
                 View.UpdateMarkerSet();
             }

@@ -65,7 +65,7 @@ namespace Jalvanor.SRM3006.Database
                         case Jalvanor.SRM3006.ObjectModel.Services.Interfaces.Notifications.DatasetChanged:
                             // The enabled flag follows the display mode on every dataset change,
                             // so a dataset loaded in another mode leaves the table off.
-                            _tableEnable = _objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.table;
+                            _tableEnable = _objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Tabular;
                             if (_tableEnable)
                                 ShowNewDataset();
                             break;
@@ -89,7 +89,7 @@ namespace Jalvanor.SRM3006.Database
                                 // While hidden, only a switch of the display mode to table turns
                                 // the table on; other option changes are ignored until then.
                                 if (e.Comment.Equals("ViewOptions.DataDisplayMode") &&
-                                    _objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.table)
+                                    _objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Tabular)
                                 {
                                     _tableEnable = true;
                                     ShowNewDataset();
@@ -100,7 +100,7 @@ namespace Jalvanor.SRM3006.Database
                         // Evaluation changes check the current display mode instead of the enabled
                         // flag.
                         case Jalvanor.SRM3006.ObjectModel.Services.Interfaces.Notifications.DatasetEvaluationChanged:
-                            if (_objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.table)
+                            if (_objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Tabular)
                                 ShowNewDataset();
                             break;
                     }
@@ -135,24 +135,24 @@ namespace Jalvanor.SRM3006.Database
             // table. Other types fall through without any change.
             switch (_objectModelInstance.DisplayViewFrameInfo.Type)
             {
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Cw:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Iq4MHz:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.CwModulated:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.CwModulated2:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Digital:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Iq40MHz:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Iq160MHz:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Mixed:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Unknown:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Direction:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.DirectionExternal:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.SpectrumSgram:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.ScopeSgram:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.IQAnalyzer:
 
                     break;
 
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Auto:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Level:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Radiation:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Emf:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.EmfHiRes:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.RtsaSweep:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.CustomData:
-                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.CustomSpectrum:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.LevelRecorder:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Safety:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.SafetyCon:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Spectrum:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Umts:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.Lte:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.LteTDD:
+                case Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.N5G:
                     _genericTableData = new GenericTableData(((IObjectModelServiceDatasetAccess)_objectModelInstance).DatasetCompleteActive);
                     View.ShowTable(_genericTableData);
 

@@ -439,7 +439,7 @@ namespace Jalvanor.SRM3006.Database
                         // EntriesOfInterestDatabase and NoOfEntries. These are read right after
                         // the call.
                         WorkItem.EventTopics["RequestEntriesOfInterestDatabase"].Fire(this, new EventArgsObjectModel(Notifications.RequestEntriesOfInterestDatabase, "RequestEntriesOfInterestDatabase"), WorkItem, PublicationScope.Global);
-                        ArrayList _entriesOfInterest = modelservice.EntriesOfInterestDatabase;
+                        IList<ObjectModel.Model.Persistency.Interfaces.IDatabaseIdxRow> _entriesOfInterest = modelservice.EntriesOfInterestDatabase;
                         _numberOfFilesToExport = modelservice.NoOfEntries;
 
                         // With no dataset selected, a message is shown and no zip is created.

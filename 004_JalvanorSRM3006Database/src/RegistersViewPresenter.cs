@@ -17,7 +17,6 @@ using Jalvanor.SRM3006.Database.Views.RegistersView.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Model.Model;
-using Jalvanor.SRM3006.ObjectModel.Services.Notifications;
 
 namespace Jalvanor.SRM3006.Database
 {
@@ -99,9 +98,9 @@ namespace Jalvanor.SRM3006.Database
             // The display mode is taken from the tab name's suffix. A name ending in neither
             // "Graph" nor "Table" leaves the mode unchanged.
             if (registerTab.EndsWith("Graph"))
-              objectModelService.ViewOptions.DataDisplayMode = DisplayMode.Graph;
+              objectModelService.ViewOptions.DataDisplayMode = DisplayMode.Graphical;
             else if (registerTab.EndsWith("Table"))
-              objectModelService.ViewOptions.DataDisplayMode = DisplayMode.Table;
+              objectModelService.ViewOptions.DataDisplayMode = DisplayMode.Tabular;
           }
         }
       }
@@ -212,13 +211,13 @@ namespace Jalvanor.SRM3006.Database
 
                 // Graph and table are handled by two separate checks, so a display mode that is
                 // neither shows no view at all.
-                if (displayMode == DisplayMode.Graph)
+                if (displayMode == DisplayMode.Graphical)
                 {
                   genericGraph = ShowViewInWorkspace(genericGraph, "DataSetDisplayWorkspace");
                   genericGraph.Visible = true;
                 }
 
-                if (displayMode == DisplayMode.Table)
+                if (displayMode == DisplayMode.Tabular)
                 {
                   genericTable = ShowViewInWorkspace(genericTable, "DataSetDisplayWorkspace");
                   genericTable.Visible = true;
@@ -240,12 +239,12 @@ namespace Jalvanor.SRM3006.Database
               DisplayMode displayMode
                 = objectModelService.ViewOptions.DataDisplayMode;
 
-              if (displayMode == DisplayMode.Graph)
+              if (displayMode == DisplayMode.Graphical)
               {
                 genericGraph = ShowViewInWorkspace(genericGraph, "DataSetDisplayWorkspace");
               }
 
-              if (displayMode == DisplayMode.Table)
+              if (displayMode == DisplayMode.Tabular)
               {
                 genericTable = ShowViewInWorkspace(genericTable, "DataSetDisplayWorkspace");
               }

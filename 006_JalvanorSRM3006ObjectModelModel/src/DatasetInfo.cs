@@ -21,6 +21,17 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
         #region constructors
 
         /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="aGps">GPS position, null if none</param>
+        /// <param name="aGpsDataAvailable">the device had a GPS position when it stored the dataset</param>
+        public DatasetInfo(IGps aGps, bool aGpsDataAvailable)
+        {
+            _gps = aGps;
+            _gpsDataAvailable = aGpsDataAvailable;
+        }
+
+        /// <summary>
         /// Constructor from a dataset read from the device memory.
         /// </summary>
         /// <param name="aSubMeasurementAlritra">dataset read from the device memory</param>

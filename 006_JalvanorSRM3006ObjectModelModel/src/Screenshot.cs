@@ -21,6 +21,19 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
         #region constructors
 
         /// <summary>
+        /// Constructor of a screenshot in hand (an image read from a file)
+        /// </summary>
+        /// <param name="aMeasurementFrame">frame of the screenshot</param>
+        /// <param name="aDatasetInfo">information recorded with it</param>
+        /// <param name="aScreenshotImage">the image</param>
+        public Screenshot(IMeasurementFrame aMeasurementFrame, IDatasetInfo aDatasetInfo, Image aScreenshotImage)
+            : base(aMeasurementFrame, aDatasetInfo)
+        {
+            _isScreenshotRead = true;
+            _screenshotImage = aScreenshotImage;
+        }
+
+        /// <summary>
         /// Constructor from a screenshot read from the device memory
         /// </summary>
         /// <param name="aSubMeasurementScreenshotAlritra">screenshot read from the device memory</param>

@@ -783,7 +783,7 @@ namespace Jalvanor.SRM3006.Database.DataOut
                         // For TRPPan, every "\r\n" is removed from all header text built so far.
                         // This includes line breaks inside earlier header texts and separators, so
                         // the header stays on one line.
-                        if (aMeasurementType == MeasurementType.TRPPan)
+                        if (aMeasurementType == MeasurementType.Unknown)
                             {
                             // The other columns get the header text and two separators, matching
                             // their number and unit fields. For example, with ";" as prefix, "Max"

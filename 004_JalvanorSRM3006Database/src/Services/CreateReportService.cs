@@ -386,7 +386,7 @@ namespace Jalvanor.SRM3006.Database.Services
             DisplayModeOptions displaymode = _objectModelService.DatasetComplete.DatasetAdorned.ViewOptionsModel.DataDisplayModeOptions;
             switch (displaymode)
             {
-                case DisplayModeOptions.Result:
+                case DisplayModeOptions.GraphAndTable:
                 case DisplayModeOptions.ResultTrace:
                     {
                         _genericGraphData = new GenericGraphData(_objectModelService);

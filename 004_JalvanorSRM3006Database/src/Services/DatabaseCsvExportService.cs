@@ -320,7 +320,7 @@ namespace Jalvanor.SRM3006.Database.Services
                     _exportError = ExportError.Error;
                     _errorindex = aMmeasurementFrame.MeasurementFrameInfo.DatasetId.Index;
                 }
-                else if (aMmeasurementFrame.MeasurementFrameInfo.DatasetId.SubIndex == 1 && aMmeasurementFrame.MeasurementFrameInfo.StoringMode == StoringMode.Single)
+                else if (aMmeasurementFrame.MeasurementFrameInfo.DatasetId.SubIndex == 1 && aMmeasurementFrame.MeasurementFrameInfo.StoringMode == StoringMode.MAN)
                 {
                     _exportError = ExportError.Error;
                     _errorindex = aMmeasurementFrame.MeasurementFrameInfo.DatasetId.Index;

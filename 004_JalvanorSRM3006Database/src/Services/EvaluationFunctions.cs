@@ -149,24 +149,24 @@ namespace Jalvanor.SRM3006.Database.Services
             // and are converted with kdB instead of Math.Log.
             switch (aUnit)
             {
-                case SRMUnit.v2_U:
-                case SRMUnit.dBµV:
-                case SRMUnit.dBmV:
-                case SRMUnit.dBV:
+                case SRMUnit.VoltRms_IQ:
+                case SRMUnit.V_per_m:
+                case SRMUnit.A_per_m:
+                case SRMUnit.Ampere:
                     sqrCorrection = 2.0; 
                     sourceIsDb = false; 
                     break;
-                case SRMUnit.dBµA:
-                case SRMUnit.dBmA:
+                case SRMUnit.mW_per_m2:
+                case SRMUnit.µW_per_cm2:
                     sourceIsDb = false; 
                     break;
-                case SRMUnit.dBµV_m:
-                case SRMUnit.dBµA_m:
-                case SRMUnit.dBpT:
-                case SRMUnit.dBµT:
-                case SRMUnit.dBnT:
-                case SRMUnit.dBpW_m2:
-                case SRMUnit.dBuW_m2:
+                case SRMUnit.dBµV_per_m:
+                case SRMUnit.dBA_per_m:
+                case SRMUnit.dBV_per_m:
+                case SRMUnit.dBmV_per_m:
+                case SRMUnit.dBAmpere:
+                case SRMUnit.dBV:
+                case SRMUnit.dBmV:
                     sourceIsDb = true;
                     break;
 

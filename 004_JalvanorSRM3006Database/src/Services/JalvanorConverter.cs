@@ -57,7 +57,7 @@ namespace Jalvanor.SRM3006.Database.Services
         static readonly SRMUnit[] unitGroupB_IQ = new SRMUnit[]
             {
                 SRMUnit.A_per_m_IQ,
-                SRMUnit.Vm,
+                SRMUnit.V_per_m_IQ,
             };
         static readonly SRMUnit[] unitGroupD_IQ = new SRMUnit[]
             {
@@ -155,7 +155,7 @@ namespace Jalvanor.SRM3006.Database.Services
                 case "dBV/m": return SRMUnit.dBV_per_m;
                 
                 case "V/m": 
-                    if (aWorldUnit.Equals("B_IQ")) return SRMUnit.Vm;
+                    if (aWorldUnit.Equals("B_IQ")) return SRMUnit.V_per_m_IQ;
                     return SRMUnit.V_per_m;
                 
                 case "W/cm²": return SRMUnit.µW_per_cm2;
@@ -208,7 +208,7 @@ namespace Jalvanor.SRM3006.Database.Services
                 case SRMUnit.dBmV_per_m: 
                 case SRMUnit.dBµV_per_m: 
                 case SRMUnit.V_per_m: 
-                case SRMUnit.Vm: 
+                case SRMUnit.V_per_m_IQ: 
                     return LanguagePicker.Instance.GetValueForID("ID_EField");
                 case SRMUnit.mW_per_m2: 
                 case SRMUnit.µW_per_cm2: 
@@ -374,7 +374,7 @@ namespace Jalvanor.SRM3006.Database.Services
                     // BaseValue = A/m
                     return value * _SQRT_INV_Z0;
 
-                case SRMUnit.Vm:
+                case SRMUnit.V_per_m_IQ:
                     return value * _SQRT_Z0;
 
                 case SRMUnit.VoltRms_IQ:
@@ -490,7 +490,7 @@ namespace Jalvanor.SRM3006.Database.Services
                     // Hm
                     return value / _SQRT_INV_Z0;
 
-                case SRMUnit.Vm:
+                case SRMUnit.V_per_m_IQ:
                     return value/_SQRT_Z0;
 
                 case SRMUnit.VoltRms_IQ:
@@ -537,7 +537,7 @@ namespace Jalvanor.SRM3006.Database.Services
                     return unitGroupA_IQ;
 
                 case SRMUnit.A_per_m_IQ:
-                case SRMUnit.Vm:
+                case SRMUnit.V_per_m_IQ:
                     return unitGroupB_IQ;
 
                 case SRMUnit.A_IQ:
@@ -763,7 +763,7 @@ namespace Jalvanor.SRM3006.Database.Services
                 case SRMUnit.A_IQ:
                 case SRMUnit.A_per_m_IQ:
                 case SRMUnit.VoltRms_IQ:
-                case SRMUnit.Vm:
+                case SRMUnit.V_per_m_IQ:
                     return true;
 
                 default:
@@ -972,7 +972,7 @@ namespace Jalvanor.SRM3006.Database.Services
 
                 case SRMUnit.A_IQ:
                 case SRMUnit.A_per_m_IQ:
-                case SRMUnit.Vm:
+                case SRMUnit.V_per_m_IQ:
                 case SRMUnit.VoltRms_IQ:
                     return false;
 
@@ -1029,13 +1029,13 @@ namespace Jalvanor.SRM3006.Database.Services
         {
             switch (aTriggerState)
             {
-                case TriggerState.Armed: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateArmed");
-                case TriggerState.No: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateNo");
-                case TriggerState.Stopped: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateStopped");
-                case TriggerState.Triggered: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateTriggered");
-                case TriggerState.WaitArming: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateWaitArming");
-                case TriggerState.WaitHoldoff: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateWaitHoldoff");
-                case TriggerState.WaitNextTrigger: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateWaitNextTrigger");
+                case TriggerState.ARMED: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateArmed");
+                case TriggerState.NO: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateNo");
+                case TriggerState.STOPPED: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateStopped");
+                case TriggerState.TRIGGERED: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateTriggered");
+                case TriggerState.WAIT_ARMING: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateWaitArming");
+                case TriggerState.WAIT_HOLDOFF: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateWaitHoldoff");
+                case TriggerState.WAIT_NEXT_TRIGGER: return LanguagePicker.Instance.GetValueForID("ID_TriggerStateWaitNextTrigger");
                 default: return string.Empty;
             }
         }
@@ -1052,44 +1052,44 @@ namespace Jalvanor.SRM3006.Database.Services
         {
             switch (aSignalType)
             {
-                case SignalTypes.PSS:
-                case SignalTypes.RS_Avg:
-                case SignalTypes.RS_Max:
-                case SignalTypes.RS_Sum:
-                case SignalTypes.SSS:
+                case SignalTypes.Pss:
+                case SignalTypes.RsAvg:
+                case SignalTypes.RsMax:
+                case SignalTypes.RsSum:
+                case SignalTypes.Sss:
                     // These names become display text by replacing underscores with spaces. For
                     // example, RS_Avg becomes "RS Avg".
                     return aSignalType.ToString().Replace("_", " ");
 
-                case SignalTypes.SSS_Max:
+                case SignalTypes.SssMax:
                     return "SSS Max";
-                case SignalTypes.SSS_Sum:
+                case SignalTypes.SssSum:
                     return "SSS Sum";
 
-                case SignalTypes.RS_0:
+                case SignalTypes.Rs0:
                     return "RS 0";
-                case SignalTypes.RS_1:
+                case SignalTypes.Rs1:
                     return "RS 1";
-                case SignalTypes.RS_2:
+                case SignalTypes.Rs2:
                     return "RS 2";
-                case SignalTypes.RS_3:
+                case SignalTypes.Rs3:
                     return "RS 3";
 
-                case SignalTypes.SSS_0:
+                case SignalTypes.Sss0:
                     return "SSS 0";
-                case SignalTypes.SSS_1:
+                case SignalTypes.Sss1:
                     return "SSS 1";
-                case SignalTypes.SSS_2:
+                case SignalTypes.Sss2:
                     return "SSS 2";
-                case SignalTypes.SSS_3:
+                case SignalTypes.Sss3:
                     return "SSS 3";
-                case SignalTypes.SSS_4:
+                case SignalTypes.Sss4:
                     return "SSS 4";
-                case SignalTypes.SSS_5:
+                case SignalTypes.Sss5:
                     return "SSS 5";
-                case SignalTypes.SSS_6:
+                case SignalTypes.Sss6:
                     return "SSS 6";
-                case SignalTypes.SSS_7:
+                case SignalTypes.Sss7:
                     return "SSS 7";
                 default:
                     return string.Empty;

@@ -15,6 +15,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
         /// <summary>Datasets copied from a database for pasting.</summary>
         DbPaste,
         /// <summary>The device link itself, before any memory was read.</summary>
-        DeviceMemoryConnection
+        DeviceMemoryConnection,
+        /// <summary>The SRM database a copy taken from the device memory is re-targeted to.</summary>
+        SrmDatabase
     }
 }

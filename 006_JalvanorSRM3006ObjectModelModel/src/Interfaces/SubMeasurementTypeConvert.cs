@@ -3,7 +3,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
     /// <summary>
     /// Converts the setup values of a dataset read from the device memory into the model's values.
     /// The device memory keeps storing mode, averaging method, trigger and sensitivity in the
-    /// model's own enums, so those are taken over as they are; the video bandwidth, which the
+    /// model's own enums (the unit too), so those are taken over as they are; the video bandwidth, which the
     /// device memory keeps as on/off, becomes the model's video bandwidth mode.
     /// </summary>
     public static class SubMeasurementTypeConvert
@@ -46,6 +46,14 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
         public static TriggerEdge GetTriggerEdge(this TriggerEdge aTriggerEdge)
         {
             return aTriggerEdge;
+        }
+
+        /// <summary>
+        /// Unit of the dataset as the device memory keeps it
+        /// </summary>
+        public static SRMUnit GetSRMUnitAlritra(this SRMUnit aUnit)
+        {
+            return aUnit;
         }
 
         /// <summary>

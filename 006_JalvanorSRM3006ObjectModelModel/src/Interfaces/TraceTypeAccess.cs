@@ -1,5 +1,7 @@
 #region
 
+using System;
+using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
 
 #endregion
 
@@ -255,6 +257,38 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
                     // alone.
                     return TraceTypes.Act;
             }
+        }
+
+        /// <summary>
+        /// The trace type of a trace of a signal (LTE, 5G NR) as read from the device: the device
+        /// reports the statistic and the signal apart, and the trace type joins them, for example
+        /// Max_Avg of signal Rs2 gives Rs2MxA. A trace of no signal (Basic) and any other statistic
+        /// keep the reported type.
+        /// </summary>
+        /// <param name="aOriginalTraceType">statistic as reported</param>
+        /// <param name="aSignalType">signal of the trace</param>
+        /// <returns>trace type of the statistic of the signal</returns>
+        public static TraceType GetResolvedTraceType(TraceType aOriginalTraceType, SignalType aSignalType)
+        {
+            string statistic;
+            switch (aOriginalTraceType)
+            {
+                case TraceType.Act: statistic = "Act"; break;
+                case TraceType.Avg: statistic = "Avg"; break;
+                case TraceType.Max: statistic = "Max"; break;
+                case TraceType.Min: statistic = "Min"; break;
+                case TraceType.Max_Avg: statistic = "MxA"; break;
+                case TraceType.Min_Avg: statistic = "MnA"; break;
+                case TraceType.Std: statistic = "Std"; break;
+                default: return aOriginalTraceType;
+            }
+
+            if (aSignalType == SignalType.Basic)
+            {
+                return aOriginalTraceType;
+            }
+
+            return (TraceType)Enum.Parse(typeof(TraceType), aSignalType.ToString() + statistic);
         }
     }
 }

@@ -27,6 +27,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
         private string _selectedFileExportDirectory;
         private string _selectedFileReportDirectory;
         private string _selectedConfigurationLibraryDirectory;
+        private string _selectedConfigurationLibraryFile;
         private string _siteDataFileFullPath;
         private string _lastUsedMapService = String.Empty;
         private string _lastUsedComPort = String.Empty;
@@ -53,8 +54,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
         private readonly IFormatProvider _dateTimeFormatProvider;
 
         /// <summary>
-        /// Raised when a format setting (GPS, date, time or CSV format) changes; the formats are
-        /// read from the settings file, so they do not change while the program runs.
+        /// Raised when a format setting (GPS, date, time or CSV format) changes; of them only the
+        /// GPS format and altitude unit are set while the program runs (the settings dialog).
         /// </summary>
         public event EventHandler FormatSettingsChanged;
 
@@ -65,6 +66,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
             _selectedFileExportDirectory = Path.Combine(dataFolder, "Export");
             _selectedFileReportDirectory = Path.Combine(dataFolder, "Report");
             _selectedConfigurationLibraryDirectory = Path.Combine(dataFolder, "Configuration");
+            _selectedConfigurationLibraryFile = Path.Combine(_selectedConfigurationLibraryDirectory, "Configuration.srmlib");
             _siteDataFileFullPath = Path.Combine(_selectedDatabaseDirectory, "sites.csv");
 
             System.Configuration.Configuration userConfiguration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
@@ -117,6 +119,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
         public string SelectedConfigurationLibraryDirectory
         {
             get { return _selectedConfigurationLibraryDirectory; }
+        }
+
+        /// <summary>
+        /// The configuration library the Configuration module shows.
+        /// </summary>
+        public string SelectedConfigurationLibraryFile
+        {
+            get { return _selectedConfigurationLibraryFile; }
+            set { _selectedConfigurationLibraryFile = value; }
         }
 
         /// <summary>
@@ -175,11 +186,27 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
         public GPSFormat SelectedGpsFormat
         {
             get { return _selectedGpsFormat; }
+            set
+            {
+                if (_selectedGpsFormat != value)
+                {
+                    _selectedGpsFormat = value;
+                    OnFormatSettingsChanged();
+                }
+            }
         }
 
         public GPSAltitude SelectedGpsAltitude
         {
             get { return _selectedGpsAltitude; }
+            set
+            {
+                if (_selectedGpsAltitude != value)
+                {
+                    _selectedGpsAltitude = value;
+                    OnFormatSettingsChanged();
+                }
+            }
         }
 
         public SRMDateFormat SelectedDateFormat
@@ -220,6 +247,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
         public double GpsSearchRadius
         {
             get { return _gpsSearchRadius; }
+            set { _gpsSearchRadius = value; }
         }
 
         /// <summary>
@@ -228,6 +256,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
         public bool AutoFillSiteData
         {
             get { return _autoFillSiteData; }
+            set { _autoFillSiteData = value; }
         }
 
         #endregion
@@ -305,6 +334,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
                 new XElement("SelectedFileExportDirectory", _selectedFileExportDirectory),
                 new XElement("SelectedFileReportDirectory", _selectedFileReportDirectory),
                 new XElement("SelectedConfigurationLibraryDirectory", _selectedConfigurationLibraryDirectory),
+                new XElement("SelectedConfigurationLibraryFile", _selectedConfigurationLibraryFile),
                 new XElement("SiteDataFileFullPath", _siteDataFileFullPath),
                 new XElement("LastUsedMapService", _lastUsedMapService),
                 new XElement("LastUsedComPort", _lastUsedComPort),
@@ -324,6 +354,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
                 new XElement("ReportSelectedItems", _reportSelectedItems));
             Directory.CreateDirectory(Path.GetDirectoryName(_filePath));
             root.Save(_filePath);
+        }
+
+        private void OnFormatSettingsChanged()
+        {
+            EventHandler handler = FormatSettingsChanged;
+            if (handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
         }
 
         private void Load()
@@ -347,6 +386,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
             _selectedFileExportDirectory = ReadString(root, "SelectedFileExportDirectory", _selectedFileExportDirectory);
             _selectedFileReportDirectory = ReadString(root, "SelectedFileReportDirectory", _selectedFileReportDirectory);
             _selectedConfigurationLibraryDirectory = ReadString(root, "SelectedConfigurationLibraryDirectory", _selectedConfigurationLibraryDirectory);
+            _selectedConfigurationLibraryFile = ReadString(root, "SelectedConfigurationLibraryFile", _selectedConfigurationLibraryFile);
             _siteDataFileFullPath = ReadString(root, "SiteDataFileFullPath", _siteDataFileFullPath);
             _lastUsedMapService = ReadString(root, "LastUsedMapService", _lastUsedMapService);
             _lastUsedComPort = ReadString(root, "LastUsedComPort", _lastUsedComPort);

@@ -9,6 +9,11 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
     /// </summary>
     public class TraceCollectionRowLte : ITraceCollectionRowLte
     {
+        /// <summary>
+        /// Index of the cell
+        /// </summary>
+        protected readonly int _rowIndex;
+
         private readonly ITraceCollectionRowBaseLte _traceCollectionRowBaseLte;
 
         /// <summary>
@@ -18,6 +23,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         /// <param name="aRowIndex">index of the cell</param>
         public TraceCollectionRowLte(ITraceCollectionLte aTraceCollection, int aRowIndex)
         {
+            _rowIndex = aRowIndex;
             _traceCollectionRowBaseLte = new TraceCollectionRowBaseLte(aTraceCollection, aRowIndex);
         }
 

@@ -4,11 +4,16 @@ using Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces;
 namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
 {
     /// <summary>
-    /// A row of the 5G NR table: for one cell the analog value (with its noise flag) and the total of each
-    /// signal and statistic, read from the additional values of the traces.
+    /// A row of the 5G NR table: for one cell its id, selection and antennas and, for each signal and
+    /// statistic, the value, the analog value (with its noise flag) and the total.
     /// </summary>
     public class TraceCollectionRowN5G : ITraceCollectionRowN5G
     {
+        /// <summary>
+        /// Index of the cell
+        /// </summary>
+        protected readonly int _rowIndex;
+
         private readonly ITraceCollectionRowBaseN5G _traceCollectionRowBaseN5G;
 
         /// <summary>
@@ -18,7 +23,16 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         /// <param name="aRowIndex">index of the cell</param>
         public TraceCollectionRowN5G(ITraceCollectionN5G aTraceCollection, int aRowIndex)
         {
+            _rowIndex = aRowIndex;
             _traceCollectionRowBaseN5G = new TraceCollectionRowBaseN5G(aTraceCollection, aRowIndex);
+        }
+
+        /// <summary>
+        /// Id of the cell
+        /// </summary>
+        public short CellId
+        {
+            get { return _traceCollectionRowBaseN5G.CellId; }
         }
 
         /// <summary>
@@ -27,6 +41,22 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public bool IsSelected
         {
             get { return _traceCollectionRowBaseN5G.IsSelected; }
+        }
+
+        /// <summary>
+        /// Number of antennas of the cell
+        /// </summary>
+        public short NoOfAntennas
+        {
+            get { return _traceCollectionRowBaseN5G.NoOfAntennas; }
+        }
+
+        /// <summary>
+        /// SssMax Act: value
+        /// </summary>
+        public float SssMaxAct
+        {
+            get { return _traceCollectionRowBaseN5G.SssMaxAct.TraceValue; }
         }
 
         /// <summary>
@@ -54,6 +84,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// SssSum Act: value
+        /// </summary>
+        public float SssSumAct
+        {
+            get { return _traceCollectionRowBaseN5G.SssSumAct.TraceValue; }
+        }
+
+        /// <summary>
         /// SssSum Act: analog value
         /// </summary>
         public float SssSumActAnalog
@@ -75,6 +113,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float SssSumActTotal
         {
             get { return _traceCollectionRowBaseN5G.SssSumActAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss0 Act: value
+        /// </summary>
+        public float Sss0Act
+        {
+            get { return _traceCollectionRowBaseN5G.Sss0Act.TraceValue; }
         }
 
         /// <summary>
@@ -102,6 +148,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss1 Act: value
+        /// </summary>
+        public float Sss1Act
+        {
+            get { return _traceCollectionRowBaseN5G.Sss1Act.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss1 Act: analog value
         /// </summary>
         public float Sss1ActAnalog
@@ -123,6 +177,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss1ActTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss1ActAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss2 Act: value
+        /// </summary>
+        public float Sss2Act
+        {
+            get { return _traceCollectionRowBaseN5G.Sss2Act.TraceValue; }
         }
 
         /// <summary>
@@ -150,6 +212,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss3 Act: value
+        /// </summary>
+        public float Sss3Act
+        {
+            get { return _traceCollectionRowBaseN5G.Sss3Act.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss3 Act: analog value
         /// </summary>
         public float Sss3ActAnalog
@@ -171,6 +241,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss3ActTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss3ActAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss4 Act: value
+        /// </summary>
+        public float Sss4Act
+        {
+            get { return _traceCollectionRowBaseN5G.Sss4Act.TraceValue; }
         }
 
         /// <summary>
@@ -198,6 +276,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss5 Act: value
+        /// </summary>
+        public float Sss5Act
+        {
+            get { return _traceCollectionRowBaseN5G.Sss5Act.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss5 Act: analog value
         /// </summary>
         public float Sss5ActAnalog
@@ -219,6 +305,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss5ActTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss5ActAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss6 Act: value
+        /// </summary>
+        public float Sss6Act
+        {
+            get { return _traceCollectionRowBaseN5G.Sss6Act.TraceValue; }
         }
 
         /// <summary>
@@ -246,6 +340,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss7 Act: value
+        /// </summary>
+        public float Sss7Act
+        {
+            get { return _traceCollectionRowBaseN5G.Sss7Act.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss7 Act: analog value
         /// </summary>
         public float Sss7ActAnalog
@@ -267,6 +369,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss7ActTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss7ActAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// SssMax Avg: value
+        /// </summary>
+        public float SssMaxAvg
+        {
+            get { return _traceCollectionRowBaseN5G.SssMaxAvg.TraceValue; }
         }
 
         /// <summary>
@@ -294,6 +404,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// SssSum Avg: value
+        /// </summary>
+        public float SssSumAvg
+        {
+            get { return _traceCollectionRowBaseN5G.SssSumAvg.TraceValue; }
+        }
+
+        /// <summary>
         /// SssSum Avg: analog value
         /// </summary>
         public float SssSumAvgAnalog
@@ -315,6 +433,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float SssSumAvgTotal
         {
             get { return _traceCollectionRowBaseN5G.SssSumAvgAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss0 Avg: value
+        /// </summary>
+        public float Sss0Avg
+        {
+            get { return _traceCollectionRowBaseN5G.Sss0Avg.TraceValue; }
         }
 
         /// <summary>
@@ -342,6 +468,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss1 Avg: value
+        /// </summary>
+        public float Sss1Avg
+        {
+            get { return _traceCollectionRowBaseN5G.Sss1Avg.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss1 Avg: analog value
         /// </summary>
         public float Sss1AvgAnalog
@@ -363,6 +497,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss1AvgTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss1AvgAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss2 Avg: value
+        /// </summary>
+        public float Sss2Avg
+        {
+            get { return _traceCollectionRowBaseN5G.Sss2Avg.TraceValue; }
         }
 
         /// <summary>
@@ -390,6 +532,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss3 Avg: value
+        /// </summary>
+        public float Sss3Avg
+        {
+            get { return _traceCollectionRowBaseN5G.Sss3Avg.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss3 Avg: analog value
         /// </summary>
         public float Sss3AvgAnalog
@@ -411,6 +561,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss3AvgTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss3AvgAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss4 Avg: value
+        /// </summary>
+        public float Sss4Avg
+        {
+            get { return _traceCollectionRowBaseN5G.Sss4Avg.TraceValue; }
         }
 
         /// <summary>
@@ -438,6 +596,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss5 Avg: value
+        /// </summary>
+        public float Sss5Avg
+        {
+            get { return _traceCollectionRowBaseN5G.Sss5Avg.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss5 Avg: analog value
         /// </summary>
         public float Sss5AvgAnalog
@@ -459,6 +625,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss5AvgTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss5AvgAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss6 Avg: value
+        /// </summary>
+        public float Sss6Avg
+        {
+            get { return _traceCollectionRowBaseN5G.Sss6Avg.TraceValue; }
         }
 
         /// <summary>
@@ -486,6 +660,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss7 Avg: value
+        /// </summary>
+        public float Sss7Avg
+        {
+            get { return _traceCollectionRowBaseN5G.Sss7Avg.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss7 Avg: analog value
         /// </summary>
         public float Sss7AvgAnalog
@@ -507,6 +689,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss7AvgTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss7AvgAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// SssMax Max: value
+        /// </summary>
+        public float SssMaxMax
+        {
+            get { return _traceCollectionRowBaseN5G.SssMaxMax.TraceValue; }
         }
 
         /// <summary>
@@ -534,6 +724,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// SssSum Max: value
+        /// </summary>
+        public float SssSumMax
+        {
+            get { return _traceCollectionRowBaseN5G.SssSumMax.TraceValue; }
+        }
+
+        /// <summary>
         /// SssSum Max: analog value
         /// </summary>
         public float SssSumMaxAnalog
@@ -555,6 +753,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float SssSumMaxTotal
         {
             get { return _traceCollectionRowBaseN5G.SssSumMaxAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss0 Max: value
+        /// </summary>
+        public float Sss0Max
+        {
+            get { return _traceCollectionRowBaseN5G.Sss0Max.TraceValue; }
         }
 
         /// <summary>
@@ -582,6 +788,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss1 Max: value
+        /// </summary>
+        public float Sss1Max
+        {
+            get { return _traceCollectionRowBaseN5G.Sss1Max.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss1 Max: analog value
         /// </summary>
         public float Sss1MaxAnalog
@@ -603,6 +817,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss1MaxTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss1MaxAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss2 Max: value
+        /// </summary>
+        public float Sss2Max
+        {
+            get { return _traceCollectionRowBaseN5G.Sss2Max.TraceValue; }
         }
 
         /// <summary>
@@ -630,6 +852,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss3 Max: value
+        /// </summary>
+        public float Sss3Max
+        {
+            get { return _traceCollectionRowBaseN5G.Sss3Max.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss3 Max: analog value
         /// </summary>
         public float Sss3MaxAnalog
@@ -651,6 +881,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss3MaxTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss3MaxAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss4 Max: value
+        /// </summary>
+        public float Sss4Max
+        {
+            get { return _traceCollectionRowBaseN5G.Sss4Max.TraceValue; }
         }
 
         /// <summary>
@@ -678,6 +916,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss5 Max: value
+        /// </summary>
+        public float Sss5Max
+        {
+            get { return _traceCollectionRowBaseN5G.Sss5Max.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss5 Max: analog value
         /// </summary>
         public float Sss5MaxAnalog
@@ -699,6 +945,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss5MaxTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss5MaxAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss6 Max: value
+        /// </summary>
+        public float Sss6Max
+        {
+            get { return _traceCollectionRowBaseN5G.Sss6Max.TraceValue; }
         }
 
         /// <summary>
@@ -726,6 +980,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss7 Max: value
+        /// </summary>
+        public float Sss7Max
+        {
+            get { return _traceCollectionRowBaseN5G.Sss7Max.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss7 Max: analog value
         /// </summary>
         public float Sss7MaxAnalog
@@ -747,6 +1009,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss7MaxTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss7MaxAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// SssMax Min: value
+        /// </summary>
+        public float SssMaxMin
+        {
+            get { return _traceCollectionRowBaseN5G.SssMaxMin.TraceValue; }
         }
 
         /// <summary>
@@ -774,6 +1044,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// SssSum Min: value
+        /// </summary>
+        public float SssSumMin
+        {
+            get { return _traceCollectionRowBaseN5G.SssSumMin.TraceValue; }
+        }
+
+        /// <summary>
         /// SssSum Min: analog value
         /// </summary>
         public float SssSumMinAnalog
@@ -795,6 +1073,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float SssSumMinTotal
         {
             get { return _traceCollectionRowBaseN5G.SssSumMinAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss0 Min: value
+        /// </summary>
+        public float Sss0Min
+        {
+            get { return _traceCollectionRowBaseN5G.Sss0Min.TraceValue; }
         }
 
         /// <summary>
@@ -822,6 +1108,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss1 Min: value
+        /// </summary>
+        public float Sss1Min
+        {
+            get { return _traceCollectionRowBaseN5G.Sss1Min.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss1 Min: analog value
         /// </summary>
         public float Sss1MinAnalog
@@ -843,6 +1137,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss1MinTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss1MinAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss2 Min: value
+        /// </summary>
+        public float Sss2Min
+        {
+            get { return _traceCollectionRowBaseN5G.Sss2Min.TraceValue; }
         }
 
         /// <summary>
@@ -870,6 +1172,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss3 Min: value
+        /// </summary>
+        public float Sss3Min
+        {
+            get { return _traceCollectionRowBaseN5G.Sss3Min.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss3 Min: analog value
         /// </summary>
         public float Sss3MinAnalog
@@ -891,6 +1201,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss3MinTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss3MinAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss4 Min: value
+        /// </summary>
+        public float Sss4Min
+        {
+            get { return _traceCollectionRowBaseN5G.Sss4Min.TraceValue; }
         }
 
         /// <summary>
@@ -918,6 +1236,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss5 Min: value
+        /// </summary>
+        public float Sss5Min
+        {
+            get { return _traceCollectionRowBaseN5G.Sss5Min.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss5 Min: analog value
         /// </summary>
         public float Sss5MinAnalog
@@ -939,6 +1265,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss5MinTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss5MinAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss6 Min: value
+        /// </summary>
+        public float Sss6Min
+        {
+            get { return _traceCollectionRowBaseN5G.Sss6Min.TraceValue; }
         }
 
         /// <summary>
@@ -966,6 +1300,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss7 Min: value
+        /// </summary>
+        public float Sss7Min
+        {
+            get { return _traceCollectionRowBaseN5G.Sss7Min.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss7 Min: analog value
         /// </summary>
         public float Sss7MinAnalog
@@ -987,6 +1329,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss7MinTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss7MinAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// SssMax MnA: value
+        /// </summary>
+        public float SssMaxMnA
+        {
+            get { return _traceCollectionRowBaseN5G.SssMaxMnA.TraceValue; }
         }
 
         /// <summary>
@@ -1014,6 +1364,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// SssSum MnA: value
+        /// </summary>
+        public float SssSumMnA
+        {
+            get { return _traceCollectionRowBaseN5G.SssSumMnA.TraceValue; }
+        }
+
+        /// <summary>
         /// SssSum MnA: analog value
         /// </summary>
         public float SssSumMnA_Analog
@@ -1035,6 +1393,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float SssSumMnATotal
         {
             get { return _traceCollectionRowBaseN5G.SssSumMnAAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss0 MnA: value
+        /// </summary>
+        public float Sss0MnA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss0MnA.TraceValue; }
         }
 
         /// <summary>
@@ -1062,6 +1428,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss1 MnA: value
+        /// </summary>
+        public float Sss1MnA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss1MnA.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss1 MnA: analog value
         /// </summary>
         public float Sss1MnA_Analog
@@ -1083,6 +1457,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss1MnATotal
         {
             get { return _traceCollectionRowBaseN5G.Sss1MnAAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss2 MnA: value
+        /// </summary>
+        public float Sss2MnA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss2MnA.TraceValue; }
         }
 
         /// <summary>
@@ -1110,6 +1492,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss3 MnA: value
+        /// </summary>
+        public float Sss3MnA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss3MnA.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss3 MnA: analog value
         /// </summary>
         public float Sss3MnA_Analog
@@ -1131,6 +1521,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss3MnATotal
         {
             get { return _traceCollectionRowBaseN5G.Sss3MnAAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss4 MnA: value
+        /// </summary>
+        public float Sss4MnA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss4MnA.TraceValue; }
         }
 
         /// <summary>
@@ -1158,6 +1556,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss5 MnA: value
+        /// </summary>
+        public float Sss5MnA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss5MnA.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss5 MnA: analog value
         /// </summary>
         public float Sss5MnA_Analog
@@ -1179,6 +1585,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss5MnATotal
         {
             get { return _traceCollectionRowBaseN5G.Sss5MnAAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss6 MnA: value
+        /// </summary>
+        public float Sss6MnA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss6MnA.TraceValue; }
         }
 
         /// <summary>
@@ -1206,6 +1620,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss7 MnA: value
+        /// </summary>
+        public float Sss7MnA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss7MnA.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss7 MnA: analog value
         /// </summary>
         public float Sss7MnA_Analog
@@ -1227,6 +1649,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss7MnATotal
         {
             get { return _traceCollectionRowBaseN5G.Sss7MnAAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// SssMax MxA: value
+        /// </summary>
+        public float SssMaxMxA
+        {
+            get { return _traceCollectionRowBaseN5G.SssMaxMxA.TraceValue; }
         }
 
         /// <summary>
@@ -1254,6 +1684,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// SssSum MxA: value
+        /// </summary>
+        public float SssSumMxA
+        {
+            get { return _traceCollectionRowBaseN5G.SssSumMxA.TraceValue; }
+        }
+
+        /// <summary>
         /// SssSum MxA: analog value
         /// </summary>
         public float SssSumMxA_Analog
@@ -1275,6 +1713,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float SssSumMxATotal
         {
             get { return _traceCollectionRowBaseN5G.SssSumMxAAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss0 MxA: value
+        /// </summary>
+        public float Sss0MxA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss0MxA.TraceValue; }
         }
 
         /// <summary>
@@ -1302,6 +1748,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss1 MxA: value
+        /// </summary>
+        public float Sss1MxA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss1MxA.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss1 MxA: analog value
         /// </summary>
         public float Sss1MxA_Analog
@@ -1323,6 +1777,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss1MxATotal
         {
             get { return _traceCollectionRowBaseN5G.Sss1MxAAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss2 MxA: value
+        /// </summary>
+        public float Sss2MxA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss2MxA.TraceValue; }
         }
 
         /// <summary>
@@ -1350,6 +1812,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss3 MxA: value
+        /// </summary>
+        public float Sss3MxA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss3MxA.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss3 MxA: analog value
         /// </summary>
         public float Sss3MxA_Analog
@@ -1371,6 +1841,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss3MxATotal
         {
             get { return _traceCollectionRowBaseN5G.Sss3MxAAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss4 MxA: value
+        /// </summary>
+        public float Sss4MxA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss4MxA.TraceValue; }
         }
 
         /// <summary>
@@ -1398,6 +1876,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss5 MxA: value
+        /// </summary>
+        public float Sss5MxA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss5MxA.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss5 MxA: analog value
         /// </summary>
         public float Sss5MxA_Analog
@@ -1419,6 +1905,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss5MxATotal
         {
             get { return _traceCollectionRowBaseN5G.Sss5MxAAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss6 MxA: value
+        /// </summary>
+        public float Sss6MxA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss6MxA.TraceValue; }
         }
 
         /// <summary>
@@ -1446,6 +1940,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss7 MxA: value
+        /// </summary>
+        public float Sss7MxA
+        {
+            get { return _traceCollectionRowBaseN5G.Sss7MxA.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss7 MxA: analog value
         /// </summary>
         public float Sss7MxA_Analog
@@ -1467,6 +1969,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss7MxATotal
         {
             get { return _traceCollectionRowBaseN5G.Sss7MxAAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// SssMax Std: value
+        /// </summary>
+        public float SssMaxStd
+        {
+            get { return _traceCollectionRowBaseN5G.SssMaxStd.TraceValue; }
         }
 
         /// <summary>
@@ -1494,6 +2004,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// SssSum Std: value
+        /// </summary>
+        public float SssSumStd
+        {
+            get { return _traceCollectionRowBaseN5G.SssSumStd.TraceValue; }
+        }
+
+        /// <summary>
         /// SssSum Std: analog value
         /// </summary>
         public float SssSumStdAnalog
@@ -1515,6 +2033,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float SssSumStdTotal
         {
             get { return _traceCollectionRowBaseN5G.SssSumStdAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss0 Std: value
+        /// </summary>
+        public float Sss0Std
+        {
+            get { return _traceCollectionRowBaseN5G.Sss0Std.TraceValue; }
         }
 
         /// <summary>
@@ -1542,6 +2068,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss1 Std: value
+        /// </summary>
+        public float Sss1Std
+        {
+            get { return _traceCollectionRowBaseN5G.Sss1Std.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss1 Std: analog value
         /// </summary>
         public float Sss1StdAnalog
@@ -1563,6 +2097,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss1StdTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss1StdAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss2 Std: value
+        /// </summary>
+        public float Sss2Std
+        {
+            get { return _traceCollectionRowBaseN5G.Sss2Std.TraceValue; }
         }
 
         /// <summary>
@@ -1590,6 +2132,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss3 Std: value
+        /// </summary>
+        public float Sss3Std
+        {
+            get { return _traceCollectionRowBaseN5G.Sss3Std.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss3 Std: analog value
         /// </summary>
         public float Sss3StdAnalog
@@ -1611,6 +2161,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss3StdTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss3StdAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss4 Std: value
+        /// </summary>
+        public float Sss4Std
+        {
+            get { return _traceCollectionRowBaseN5G.Sss4Std.TraceValue; }
         }
 
         /// <summary>
@@ -1638,6 +2196,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss5 Std: value
+        /// </summary>
+        public float Sss5Std
+        {
+            get { return _traceCollectionRowBaseN5G.Sss5Std.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss5 Std: analog value
         /// </summary>
         public float Sss5StdAnalog
@@ -1662,6 +2228,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
+        /// Sss6 Std: value
+        /// </summary>
+        public float Sss6Std
+        {
+            get { return _traceCollectionRowBaseN5G.Sss6Std.TraceValue; }
+        }
+
+        /// <summary>
         /// Sss6 Std: analog value
         /// </summary>
         public float Sss6StdAnalog
@@ -1683,6 +2257,14 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public float Sss6StdTotal
         {
             get { return _traceCollectionRowBaseN5G.Sss6StdAdditional.TotalValue; }
+        }
+
+        /// <summary>
+        /// Sss7 Std: value
+        /// </summary>
+        public float Sss7Std
+        {
+            get { return _traceCollectionRowBaseN5G.Sss7Std.TraceValue; }
         }
 
         /// <summary>

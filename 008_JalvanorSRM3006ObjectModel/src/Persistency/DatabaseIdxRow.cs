@@ -177,6 +177,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         public bool VoiceCommentAvailableAsBool
         {
             get { return Convert.ToBoolean(_voiceCommentAvailable); }
+            set { _voiceCommentAvailable = value.ToString(); }
         }
 
         public MeasurementType MeasurementTypeAsEnum

@@ -65,6 +65,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         /// </summary>
         private const string UserTmpFolder = "Temp";
 
+        private static string s_userTmpDirName;
+
         private readonly IVersionId _versionId = new VersionId(1, 1, 0);
 
         private IDatabaseIdx _databaseIdxSrc;
@@ -72,6 +74,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         private string _databaseIdxSrcFileName;
         private string _databaseIdxDstFileName;
         private string _databaseIdxZipExportFileName;
+
+        /// <summary>
+        /// The index of the source database of the running output process, read once
+        /// </summary>
+        private IDatabaseIdx _databaseIdxSource;
+        private string _databaseIdxSourceFileName;
 
         private FileStream _fsDatabaseIdxActive;
         private string _databaseIdxActiveFileName;
@@ -332,6 +340,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         public DialogResult outputStart(DatasetOutputProcess aDatasetOutputProcess)
         {
             _cancelOutput = false;
+            _databaseIdxSource = null;
             raiseRequest(null, "RequestAdornmentAndExtensionChangedState");
 
             switch (aDatasetOutputProcess)
@@ -395,7 +404,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
 
                 default:
                     _databaseIdxSrcFileName = SRMUserSettings.Instance.LastUsedDatabase;
-                    _databaseIdxSrc = null;
                     break;
             }
             return DialogResult.OK;
@@ -467,7 +475,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                     _dbImport = null;
                     break;
             }
-            _databaseIdxSrc = null;
+            _databaseIdxSource = null;
             return DialogResult.OK;
         }
 
@@ -483,7 +491,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
             _databaseIdxDstFileName = aDatabaseIdxFilenameDst;
             _databaseIdxDst = loadDatabaseIdx(aDatabaseIdxFilenameDst);
             _databaseIdxSrcFileName = aDatabaseIdxFilenameSrc;
-            _databaseIdxSrc = null;
+            _databaseIdxSource = null;
             _cancelOutput = false;
             foreach (IDatabaseIdxRow databaseIdxRow in aDatabaseIdxRowsSrc)
             {
@@ -584,6 +592,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
 
             for (int i = 1; i < rowsSrc.Count; i++)
             {
+                _dbImport = null;
                 raiseRequest(rowsSrc[i], "RequestToImportDatasetCsv");
                 if (_cancelOutput)
                 {
@@ -668,7 +677,14 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
 
             if (aWithMeasurementFrame)
             {
-                aDatasetCompleteCurrent = new DatasetComplete(rowsSrc[0].MeasurementFrameSubset, new DatasetAdorned(aDatabaseBaseSrc, null, null), null);
+                IMeasurementFrame measurementFrame = rowsSrc[0].MeasurementFrameSubset;
+                string audioFilename = getDemodRecFileName(databaseIdxFilenameSrc, rowsSrc[0]);
+                if (File.Exists(audioFilename))
+                {
+                    measurementFrame = new MeasurementFrame(measurementFrame.MeasurementFrameInfo, measurementFrame.MeasurementFrameDataType,
+                                                            new Comments(measurementFrame.Comment, new MemoryStream(File.ReadAllBytes(audioFilename))), measurementFrame.IsMeasurementFrameOk);
+                }
+                aDatasetCompleteCurrent = new DatasetComplete(measurementFrame, new DatasetAdorned(aDatabaseBaseSrc, null, null), null);
                 raiseRequest(rowsSrc[0], aRequest);
             }
 
@@ -886,6 +902,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         {
             if (isDatabaseIdxActive(aDatabaseIdxFilename))
             {
+                _fsDatabaseIdxActive.Seek(0, SeekOrigin.Begin);
                 _fsDatabaseIdxActive.SetLength(0);
                 new BinaryFormatter().Serialize(_fsDatabaseIdxActive, aDatabaseIdx);
                 _fsDatabaseIdxActive.Flush();
@@ -957,11 +974,19 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
             return aDatabaseIdxRow.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.DatasetScreenshot ? "S" : string.Empty;
         }
 
+        /// <summary>
+        /// The per-user folder of the temporary databases of an output process, beside the
+        /// per-user configuration file
+        /// </summary>
         private static string getUserTmpDirName(DatasetOutputProcess aDatasetOutputProcess)
         {
-            System.Configuration.Configuration userConfiguration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+            if (s_userTmpDirName == null)
+            {
+                System.Configuration.Configuration userConfiguration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+                s_userTmpDirName = Path.Combine(Path.GetDirectoryName(userConfiguration.FilePath), UserTmpFolder);
+            }
             string processFolder = aDatasetOutputProcess == DatasetOutputProcess.ZipArchiveSrc ? Defaults.DefaultZipExportDir : aDatasetOutputProcess.ToString();
-            return Path.Combine(Path.Combine(Path.GetDirectoryName(userConfiguration.FilePath), UserTmpFolder), processFolder);
+            return Path.Combine(s_userTmpDirName, processFolder);
         }
 
         /// <summary>
@@ -1051,12 +1076,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
             {
                 aDatabaseIdxFilenameSrc = _databaseIdxSrcFileName;
             }
-            if (_databaseIdxSrc == null || _databaseIdxSrcFileName != aDatabaseIdxFilenameSrc)
+            if (_databaseIdxSource == null || _databaseIdxSourceFileName != aDatabaseIdxFilenameSrc)
             {
-                _databaseIdxSrcFileName = aDatabaseIdxFilenameSrc;
-                _databaseIdxSrc = loadDatabaseIdx(aDatabaseIdxFilenameSrc);
+                _databaseIdxSource = loadDatabaseIdx(aDatabaseIdxFilenameSrc);
+                _databaseIdxSourceFileName = aDatabaseIdxFilenameSrc;
             }
-            return getGroupRows(_databaseIdxSrc, aDatabaseIdxRow);
+            return getGroupRows(_databaseIdxSource, aDatabaseIdxRow);
         }
 
         /// <summary>

@@ -207,7 +207,7 @@ namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
                                 // Only the caption depends on whether the measurement is a peak
                                 // measurement. The body is chosen by the LTE, LTE-TDD, 5G or
                                 // generic table type below.
-                                if (_measurementType.DatasetHeader.MeasurementType == ObjectModel.Model.Interfaces.MeasurementType.Peak)
+                                if (_measurementType.DatasetHeader.MeasurementType == ObjectModel.Model.Interfaces.MeasurementType.Spectrum)
                                 {
                                     Caption(rd, ObjectModel.Miscellaneous.LanguagePicker.Instance.GetValueForID("ID_PeakTableTitleText"), 13600);
                                 }
@@ -219,7 +219,7 @@ namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
                                 {
                                     DatatableLte(rd);
                                 }
-                                else if (_measurementType.DatasetHeader.MeasurementType == ObjectModel.Model.Interfaces.MeasurementType.LteTdd)
+                                else if (_measurementType.DatasetHeader.MeasurementType == ObjectModel.Model.Interfaces.MeasurementType.LteTDD)
                                 {
                                     DatatableLteTDD(rd);
                                 }

@@ -1,4 +1,4 @@
-namespace Jalvanor.SRM3006.Database.Views.DatabaseInfoView
+namespace Jalvanor.SRM3006.Database.Views.DatabaseInfoView.Controls
 {
 	using System;
 

@@ -45,7 +45,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 
         private void InitializeComponent()
         {
-            _databaseInfoPanel = new Jalvanor.SRM3006.Database.Views.DatabaseView.SRMUserControls.DatabaseInfoPanelView();
+            _databaseInfoPanel = new SRMUserControls.DatabaseInfoPanelView();
             ((System.ComponentModel.ISupportInitialize) (_itemList)).BeginInit();
             this.SuspendLayout();
             //
@@ -595,7 +595,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
         {
             try
             {
-                this._presenter.ObjectModelService.loadActiveDataset(ObjectModel.ModelAccess.Interfaces.DatasetOutputProcess.databaseItemSelected, ObjectModel.Model.Interfaces.DatabaseType.internalDatabase, aDatabaseIdxRow);
+                this._presenter.ObjectModelService.loadActiveDataset(ObjectModel.ModelAccess.Interfaces.DatasetOutputProcess.Reading, ObjectModel.Model.Interfaces.DatabaseType.Database, aDatabaseIdxRow);
             }
             catch (System.Runtime.Serialization.SerializationException err)
             {
@@ -722,7 +722,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
                 {
                     bNodeOutOfFocus = true;
                 }
-                else if (activeDataset.DatasetAdorned.Database != null && activeDataset.DatasetAdorned.Database.DatabaseType != ObjectModel.Model.Interfaces.DatabaseType.internalDatabase)
+                else if (activeDataset.DatasetAdorned.Database != null && activeDataset.DatasetAdorned.Database.DatabaseType != ObjectModel.Model.Interfaces.DatabaseType.Database)
                 {
                     bNodeOutOfFocus = true;
                 }
@@ -733,7 +733,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
                 else
                 {
                     ObjectModel.Model.Persistency.Interfaces.IDatabaseIdxRow row = (ObjectModel.Model.Persistency.Interfaces.IDatabaseIdxRow) this.ActiveNode.Tag;
-                    if (this.ActiveNode.Parent == null && row.StoringModeAsEnum == ObjectModel.Model.Interfaces.StoringMode.spectrum)
+                    if (this.ActiveNode.Parent == null && row.StoringModeAsEnum == ObjectModel.Model.Interfaces.StoringMode.MAN)
                     {
                         // A top-level spectrum row is compared with subindex 1 instead of 0, so
                         // for example "5.0;" becomes "5.1;" before it is matched against the

@@ -27,7 +27,7 @@ using Jalvanor.SRM3006.ObjectModel.Services.ModelCopyPasteDragDrop;
 using Jalvanor.SRM3006.ObjectModel.Services.ModelCopyPasteDragDrop.ModelCopyPasteErsatzViews;
 using Jalvanor.SRM3006.ObjectModel.Services.ModelCopyPasteDragDrop.ModelCopyPasteErsatzViews.Interfaces;
 using Jalvanor.SRM3006.Windows.Forms.UserControls.SRMUserControls;
-using Jalvanor.SRM3006.Windows.Forms.UserControls.SRMUserControls.DatabaseInfoPanelView;
+using DatabaseInfo = SRMUserControls.DatabaseInfoPanelView.DatabaseInfo;
 using Jalvanor.SRM3006.Windows.Forms.UserControls.SRMUserControls.Dock;
 
 #endregion Using Directives
@@ -124,7 +124,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 			// Collects the checked and visible rows for a full zip export and publishes them with
 			// their total sub-row count to the service.
 			int numberOfEntriesOfInterest = getEntriesOfInterest(
-				DatasetOutputProcess.ZipDbFullexport,
+				DatasetOutputProcess.ZipArchiveSrc,
 				null,
 				new EntryOfInterestFilter(true, false, true),
 				out selectedEntriesOfInterestAsNodes);
@@ -221,7 +221,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 						default:
 							// When the copy buffer was filled from this same database, deleting
 							// would leave it pointing at removed rows, so after confirmation the
-							// buffer is refilled through a binary export with raw data before the
+							// buffer is refilled as an import (DbImport) copy before the
 							// delete. Cancelling here aborts the whole delete.
 							if (_copyPasteHandler.CopyDescriptor.SourceDescription == SRMUserSettings.Instance.LastUsedDatabase)
 							{
@@ -231,7 +231,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 								switch (dlgResult2)
 								{
 									case DialogResult.OK:
-										_copyPasteHandler.Copy(DatabaseType.ExportbinaryWithRawdata, null, null, null);
+										_copyPasteHandler.Copy(DatabaseType.DbImport, null, null, null);
 										break;
 
 									case DialogResult.Cancel:
@@ -240,7 +240,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 							}
 
 							DeleteDatasets(null);
-							NodeCollection checkedDatasets = View.VisibleCheckedNodes;  // not used
+							IList<Node> checkedDatasets = View.VisibleCheckedNodes;  // not used
 
 							break;
 
@@ -257,7 +257,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 			var _entriesOfInterestFilter = new EntryOfInterestFilter(true, false, true);
 			// The filter selects checked and visible rows. The no-selection message appears only
 			// when the output fails and nothing was checked.
-			var result = OutputDatasets(DatasetOutputProcess.Delete, DatabaseType.Database, aMeasurements, _entriesOfInterestFilter);
+			var result = OutputDatasets(DatasetOutputProcess.DatabaseDelete, DatabaseType.Database, aMeasurements, _entriesOfInterestFilter);
 
 			if (result == false && (!_isAtLeastOneDatasetchecked))
 			{
@@ -265,7 +265,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 				MsgBox.ShowDialog();
 			}
 
-			NodeCollection checkedDatasets = View.VisibleCheckedNodes;  // not used
+			IList<Node> checkedDatasets = View.VisibleCheckedNodes;  // not used
 			RestoreLastFocus();
 		}
 		#endregion Delete
@@ -336,12 +336,12 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 			{
 				measurements = _copyDescriptor.MeasurementNewAlritraIdx;
 			}
-			// A copy from the database is imported with source type Device, a copy from device
-			// memory keeps DeviceMemory, and every other type is treated as a binary export with
-			// raw data.
+			// A copy from the database is pasted with source type DbPaste, a copy from device
+			// memory keeps DeviceMemory, and every other type is treated as an import
+			// (DbImport).
 			if (_copyDescriptor.Type == DatabaseType.Database)
 			{
-				_databaseTypeSrc = DatabaseType.Device;
+				_databaseTypeSrc = DatabaseType.DbPaste;
 			}
 			else
 			{
@@ -351,7 +351,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 				}
 				else
 				{
-					_databaseTypeSrc = DatabaseType.ExportbinaryWithRawdata;
+					_databaseTypeSrc = DatabaseType.DbImport;
 				}
 			}
 			var _entriesOfInterestFilter = new EntryOfInterestFilter(false, true, true);
@@ -360,11 +360,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 			// index rows from the copy descriptor are pasted here with their own progress dialog.
 			if (measurements != null && measurements.Count != 0)
 			{
-				OutputDatasets(DatasetOutputProcess.Import, _databaseTypeSrc, measurements, _entriesOfInterestFilter);
+				OutputDatasets(DatasetOutputProcess.DatabasePaste, _databaseTypeSrc, measurements, _entriesOfInterestFilter);
 			}
 			else
 			{
-				ObjectModelService.outputStart(DatasetOutputProcess.Import, null);
+				ObjectModelService.outputStart(DatasetOutputProcess.DatabasePaste, null);
 				int oldPastedOutputCounter = 0;
 				var sourceDatabase = _objectModelService.DatabaseIdxSrc;
 				int j;
@@ -448,7 +448,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 				string filename = _objectModelService.DatabaseIdxSrcFileName;
 				filename = _objectModelService.getDatasetFileName(filename, dbIdxRow);
 				filename = System.IO.Path.GetFileNameWithoutExtension(filename);
-				doRetVal = ObjectModelService.output(DatasetOutputProcess.Import,
+				doRetVal = ObjectModelService.output(DatasetOutputProcess.DatabasePaste,
 										_databaseTypeSrc,
 										dbIdxRow);
 
@@ -469,7 +469,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 				}
 			}
 
-			ObjectModelService.outputFinish(DatasetOutputProcess.Import);
+			ObjectModelService.outputFinish(DatasetOutputProcess.DatabasePaste);
 			RestoreLastFocus();
 		}
 
@@ -493,7 +493,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 		protected void ZipExportDb(List<IMeasurementNewAlritra> aMeasurements)
 		{
 			var _entriesOfInterestFilter = new EntryOfInterestFilter(true, false, true);
-			var result = OutputDatasets(DatasetOutputProcess.ZipDbFullexport, DatabaseType.Database, aMeasurements, _entriesOfInterestFilter);
+			var result = OutputDatasets(DatasetOutputProcess.ZipArchiveSrc, DatabaseType.Database, aMeasurements, _entriesOfInterestFilter);
 
 			if (result == false && (!_isAtLeastOneDatasetchecked))
 			{
@@ -520,8 +520,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 
 			switch (aDatasetOutputProcess)
 			{
-				case DatasetOutputProcess.Delete:
-				case DatasetOutputProcess.ZipDbFullexport:
+				case DatasetOutputProcess.DatabaseDelete:
+				case DatasetOutputProcess.ZipArchiveSrc:
 					selectedDatasets = datasetView.ItemList;
 					if (selectedDatasets == null)
 					{
@@ -529,8 +529,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 					}
 					break;
 
-				case DatasetOutputProcess.Export:
-				case DatasetOutputProcess.MultiSelectDialog:
+				case DatasetOutputProcess.DatabaseExport:
+				case DatasetOutputProcess.WriteToWord:
 					if (datasetView.ContainsFocus == false)
 					{
 						return noOfSubIdxRows;
@@ -545,7 +545,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 				case DatasetOutputProcess.Check:
 					return noOfSubIdxRows;
 
-				case DatasetOutputProcess.Import:
+				case DatasetOutputProcess.DatabasePaste:
 				case DatasetOutputProcess.Show:
 					// For Show and Import, each requested measurement is matched by Info.Index
 					// against the device-memory nodes. Screenshots only match screenshots, and

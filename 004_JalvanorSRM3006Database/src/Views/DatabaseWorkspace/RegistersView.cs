@@ -73,7 +73,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
-			SetMeasurementType(MeasurementType.None, MeasurementFrameDataType.None, DisplayMode.OffMode);
+			SetMeasurementType(MeasurementType.Unknown, MeasurementFrameDataType.None, DisplayMode.measurementData);
 			
 			_presenter.OnViewReady();
     
@@ -141,7 +141,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
 
         public void ShowScreenshot(MeasurementType aMeasurementType, Image aScreenshotImage)
         {
-            SetMeasurementHeader(aMeasurementType, MeasurementFrameDataType.Screenshot, DisplayMode.OffMode);
+            SetMeasurementHeader(aMeasurementType, MeasurementFrameDataType.Screenshot, DisplayMode.measurementData);
             _pageHeader.Show(_presenter.PageHeaderData);
             _pageHeader.Show(_presenter.PageHeaderData);
 
@@ -230,7 +230,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
             bool isTableMode = aMeasurementFrameDataType == MeasurementFrameDataType.Table;
 
             // Fine tune visibility based on measurement type
-            if (type == MeasurementType.None)
+            if (type == MeasurementType.Unknown)
             {
                 _tabControlDatabase.Visible = false;
             }
@@ -241,10 +241,10 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
 
             _tabSafetyEvaluationGraph.Visible = safetyGraphVisible && 
                                                 isTableMode &&
-                                                (type == MeasurementType.Safety || type == MeasurementType.SafetyTetraPoC);
+                                                (type == MeasurementType.Safety || type == MeasurementType.SafetyCon);
 
             _tabSafetyEvaluationTable.Visible =  isTableMode && 
-                                                 (type == MeasurementType.Safety || type == MeasurementType.SafetyTetraPoC);
+                                                 (type == MeasurementType.Safety || type == MeasurementType.SafetyCon);
 
             // override the tab selection if more than one tabs are enabled (Table and Graph).
             if (_tabSafetyEvaluationGraph.Visible)
@@ -252,7 +252,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
                 // Selected indexes follow the order of tabs in the designer: Safety graph is 0,
                 // table 1, spectrum graph 2, table 3. Reordering the Tabs collection changes which
                 // tab these select.
-                if (aDataDisplayMode == DisplayMode.TableMode)
+                if (aDataDisplayMode == DisplayMode.Tabular)
                 {
                     _tabControlDatabase.SelectedTabIndex = 0;
                 }
@@ -264,15 +264,15 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
 
             _tabSpectrumGraph.Visible = spectrumGraphVisible &&
                                         isTableMode &&
-                                         (type == MeasurementType.SpectrumFft);
+                                         (type == MeasurementType.Spectrum);
 
             _tabSpectrumTable.Visible = isTableMode &&
-                                         (type == MeasurementType.SpectrumFft);
+                                         (type == MeasurementType.Spectrum);
 
             // override the tab selection if more than one tabs are enabled (Table and Graph).
             if (_tabSpectrumGraph.Visible)
             {
-                if (aDataDisplayMode == DisplayMode.TableMode)
+                if (aDataDisplayMode == DisplayMode.Tabular)
                 {
                     _tabControlDatabase.SelectedTabIndex = 2;
                 }
@@ -293,7 +293,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
                                      (type == MeasurementType.Scope);
 
             _tabLevelRecorderTable.Visible = isTableMode &&
-                                             (type == MeasurementType.Overview);
+                                             (type == MeasurementType.LevelRecorder);
 
             _tabUmtsTable.Visible = isTableMode &&
                                      (type == MeasurementType.Umts);
@@ -302,17 +302,17 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
                                      (type == MeasurementType.Lte);
 
             _tabLteTDDTable.Visible = isTableMode &&
-                                      (type == MeasurementType.LteTdd);
+                                      (type == MeasurementType.LteTDD);
 
             _tabN5GTable.Visible = isTableMode && (type == MeasurementType.N5G);    
 
             // Direction finding is never shown for database data sets.
             _tabDirectionTable.Visible = false; //Direction finding is not allowed to use on database from 3006L
 
-            _panelExScrollBackground.Visible = !(type == MeasurementType.None);
+            _panelExScrollBackground.Visible = !(type == MeasurementType.Unknown);
 
-            _infoHeader.Visible = safetyTableVisible && isTableMode && type != MeasurementType.None;
-			_parameterFooter.Visible = safetyTableVisible && isTableMode && type != MeasurementType.None;
+            _infoHeader.Visible = safetyTableVisible && isTableMode && type != MeasurementType.Unknown;
+			_parameterFooter.Visible = safetyTableVisible && isTableMode && type != MeasurementType.Unknown;
             _tabScreenshot.Visible = aMeasurementFrameDataType == MeasurementFrameDataType.Screenshot;
 
             _tabDemodulationRecord.Visible = aMeasurementFrameDataType == MeasurementFrameDataType.DemodulationRecord;

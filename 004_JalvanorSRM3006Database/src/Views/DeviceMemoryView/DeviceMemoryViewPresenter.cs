@@ -633,7 +633,7 @@ namespace Jalvanor.SRM3006.Database.Views.DeviceMemoryView
     {
       EntryOfInterestFilter entryOfInterestFilter = new EntryOfInterestFilter(true, false, true);
 
-      bool okToSave = OutputDatasets(DatasetOutputProcess.Saving, DatabaseType.DeviceMemory, aMeasurements, entryOfInterestFilter);
+      bool okToSave = OutputDatasets(DatasetOutputProcess.DeviceMemorySave, DatabaseType.DeviceMemory, aMeasurements, entryOfInterestFilter);
       if ((okToSave == false) && (_isAtLeastOneDatasetchecked == false))
       {
         MessageBoxView msg2Box = new MessageBoxView(msgNoDatasetSelectedBuilder());
@@ -672,7 +672,7 @@ namespace Jalvanor.SRM3006.Database.Views.DeviceMemoryView
       MeasurementType measurementType = databaseIdxRowDeviceMemory.MeasurementTypeAsEnum;
       switch (measurementType)
       {
-        case MeasurementType.NoDetection:
+        case MeasurementType.Unknown:
           WorkItem.EventTopics["ShowDeviceMemoryDatasetInfoAsFailed"].Fire(this, new EventArgs<IMeasurementNewAlritra>(aMeasurementNewAlritra), WorkItem, PublicationScope.Global);
           return;
         default:
@@ -800,17 +800,17 @@ namespace Jalvanor.SRM3006.Database.Views.DeviceMemoryView
       int numItems = 0;
       switch (aDatasetOutputProcess)
       {
-        case DatasetOutputProcess.Viewing:
-        case DatasetOutputProcess.Exporting:
+        case DatasetOutputProcess.WriteToWord:
+        case DatasetOutputProcess.DatabaseExport:
           if (deviceMemoryView.ContainsFocus == false)
           {
             return numItems;
           }
           else
           {
-            goto case DatasetOutputProcess.Saving;
+            goto case DatasetOutputProcess.DeviceMemorySave;
           }
-        case DatasetOutputProcess.Saving:
+        case DatasetOutputProcess.DeviceMemorySave:
           itemList = deviceMemoryView.ItemList;
           if (itemList == null)
           {

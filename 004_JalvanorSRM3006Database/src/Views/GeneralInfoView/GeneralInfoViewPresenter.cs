@@ -233,6 +233,14 @@ namespace Jalvanor.SRM3006.Database.Views.GeneralInfoView
             _currentMeasurement = null;
         }
 
+        /// <summary>
+        /// The panel offers its rows for copying while it shows a measurement.
+        /// </summary>
+        internal bool IsCliboardDataAvailable()
+        {
+            return _currentMeasurement != null;
+        }
+
         internal void VisibilityChanged(bool aVisible)
         {
             if (aVisible)

@@ -37,15 +37,15 @@ namespace Jalvanor.SRM3006.Database.Views.GeneralInfoView
              // Any type not listed below returns null, and callers get null rather than an empty
              // info object.
              default: { return null; }
-             case MeasurementType.LEVELRECORDER:
+             case MeasurementType.LevelRecorder:
                 {
                    return BuildNewLevelRecorderGeneralInfo(aMeasurementFrame, (ISubMeasurementLevelRecorder)aSubMeasurement);
                 }
-             case MeasurementType.LTE:
+             case MeasurementType.Lte:
                 {
                    return BuildNewLteGeneralInfo(aMeasurementFrame, (ISubMeasurementLte)aSubMeasurement);
                 }
-             case MeasurementType.LTETDD:
+             case MeasurementType.LteTDD:
                 {
                    return BuildNewLteTDDGeneralInfo(aMeasurementFrame, (ISubMeasurementLteTDD)aSubMeasurement);
                 }
@@ -53,23 +53,23 @@ namespace Jalvanor.SRM3006.Database.Views.GeneralInfoView
                 {
                    return BuildNewN5GGeneralInfo(aMeasurementFrame, (ISubMeasurementN5G)aSubMeasurement);
                 }
-             case MeasurementType.SAFETY:
+             case MeasurementType.Safety:
                 {
                    return BuildNewSafetyGeneralInfo(aMeasurementFrame, (ISubMeasurementSafety)aSubMeasurement);
                 }
-             case MeasurementType.SAFETYCON:
+             case MeasurementType.SafetyCon:
                 {
                    return BuildNewSafetyConGeneralInfo(aMeasurementFrame, (ISubMeasurementSafetyCon)aSubMeasurement);
                 }
-             case MeasurementType.SCOPE:
+             case MeasurementType.Scope:
                 {
                    return BuildNewScopeGeneralInfo(aMeasurementFrame, (ISubMeasurementScope)aSubMeasurement);
                 }
-             case MeasurementType.SPECTRUM:
+             case MeasurementType.Spectrum:
                 {
                    return BuildNewSpectrumGeneralInfo(aMeasurementFrame, (ISubMeasurementSpectrum)aSubMeasurement);
                 }
-             case MeasurementType.UMTS:
+             case MeasurementType.Umts:
                 {
                    return BuildNewUmtsGeneralInfo(aMeasurementFrame, (ISubMeasurementUmts)aSubMeasurement);
                 }
@@ -679,7 +679,7 @@ namespace Jalvanor.SRM3006.Database.Views.GeneralInfoView
           info.GpsSatellitesInUse = aSub.DatasetInfo.Gps.GpsSatellitesInUse.ToString();
           // Altitude is shown as "---" when there is no fix. Latitude and longitude below are
           // formatted in every case, including NoFix.
-          if (aSub.DatasetInfo.Gps.GpsFix == GPSFixData.NoFix)
+          if (aSub.DatasetInfo.Gps.GpsFix == GPSFixData._2D)
           {
              info.GpsAltitude = "---";
           }

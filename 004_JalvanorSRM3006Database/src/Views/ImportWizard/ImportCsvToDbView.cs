@@ -429,11 +429,11 @@ namespace Jalvanor.SRM3006.Database.Views.ImportWizard
             switch (aMeasurementType)
             {
                 
-                case MeasurementType.OTSL: return "Level";
-                case MeasurementType.TDD: return "Safety_Condensed";
-                case MeasurementType.KWP: return "UMTS";
-                case MeasurementType.LTEFDD: return "LTE FDD";
-                case MeasurementType.LTETDD: return "LTE TDD";
+                case MeasurementType.LevelRecorder: return "Level";
+                case MeasurementType.SafetyCon: return "Safety_Condensed";
+                case MeasurementType.Umts: return "UMTS";
+                case MeasurementType.Lte: return "LTE FDD";
+                case MeasurementType.LteTDD: return "LTE TDD";
 
                 default: return aMeasurementType.ToString();
             }

@@ -121,7 +121,7 @@ namespace Jalvanor.SRM3006.Database.Views.ImportWizardZip
             var dbCopyDescriptor = new DatabaseCopyDescriptor();
             // The descriptor carries the LogRestore type and the database extracted from the
             // archive; the checked rows are added below.
-            dbCopyDescriptor.Init(DatabaseType.LogRestore, _zipImportDbFilename );
+            dbCopyDescriptor.Init(DatabaseType.DbImport, _zipImportDbFilename );
             foreach(var measurement in selectedItems)
             {
                 dbCopyDescriptor.Add(measurement);
@@ -286,11 +286,11 @@ namespace Jalvanor.SRM3006.Database.Views.ImportWizardZip
         {
             switch (aMeasurementType)
             {
-                case MeasurementType.Safety_Condensed:
+                case MeasurementType.SafetyCon:
                     return "Safety_Condensed";
-                case MeasurementType.UMTS:
+                case MeasurementType.Umts:
                     return "UMTS";
-                case MeasurementType.Level:
+                case MeasurementType.LevelRecorder:
                     return "Level";
                 default:
                     return aMeasurementType.ToString();

@@ -212,10 +212,10 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView
                         _objectModelInstance.ViewOptions.DisplayUnitLevel);
 
                     float factor;
-                    // The AverageThenMax trace uses factor 1 and skips the postprocessing
+                    // The MxA trace uses factor 1 and skips the postprocessing
                     // extrapolation. All other trace types are scaled by the extrapolation factor.
                     if (_objectModelInstance.EvaluationSet.Integration.TraceType ==
-                        TraceTypes.AverageThenMax || 
+                        TraceTypes.MxA || 
                         !_objectModelInstance.EvaluationSet.Integration.IsOn)
                     {
                         factor = 1;
@@ -249,14 +249,14 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView
 
                         ITraceAsValues traceSamples = _objectModelInstance
                             .TraceCollectionAccess.TraceCollection.GetTrace(
-                            TraceTypes.SamplesTrace);
+                            TraceTypes.Act);
                         ITraceAsValues traceThreshold =
                             _objectModelInstance.TraceCollectionAccess
-                            .TraceCollection.GetTrace(TraceTypes.ThresholdTrace);
+                            .TraceCollection.GetTrace(TraceTypes.Act);
 
                         ITraceAsValues traceClearWrite = _objectModelInstance
                             .TraceCollectionAccess.TraceCollection.GetTrace(
-                            TraceTypes.ClearWriteTrace);
+                            TraceTypes.Act);
 
                         // The separate samples and threshold traces are preferred. Without both of
                         // them, the clear-write trace is used for the samples and for the

@@ -1,4 +1,3 @@
-using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
 
 namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
@@ -6,36 +5,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
     /// <summary>
     /// A marker on a trace of the shown dataset.
     /// </summary>
-    public interface ITraceMarker : IMarker
+    public interface ITraceMarker : IMarker, ITraceMarkerModel
     {
-        /// <summary>
-        /// The value at the marker is below the noise level
-        /// </summary>
-        bool NoiseFlag { get; set; }
-
-        /// <summary>
-        /// Trace the marker is on
-        /// </summary>
-        TraceTypes Trace { get; set; }
-
-        /// <summary>
-        /// Where the marker stands
-        /// </summary>
-        MarkerState State { get; }
-
-        /// <summary>
-        /// Puts the marker on the peak found
-        /// </summary>
-        void SetAsPeak(IMarkerModel aMarker, TraceTypes aTraceType, bool aNoiseFlag);
-
-        /// <summary>
-        /// Puts the marker on a value of a trace
-        /// </summary>
-        void Set(IMarkerModel aMarker, TraceTypes aTraceType, bool aNoiseFlag);
-
-        /// <summary>
-        /// Puts the marker between two values
-        /// </summary>
-        void SetInterpolated(double aX, float aY, bool aNoiseFlag);
     }
 }

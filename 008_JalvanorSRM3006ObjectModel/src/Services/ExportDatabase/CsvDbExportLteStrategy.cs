@@ -1414,7 +1414,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
                 SignalTypes type = SignalTypeAccess.GetSignalType(coll[i].TraceParams.Tracetype);
 
                 // A trace with no signal type gets an empty cell instead of Yes or No.
-                if (type == SignalTypes.NoSignal)
+                if (type == SignalTypes.Unknown)
                 {
                     result += _sep;
                 }

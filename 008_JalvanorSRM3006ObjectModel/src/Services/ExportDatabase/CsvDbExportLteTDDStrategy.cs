@@ -1686,7 +1686,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
 				SignalTypes sig = SignalTypeAccess.GetSignalType(coll[i].TraceParams.Tracetype);
 				// A trace with no signal type gets an empty cell instead of yes or no, which keeps
 				// the following cells aligned.
-				if (sig == SignalTypes.NoneSignal)
+				if (sig == SignalTypes.Unknown)
 				{
 					strOut = strOut + _sep;
 					continue;

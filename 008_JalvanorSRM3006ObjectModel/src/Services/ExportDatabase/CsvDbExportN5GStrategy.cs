@@ -2251,7 +2251,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
                     SignalTypeAccess.GetSignalType(trace[i].TraceParams.Tracetype);
                 // An Undefined type still takes its one cell, as an empty one, so the following
                 // traces stay in their columns.
-                if (type == SignalTypes.Undefined)
+                if (type == SignalTypes.Unknown)
                 {
                     output += _sep;
                 }

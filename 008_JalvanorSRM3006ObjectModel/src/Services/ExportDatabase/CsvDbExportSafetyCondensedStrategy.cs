@@ -636,7 +636,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
             {
                 for (int counter = 0; counter < numberTraces; counter++)
                 {
-                    others.Add(new TraceValueSafetyCon(0, NoiseFlag.NoNoise,
+                    others.Add(new TraceValueSafetyCon(0, NoiseFlag.Ok,
                                                    "Others"));
                 }
 
@@ -699,7 +699,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
             {
                 for (int counter = 0; counter < numberTraces; counter++)
                 {
-                    others.Add(new TraceValueSafetyCon(0, NoiseFlag.NoNoise,
+                    others.Add(new TraceValueSafetyCon(0, NoiseFlag.Ok,
                                                    "Others"));
                 }
 

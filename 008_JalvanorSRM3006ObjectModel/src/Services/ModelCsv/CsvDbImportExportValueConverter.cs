@@ -10,7 +10,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
     using Jalvanor.SRM3006.ObjectModel.Miscellaneous.Interfaces;
     using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
     using Jalvanor.SRM3006.ObjectModel.ModelAccess.Common;
-    using Jalvanor.SRM3006.ObjectModel.ModelAccess.DB;
 
     /// <summary>
     /// Serie of static methods used to convert model enum values to and from their string value representations used on disk when storing to or loading from a db3006 file structure.
@@ -565,9 +564,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
             {
                 case MeasurementType.Safety:
                     return "SAFETY";
-                case MeasurementType.SafetyCondensed:
+                case MeasurementType.SafetyCon:
                     return "SAFETY_CONDENSED";
-                case MeasurementType.Level:
+                case MeasurementType.LevelRecorder:
                     return "LEVEL";
                 case MeasurementType.Mixed:
                     return "MIXED";
@@ -575,24 +574,24 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
                     return "SCOPE";
                 case MeasurementType.Spectrum:
                     return "SPECTRUM";
-                case MeasurementType.UMTS:
+                case MeasurementType.Umts:
                     return "UMTS";
                 case MeasurementType.Direction:
                     return "DIRECTION";
                 case MeasurementType.DirectionExternal:
                     return "DIRECTION_EXTERNAL";
                 // The two LTE tokens contain a space, not an underscore.
-                case MeasurementType.LTE_FDD:
+                case MeasurementType.Lte:
                     return "LTE FDD";
-                case MeasurementType.LTE_TDD:
+                case MeasurementType.LteTDD:
                     return "LTE TDD";
-                case MeasurementType._5G_NR:
+                case MeasurementType.N5G:
                     return "5G NR";
-                case MeasurementType.SpectrumSpectrogram:
+                case MeasurementType.SpectrumSgram:
                     return "SPECTRUM_SPECTROGRAM";
-                case MeasurementType.ScopeSpectrogram:
+                case MeasurementType.ScopeSgram:
                     return "SCOPE_SPECTROGRAM";
-                case MeasurementType.IQ_Analyzer:
+                case MeasurementType.IQAnalyzer:
                     return "IQ_ANALYZER";
                 default:
                     throw new ArgumentException("MeasurementType not implemented");
@@ -608,7 +607,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         {
             if (type == "LEVEL")
             {
-                return MeasurementType.Level;
+                return MeasurementType.LevelRecorder;
             }
 
             if (type == "MIXED")
@@ -633,29 +632,29 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
 
             if (type == "UMTS")
             {
-                return MeasurementType.UMTS;
+                return MeasurementType.Umts;
             }
 
             if (type == "SAFETY_CONDENSED")
             {
-                return MeasurementType.SafetyCondensed;
+                return MeasurementType.SafetyCon;
             }
 
             // Plain "LTE" is accepted as well and is read as FDD; this type is always written back
             // as "LTE FDD".
             if (type == "LTE" || type == "LTE FDD")
             {
-                return MeasurementType.LTE_FDD;
+                return MeasurementType.Lte;
             }
 
             if (type == "LTE TDD")
             {
-                return MeasurementType.LTE_TDD;
+                return MeasurementType.LteTDD;
             }
 
             if (type == "5G NR")
             {
-                return MeasurementType._5G_NR;
+                return MeasurementType.N5G;
             }
 
             throw new ArgumentException("MeasurementType not implemented");
@@ -919,12 +918,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         /// <returns>corresponding string</returns>
         public static string GetGpsFixString(GPSFixData fix)
         {
-            if (fix == GPSFixData.Fix2D)
+            if (fix == GPSFixData._2D)
             {
                 return "2D";
             }
 
-            if (fix == GPSFixData.Fix3D)
+            if (fix == GPSFixData._3D)
             {
                 return "3D";
             }
@@ -941,12 +940,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         {
             if (fix == "2D")
             {
-                return GPSFixData.Fix2D;
+                return GPSFixData._2D;
             }
 
             if (fix == "3D")
             {
-                return GPSFixData.Fix3D;
+                return GPSFixData._3D;
             }
 
             throw new ArgumentException("GpsFix couldn't be interpreted");
@@ -1014,37 +1013,37 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
                     return "dBV";
                 case SRMUnit.dBmV:
                     return "dBmV";
-                case SRMUnit.dB_V:
+                case SRMUnit.dBµV:
                     return "dBuV";
-                case SRMUnit.dB_Vm_:
+                case SRMUnit.dBV_per_m:
                     return "dBV/m";
-                case SRMUnit.dB_mV_m:
+                case SRMUnit.dBmV_per_m:
                     return "dBmV/m";
-                case SRMUnit.dB_V_m:
+                case SRMUnit.dBµV_per_m:
                     return "dBuV/m";
-                case SRMUnit.dB_A_m:
+                case SRMUnit.dBA_per_m:
                     return "dBA/m";
-                case SRMUnit.V_m:
+                case SRMUnit.V_per_m:
                     return "V/m";
-                case SRMUnit.A_m:
+                case SRMUnit.A_per_m:
                     return "A/m";
-                case SRMUnit.W_m2:
+                case SRMUnit.mW_per_m2:
                     return "W/m^2";
-                case SRMUnit.W_cm2:
+                case SRMUnit.µW_per_cm2:
                     return "W/cm^2";
                 case SRMUnit.Percent:
                     return "%";
-                case SRMUnit.A:
+                case SRMUnit.Ampere:
                     return "A";
-                case SRMUnit.dBA:
+                case SRMUnit.dBAmpere:
                     return "dBA";
-                case SRMUnit.IQ_A:
+                case SRMUnit.A_IQ:
                     return "A";
-                case SRMUnit.IQ_A_m:
+                case SRMUnit.A_per_m_IQ:
                     return "A/m";
-                case SRMUnit.IQ_V:
+                case SRMUnit.VoltRms_IQ:
                     return "V";
-                case SRMUnit.IQ_V_m:
+                case SRMUnit.V_per_m_IQ:
                     return "V/m";
                 default:
                     throw new NotImplementedException("unit not implemented");
@@ -1072,29 +1071,29 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
                 case "dBmV":
                     return SRMUnit.dBmV;
                 case "dBuV":
-                    return SRMUnit.dB_V;
+                    return SRMUnit.dBµV;
                 case "dBV/m":
-                    return SRMUnit.dB_Vm_;
+                    return SRMUnit.dBV_per_m;
                 case "dBmV/m":
-                    return SRMUnit.dB_mV_m;
+                    return SRMUnit.dBmV_per_m;
                 case "dBuV/m":
-                    return SRMUnit.dB_V_m;
+                    return SRMUnit.dBµV_per_m;
                 case "dBA/m":
-                    return SRMUnit.dB_A_m;
+                    return SRMUnit.dBA_per_m;
                 case "V/m":
-                    return SRMUnit.V_m;
+                    return SRMUnit.V_per_m;
                 case "A/m":
-                    return SRMUnit.A_m;
+                    return SRMUnit.A_per_m;
                 case "W/m^2":
-                    return SRMUnit.W_m2;
+                    return SRMUnit.mW_per_m2;
                 case "W/cm^2":
-                    return SRMUnit.W_cm2;
+                    return SRMUnit.µW_per_cm2;
                 case "%":
                     return SRMUnit.Percent;
                 case "A":
-                    return SRMUnit.A;
+                    return SRMUnit.Ampere;
                 case "dBA":
-                    return SRMUnit.dBA;
+                    return SRMUnit.dBAmpere;
             }
 
             throw new NotImplementedException("unit string not implemented");
@@ -1241,9 +1240,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         {
             switch (vbwmode)
             {
-                case VbwMode.ON:
+                case VbwMode.On:
                     return "On";
-                case VbwMode.OFF:
+                case VbwMode.Off:
                     return "Off";
                 default:
                     throw new NotImplementedException("VbwMode not implemented");
@@ -1259,12 +1258,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         {
             if (vbwmode == "On")
             {
-                return VbwMode.ON;
+                return VbwMode.On;
             }
 
             if (vbwmode == "Off")
             {
-                return VbwMode.OFF;
+                return VbwMode.Off;
             }
 
             throw new NotImplementedException("VbwMode not implemented");
@@ -1364,182 +1363,182 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         {
             switch (tracetype)
             {
-                case TraceTypes.ACT:
+                case TraceTypes.Act:
                     return "ACT";
-                case TraceTypes.AVG:
+                case TraceTypes.Avg:
                     return "AVG";
-                case TraceTypes.MAX:
+                case TraceTypes.Max:
                     return "MAX";
-                case TraceTypes.MAX_AVG:
+                case TraceTypes.MxA:
                     return "MAX_AVG";
-                case TraceTypes.MIN:
+                case TraceTypes.Min:
                     return "MIN";
-                case TraceTypes.MIN_AVG:
+                case TraceTypes.MnA:
                     return "MIN_AVG";
-                case TraceTypes.SAVG:
+                case TraceTypes.SpA:
                     return "SAVG";
-                case TraceTypes.STD:
+                case TraceTypes.Std:
                     return "STD";
                 case TraceTypes.RMS:
                     return "RMS";
-                case TraceTypes.PEAK:
+                case TraceTypes.Peak:
                     return "PEAK";
-                case TraceTypes.MAX_RMS:
+                case TraceTypes.MaxRMS:
                     return "MAX_RMS";
-                case TraceTypes.MAX_PEAK:
+                case TraceTypes.MaxPeak:
                     return "MAX_PEAK";
                 case TraceTypes.I:
                     return "I";
                 case TraceTypes.Q:
                     return "Q";
 
-                case TraceTypes.PSS_A_SSB:
+                case TraceTypes.PssAct:
                     return "PSSACT";
-                case TraceTypes.PSS_A_SAVG:
+                case TraceTypes.PssAvg:
                     return "PSSAVG";
-                case TraceTypes.PSS_A_SMAX:
+                case TraceTypes.PssMax:
                     return "PSSMAX";
-                case TraceTypes.PSS_A_SMIN:
+                case TraceTypes.PssMin:
                     return "PSSMIN";
-                case TraceTypes.PSS_A_SMNA:
+                case TraceTypes.PssMnA:
                     return "PSSMNA";
-                case TraceTypes.PSS_A_SMXA:
+                case TraceTypes.PssMxA:
                     return "PSSMXA";
-                case TraceTypes.PSS_A_D_STD:
+                case TraceTypes.PssStd:
                     return "PSSSTD";
-                case TraceTypes.RS_A_S0:
+                case TraceTypes.Rs0Act:
                     return "RS0ACT";
                 // These tokens are written with "Rs0" in mixed case while the other RS groups use
                 // "RS1" to "RS3".
-                case TraceTypes.RS_AVG_S0:
+                case TraceTypes.Rs0Avg:
                     return "Rs0AVG";
-                case TraceTypes.RS_MAX_S0:
+                case TraceTypes.Rs0Max:
                     return "Rs0MAX";
-                case TraceTypes.RS_MIN_S0:
+                case TraceTypes.Rs0Min:
                     return "Rs0MIN";
-                case TraceTypes.RS_MNA_S0:
+                case TraceTypes.Rs0MnA:
                     return "Rs0MNA";
-                case TraceTypes.RS_MXA_S0:
+                case TraceTypes.Rs0MxA:
                     return "Rs0MXA";
-                case TraceTypes.RS_A_S0_D_STD:
+                case TraceTypes.Rs0Std:
                     return "Rs0STD";
 
-                case TraceTypes.RS_A_S1:
+                case TraceTypes.Rs1Act:
                     return "RS1ACT";
-                case TraceTypes.RS_AVG_S1:
+                case TraceTypes.Rs1Avg:
                     return "RS1AVG";
-                case TraceTypes.RS_MAX_S1:
+                case TraceTypes.Rs1Max:
                     return "RS1MAX";
-                case TraceTypes.RS_MIN_S1:
+                case TraceTypes.Rs1Min:
                     return "RS1MIN";
-                case TraceTypes.RS_MNA_S1:
+                case TraceTypes.Rs1MnA:
                     return "RS1MNA";
-                case TraceTypes.RS_MXA_S1:
+                case TraceTypes.Rs1MxA:
                     return "RS1MXA";
-                case TraceTypes.RS_A_S1_D_STD:
+                case TraceTypes.Rs1Std:
                     return "RS1STD";
 
-                case TraceTypes.RS_A_S2:
+                case TraceTypes.Rs2Act:
                     return "RS2ACT";
-                case TraceTypes.RS_AVG_S2:
+                case TraceTypes.Rs2Avg:
                     return "RS2AVG";
-                case TraceTypes.RS_MAX_S2:
+                case TraceTypes.Rs2Max:
                     return "RS2MAX";
-                case TraceTypes.RS_MIN_S2:
+                case TraceTypes.Rs2Min:
                     return "RS2MIN";
-                case TraceTypes.RS_MNA_S2:
+                case TraceTypes.Rs2MnA:
                     return "RS2MNA";
-                case TraceTypes.RS_MXA_S2:
+                case TraceTypes.Rs2MxA:
                     return "RS2MXA";
-                case TraceTypes.RS_A_S2_D_STD:
+                case TraceTypes.Rs2Std:
                     return "RS2STD";
 
-                case TraceTypes.RS_A_S3:
+                case TraceTypes.Rs3Act:
                     return "RS3ACT";
-                case TraceTypes.RS_AVG_S3:
+                case TraceTypes.Rs3Avg:
                     return "RS3AVG";
-                case TraceTypes.RS_MAX_S3:
+                case TraceTypes.Rs3Max:
                     return "RS3MAX";
-                case TraceTypes.RS_MIN_S3:
+                case TraceTypes.Rs3Min:
                     return "RS3MIN";
-                case TraceTypes.RS_MNA_S3:
+                case TraceTypes.Rs3MnA:
                     return "RS3MNA";
-                case TraceTypes.RS_MXA_S3:
+                case TraceTypes.Rs3MxA:
                     return "RS3MXA";
-                case TraceTypes.RS_A_S3_D_STD:
+                case TraceTypes.Rs3Std:
                     return "RS3STD";
 
-                case TraceTypes.RS_A_SAVG:
+                case TraceTypes.RsAvgAct:
                     return "RSAVGACT";
-                case TraceTypes.RS_AVG_SAVG:
+                case TraceTypes.RsAvgAvg:
                     return "RSAVGAVG";
-                case TraceTypes.RS_MAX_SAVG:
+                case TraceTypes.RsAvgMax:
                     return "RSAVGMAX";
-                case TraceTypes.RS_MIN_SAVG:
+                case TraceTypes.RsAvgMin:
                     return "RSAVGMIN";
-                case TraceTypes.RS_MNA_SAVG:
+                case TraceTypes.RsAvgMnA:
                     return "RSAVGMNA";
-                case TraceTypes.RS_MXA_SAVG:
+                case TraceTypes.RsAvgMxA:
                     return "RSAVGMXA";
-                case TraceTypes.RS_A_SAVG_D_STD:
+                case TraceTypes.RsAvgStd:
                     return "RSAVGSTD";
 
-                case TraceTypes.RS_A_SMAX:
+                case TraceTypes.RsMaxAct:
                     return "RSMAXACT";
-                case TraceTypes.RS_AVG_SMAX:
+                case TraceTypes.RsMaxAvg:
                     return "RSMAXAVG";
-                case TraceTypes.RS_MAX_SMAX:
+                case TraceTypes.RsMaxMax:
                     return "RSMAXMAX";
-                case TraceTypes.RS_MIN_SMAX:
+                case TraceTypes.RsMaxMin:
                     return "RSMAXMIN";
-                case TraceTypes.RS_MNA_SMAX:
+                case TraceTypes.RsMaxMnA:
                     return "RSMAXMNA";
-                case TraceTypes.RS_MXA_SMAX:
+                case TraceTypes.RsMaxMxA:
                     return "RSMAXMXA";
-                case TraceTypes.RS_A_SMAX_D_STD:
+                case TraceTypes.RsMaxStd:
                     return "RSMAXSTD";
 
-                case TraceTypes.RS_A_SΣ:
+                case TraceTypes.RsSumAct:
                     return "RSSUMACT";
-                case TraceTypes.RS_AVG_SΣ:
+                case TraceTypes.RsSumAvg:
                     return "RSSUMAVG";
-                case TraceTypes.RS_MAX_SΣ:
+                case TraceTypes.RsSumMax:
                     return "RSSUMMAX";
-                case TraceTypes.RS_MIN_SΣ:
+                case TraceTypes.RsSumMin:
                     return "RSSUMMIN";
-                case TraceTypes.RS_MNA_SΣ:
+                case TraceTypes.RsSumMnA:
                     return "RSSUMMNA";
-                case TraceTypes.RS_MXA_SΣ:
+                case TraceTypes.RsSumMxA:
                     return "RSSUMMXA";
-                case TraceTypes.RS_A_SΣ_D_STD:
+                case TraceTypes.RsSumStd:
                     return "RSSUMSTD";
 
-                case TraceTypes.SSS_A_SUM:
+                case TraceTypes.SssAct:
                     return "SSSACT";
-                case TraceTypes.SSS_AVG_SUM:
+                case TraceTypes.SssAvg:
                     return "SSSAVG";
-                case TraceTypes.SSS_MAX_SUM:
+                case TraceTypes.SssMax:
                     return "SSSMAX";
-                case TraceTypes.SSS_MIN_SUM:
+                case TraceTypes.SssMin:
                     return "SSSMIN";
-                case TraceTypes.SSS_MNA_SUM:
+                case TraceTypes.SssMnA:
                     return "SSSMNA";
-                case TraceTypes.SSS_MXA_SUM:
+                case TraceTypes.SssMxA:
                     return "SSSMXA";
-                case TraceTypes.SSS_A_D_STD:
+                case TraceTypes.SssStd:
                     return "SSSSTD";
 
-                case TraceTypes.SSS0_A:
+                case TraceTypes.Sss0Act:
                     return "SSS0ACT";
-                case TraceTypes.SSS0_AVG:
+                case TraceTypes.Sss0Avg:
                     return "SSS0AVG";
-                case TraceTypes.SSS0_MAX:
+                case TraceTypes.Sss0Max:
                     return "SSS0MAX";
-                case TraceTypes.SSS0_MIN:
+                case TraceTypes.Sss0Min:
                     return "SSS0MIN";
-                case TraceTypes.SSS0_MIN_AVG:
+                case TraceTypes.Sss0MnA:
                     return "SSS0MNA";
-                case TraceTypes.SSS0_MAX_AVG:
+                case TraceTypes.Sss0MxA:
                     return "SSS0MXA";
 
                 default:
@@ -1556,42 +1555,42 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         {
             if (value == "ACT")
             {
-                return TraceTypes.ACT;
+                return TraceTypes.Act;
             }
 
             if (value == "AVG")
             {
-                return TraceTypes.AVG;
+                return TraceTypes.Avg;
             }
 
             if (value == "MAX")
             {
-                return TraceTypes.MAX;
+                return TraceTypes.Max;
             }
 
             if (value == "MAX_AVG")
             {
-                return TraceTypes.MAX_AVG;
+                return TraceTypes.MxA;
             }
 
             if (value == "MIN")
             {
-                return TraceTypes.MIN;
+                return TraceTypes.Min;
             }
 
             if (value == "MIN_AVG")
             {
-                return TraceTypes.MIN_AVG;
+                return TraceTypes.MnA;
             }
 
             if (value == "SAVG")
             {
-                return TraceTypes.SAVG;
+                return TraceTypes.SpA;
             }
 
             if (value == "STD")
             {
-                return TraceTypes.STD;
+                return TraceTypes.Std;
             }
 
             if (value == "RMS")
@@ -1601,17 +1600,17 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
 
             if (value == "PEAK")
             {
-                return TraceTypes.PEAK;
+                return TraceTypes.Peak;
             }
 
             if (value == "MAX_RMS")
             {
-                return TraceTypes.MAX_RMS;
+                return TraceTypes.MaxRMS;
             }
 
             if (value == "MAX_PEAK")
             {
-                return TraceTypes.MAX_PEAK;
+                return TraceTypes.MaxPeak;
             }
 
             throw new NotImplementedException("TraceType not implemented");
@@ -1755,7 +1754,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
                 return "TABLE";
             }
 
-            if (display == DisplayType.BarGraph)
+            if (display == DisplayType.Bargraph)
             {
                 return "BARGRAPH";
             }
@@ -1812,7 +1811,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
 
             if (display == "BARGRAPH")
             {
-                return DisplayType.BarGraph;
+                return DisplayType.Bargraph;
             }
 
             throw new NotImplementedException("DisplayCondition not implemented");
@@ -2017,12 +2016,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         /// <returns>string</returns>
         public static string GetTriggerEdgeString(TriggerEdge triggerEdge)
         {
-            if (triggerEdge == TriggerEdge.Negativ)
+            if (triggerEdge == TriggerEdge.NEGATIV)
             {
                 return "NEGATIV";
             }
 
-            if (triggerEdge == TriggerEdge.Positiv)
+            if (triggerEdge == TriggerEdge.POSITIV)
             {
                 return "POSITIV";
             }
@@ -2039,12 +2038,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         {
             if (triggerEdge == "NEGATIV")
             {
-                return TriggerEdge.Negativ;
+                return TriggerEdge.NEGATIV;
             }
 
             if (triggerEdge == "POSITIV")
             {
-                return TriggerEdge.Positiv;
+                return TriggerEdge.POSITIV;
             }
 
             throw new ArgumentException("TriggerEdge couldn't be interpreted");
@@ -2142,43 +2141,43 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         {
             switch (aSignalType)
             {
-                case SignalTypes.PSS_A:
+                case SignalTypes.Pss:
                     return "PSS";
-                case SignalTypes.RS_A_S0:
+                case SignalTypes.Rs0:
                     return "RS 0";
-                case SignalTypes.RS_A_S1:
+                case SignalTypes.Rs1:
                     return "RS 1";
-                case SignalTypes.RS_A_S2:
+                case SignalTypes.Rs2:
                     return "RS 2";
-                case SignalTypes.RS_A_S3:
+                case SignalTypes.Rs3:
                     return "RS 3";
-                case SignalTypes.RS_A_SAVG:
+                case SignalTypes.RsAvg:
                     return "RS Avg";
-                case SignalTypes.RS_A_SMAX:
+                case SignalTypes.RsMax:
                     return "RS Max";
-                case SignalTypes.RS_A_SΣ:
+                case SignalTypes.RsSum:
                     return "RS Sum";
-                case SignalTypes.SSS_A:
+                case SignalTypes.Sss:
                     return "SSS";
-                case SignalTypes.SSS0_A:
+                case SignalTypes.Sss0:
                     return "SSS 0";
-                case SignalTypes.SSS1_A:
+                case SignalTypes.Sss1:
                     return "SSS 1";
-                case SignalTypes.SSS2_A:
+                case SignalTypes.Sss2:
                     return "SSS 2";
-                case SignalTypes.SSS3_A:
+                case SignalTypes.Sss3:
                     return "SSS 3";
-                case SignalTypes.SSS4_A:
+                case SignalTypes.Sss4:
                     return "SSS 4";
-                case SignalTypes.SSS5_A:
+                case SignalTypes.Sss5:
                     return "SSS 5";
-                case SignalTypes.SSS6_A:
+                case SignalTypes.Sss6:
                     return "SSS 6";
-                case SignalTypes.SSS7_A:
+                case SignalTypes.Sss7:
                     return "SSS 7";
-                case SignalTypes.SSS_A_MAX:
+                case SignalTypes.SssMax:
                     return "SSS Max";
-                case SignalTypes.SSS_A_Σ:
+                case SignalTypes.SssSum:
                     return "SSS Sum";
                 default:
                     return string.Empty;
@@ -2195,45 +2194,45 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
             switch (aSignalString)
             {
                 case "PSS":
-                    return SignalTypes.PSS_A;
+                    return SignalTypes.Pss;
                 case "RS 0":
-                    return SignalTypes.RS_A_S0;
+                    return SignalTypes.Rs0;
                 case "RS 1":
-                    return SignalTypes.RS_A_S1;
+                    return SignalTypes.Rs1;
                 case "RS 2":
-                    return SignalTypes.RS_A_S2;
+                    return SignalTypes.Rs2;
                 case "RS 3":
-                    return SignalTypes.RS_A_S3;
+                    return SignalTypes.Rs3;
                 case "RS Avg":
-                    return SignalTypes.RS_A_SAVG;
+                    return SignalTypes.RsAvg;
                 case "RS Max":
-                    return SignalTypes.RS_A_SMAX;
+                    return SignalTypes.RsMax;
                 case "RS Sum":
-                    return SignalTypes.RS_A_SΣ;
+                    return SignalTypes.RsSum;
                 case "SSS":
-                    return SignalTypes.SSS_A;
+                    return SignalTypes.Sss;
                 case "SSS 0":
-                    return SignalTypes.SSS0_A;
+                    return SignalTypes.Sss0;
                 case "SSS 1":
-                    return SignalTypes.SSS1_A;
+                    return SignalTypes.Sss1;
                 case "SSS 2":
-                    return SignalTypes.SSS2_A;
+                    return SignalTypes.Sss2;
                 case "SSS 3":
-                    return SignalTypes.SSS3_A;
+                    return SignalTypes.Sss3;
                 case "SSS 4":
-                    return SignalTypes.SSS4_A;
+                    return SignalTypes.Sss4;
                 case "SSS 5":
-                    return SignalTypes.SSS5_A;
+                    return SignalTypes.Sss5;
                 case "SSS 6":
-                    return SignalTypes.SSS6_A;
+                    return SignalTypes.Sss6;
                 case "SSS 7":
-                    return SignalTypes.SSS7_A;
+                    return SignalTypes.Sss7;
                 case "SSS Max":
-                    return SignalTypes.SSS_A_MAX;
+                    return SignalTypes.SssMax;
                 case "SSS Sum":
-                    return SignalTypes.SSS_A_Σ;
+                    return SignalTypes.SssSum;
                 default:
-                    return SignalTypes.PSS_A;
+                    return SignalTypes.Pss;
             }
         }
 
@@ -2248,276 +2247,276 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
             {
                 // non-ldc specific results
                 case "PSSACT":
-                    return TraceTypes.PSS_A_SSB;
+                    return TraceTypes.PssAct;
                 case "SSSACT":
-                    return TraceTypes.SSS_A_SUM;
+                    return TraceTypes.SssAct;
                 case "RS AvgACT":
-                    return TraceTypes.RS_A_SAVG;
+                    return TraceTypes.RsAvgAct;
                 case "RS MaxACT":
-                    return TraceTypes.RS_A_SMAX;
+                    return TraceTypes.RsMaxAct;
                 case "RS 0ACT":
-                    return TraceTypes.RS_A_S0;
+                    return TraceTypes.Rs0Act;
                 case "RS 1ACT":
-                    return TraceTypes.RS_A_S1;
+                    return TraceTypes.Rs1Act;
                 case "RS 2ACT":
-                    return TraceTypes.RS_A_S2;
+                    return TraceTypes.Rs2Act;
                 case "RS 3ACT":
-                    return TraceTypes.RS_A_S3;
+                    return TraceTypes.Rs3Act;
                 case "RS SumACT":
-                    return TraceTypes.RS_A_SΣ;
+                    return TraceTypes.RsSumAct;
                 case "PSSMAX":
-                    return TraceTypes.PSS_A_SMAX;
+                    return TraceTypes.PssMax;
                 case "SSSMAX":
-                    return TraceTypes.SSS_MAX_SUM;
+                    return TraceTypes.SssMax;
                 case "RS AvgMAX":
-                    return TraceTypes.RS_MAX_SAVG;
+                    return TraceTypes.RsAvgMax;
                 case "RS MaxMAX":
-                    return TraceTypes.RS_MAX_SMAX;
+                    return TraceTypes.RsMaxMax;
                 case "RS 0MAX":
-                    return TraceTypes.RS_MAX_S0;
+                    return TraceTypes.Rs0Max;
                 case "RS 1MAX":
-                    return TraceTypes.RS_MAX_S1;
+                    return TraceTypes.Rs1Max;
                 case "RS 2MAX":
-                    return TraceTypes.RS_MAX_S2;
+                    return TraceTypes.Rs2Max;
                 case "RS 3MAX":
-                    return TraceTypes.RS_MAX_S3;
+                    return TraceTypes.Rs3Max;
                 case "RS SumMAX":
-                    return TraceTypes.RS_MAX_SΣ;
+                    return TraceTypes.RsSumMax;
                 case "PSSMAX_AVG":
-                    return TraceTypes.PSS_A_SMXA;
+                    return TraceTypes.PssMxA;
                 case "SSSMAX_AVG":
-                    return TraceTypes.SSS_MXA_SUM;
+                    return TraceTypes.SssMxA;
                 case "RS AvgMAX_AVG":
-                    return TraceTypes.RS_MXA_SAVG;
+                    return TraceTypes.RsAvgMxA;
                 case "RS MaxMAX_AVG":
-                    return TraceTypes.RS_MXA_SMAX;
+                    return TraceTypes.RsMaxMxA;
                 case "RS 0MAX_AVG":
-                    return TraceTypes.RS_MXA_S0;
+                    return TraceTypes.Rs0MxA;
                 case "RS 1MAX_AVG":
-                    return TraceTypes.RS_MXA_S1;
+                    return TraceTypes.Rs1MxA;
                 case "RS 2MAX_AVG":
-                    return TraceTypes.RS_MXA_S2;
+                    return TraceTypes.Rs2MxA;
                 case "RS 3MAX_AVG":
-                    return TraceTypes.RS_MXA_S3;
+                    return TraceTypes.Rs3MxA;
                 case "RS SumMAX_AVG":
-                    return TraceTypes.RS_MXA_SΣ;
+                    return TraceTypes.RsSumMxA;
                 case "PSSAVG":
-                    return TraceTypes.PSS_A_SAVG;
+                    return TraceTypes.PssAvg;
                 case "SSSAVG":
-                    return TraceTypes.SSS_AVG_SUM;
+                    return TraceTypes.SssAvg;
                 case "RS AvgAVG":
-                    return TraceTypes.RS_AVG_SAVG;
+                    return TraceTypes.RsAvgAvg;
                 case "RS MaxAVG":
-                    return TraceTypes.RS_AVG_SMAX;
+                    return TraceTypes.RsMaxAvg;
                 case "RS 0AVG":
-                    return TraceTypes.RS_AVG_S0;
+                    return TraceTypes.Rs0Avg;
                 case "RS 1AVG":
-                    return TraceTypes.RS_AVG_S1;
+                    return TraceTypes.Rs1Avg;
                 case "RS 2AVG":
-                    return TraceTypes.RS_AVG_S2;
+                    return TraceTypes.Rs2Avg;
                 case "RS 3AVG":
-                    return TraceTypes.RS_AVG_S3;
+                    return TraceTypes.Rs3Avg;
                 case "RS SumAVG":
-                    return TraceTypes.RS_AVG_SΣ;
+                    return TraceTypes.RsSumAvg;
                 case "PSSMIN_AVG":
-                    return TraceTypes.PSS_A_SMNA;
+                    return TraceTypes.PssMnA;
                 case "SSSMIN_AVG":
-                    return TraceTypes.SSS_MNA_SUM;
+                    return TraceTypes.SssMnA;
                 case "RS AvgMIN_AVG":
-                    return TraceTypes.RS_MNA_SAVG;
+                    return TraceTypes.RsAvgMnA;
                 case "RS MaxMIN_AVG":
-                    return TraceTypes.RS_MNA_SMAX;
+                    return TraceTypes.RsMaxMnA;
                 case "RS 0MIN_AVG":
-                    return TraceTypes.RS_MNA_S0;
+                    return TraceTypes.Rs0MnA;
                 case "RS 1MIN_AVG":
-                    return TraceTypes.RS_MNA_S1;
+                    return TraceTypes.Rs1MnA;
                 case "RS 2MIN_AVG":
-                    return TraceTypes.RS_MNA_S2;
+                    return TraceTypes.Rs2MnA;
                 case "RS 3MIN_AVG":
-                    return TraceTypes.RS_MNA_S3;
+                    return TraceTypes.Rs3MnA;
                 case "RS SumMIN_AVG":
-                    return TraceTypes.RS_MNA_SΣ;
+                    return TraceTypes.RsSumMnA;
                 case "PSSMIN":
-                    return TraceTypes.PSS_A_SMIN;
+                    return TraceTypes.PssMin;
                 case "SSSMIN":
-                    return TraceTypes.SSS_MIN_SUM;
+                    return TraceTypes.SssMin;
                 case "RS AvgMIN":
-                    return TraceTypes.RS_MIN_SAVG;
+                    return TraceTypes.RsAvgMin;
                 case "RS MaxMIN":
-                    return TraceTypes.RS_MIN_SMAX;
+                    return TraceTypes.RsMaxMin;
                 case "RS 0MIN":
-                    return TraceTypes.RS_MIN_S0;
+                    return TraceTypes.Rs0Min;
                 case "RS 1MIN":
-                    return TraceTypes.RS_MIN_S1;
+                    return TraceTypes.Rs1Min;
                 case "RS 2MIN":
-                    return TraceTypes.RS_MIN_S2;
+                    return TraceTypes.Rs2Min;
                 case "RS 3MIN":
-                    return TraceTypes.RS_MIN_S3;
+                    return TraceTypes.Rs3Min;
                 case "RS SumMIN":
-                    return TraceTypes.RS_MIN_SΣ;
+                    return TraceTypes.RsSumMin;
                 case "PSSSTD":
-                    return TraceTypes.PSS_A_D_STD;
+                    return TraceTypes.PssStd;
                 case "SSSSTD":
-                    return TraceTypes.SSS_A_D_STD;
+                    return TraceTypes.SssStd;
                 case "RS AvgSTD":
-                    return TraceTypes.RS_A_SAVG_D_STD;
+                    return TraceTypes.RsAvgStd;
                 case "RS MaxSTD":
-                    return TraceTypes.RS_A_SMAX_D_STD;
+                    return TraceTypes.RsMaxStd;
                 case "RS 0STD":
-                    return TraceTypes.RS_A_S0_D_STD;
+                    return TraceTypes.Rs0Std;
                 case "RS 1STD":
-                    return TraceTypes.RS_A_S1_D_STD;
+                    return TraceTypes.Rs1Std;
                 case "RS 2STD":
-                    return TraceTypes.RS_A_S2_D_STD;
+                    return TraceTypes.Rs2Std;
                 case "RS 3STD":
-                    return TraceTypes.RS_A_S3_D_STD;
+                    return TraceTypes.Rs3Std;
                 case "RS SumSTD":
-                    return TraceTypes.RS_A_SΣ_D_STD;
+                    return TraceTypes.RsSumStd;
 
                 case "SSS 0ACT":
-                    return TraceTypes.SSS0_A;
+                    return TraceTypes.Sss0Act;
                 case "SSS 1ACT":
-                    return TraceTypes.SSS1_A;
+                    return TraceTypes.Sss1Act;
                 case "SSS 2ACT":
-                    return TraceTypes.SSS2_A;
+                    return TraceTypes.Sss2Act;
                 case "SSS 3ACT":
-                    return TraceTypes.SSS3_A;
+                    return TraceTypes.Sss3Act;
                 case "SSS 4ACT":
-                    return TraceTypes.SSS4_A;
+                    return TraceTypes.Sss4Act;
                 case "SSS 5ACT":
-                    return TraceTypes.SSS5_A;
+                    return TraceTypes.Sss5Act;
                 case "SSS 6ACT":
-                    return TraceTypes.SSS6_A;
+                    return TraceTypes.Sss6Act;
                 case "SSS 7ACT":
-                    return TraceTypes.SSS7_A;
+                    return TraceTypes.Sss7Act;
                 case "SSS MaxACT":
-                    return TraceTypes.SSS_A_MAX;
+                    return TraceTypes.SssMaxAct;
                 case "SSS SumACT":
-                    return TraceTypes.SSS_A_Σ;
+                    return TraceTypes.SssSumAct;
                 case "SSS 0MAX":
-                    return TraceTypes.SSS0_MAX;
+                    return TraceTypes.Sss0Max;
                 case "SSS 1MAX":
-                    return TraceTypes.SSS1_MAX;
+                    return TraceTypes.Sss1Max;
                 case "SSS 2MAX":
-                    return TraceTypes.SSS2_MAX;
+                    return TraceTypes.Sss2Max;
                 case "SSS 3MAX":
-                    return TraceTypes.SSS3_MAX;
+                    return TraceTypes.Sss3Max;
                 case "SSS 4MAX":
-                    return TraceTypes.SSS4_MAX;
+                    return TraceTypes.Sss4Max;
                 case "SSS 5MAX":
-                    return TraceTypes.SSS5_MAX;
+                    return TraceTypes.Sss5Max;
                 case "SSS 6MAX":
-                    return TraceTypes.SSS6_MAX;
+                    return TraceTypes.Sss6Max;
                 case "SSS 7MAX":
-                    return TraceTypes.SSS7_MAX;
+                    return TraceTypes.Sss7Max;
                 case "SSS MaxMAX":
-                    return TraceTypes.SSS_MAX_MAX;
+                    return TraceTypes.SssMaxMax;
                 case "SSS SumMAX":
-                    return TraceTypes.SSS_MAX_Σ;
+                    return TraceTypes.SssSumMax;
                 case "SSS 0MAX_AVG":
-                    return TraceTypes.SSS0_MAX_AVG;
+                    return TraceTypes.Sss0MxA;
                 case "SSS 1MAX_AVG":
-                    return TraceTypes.SSS1_MAX_AVG;
+                    return TraceTypes.Sss1MxA;
                 case "SSS 2MAX_AVG":
-                    return TraceTypes.SSS2_MAX_AVG;
+                    return TraceTypes.Sss2MxA;
                 case "SSS 3MAX_AVG":
-                    return TraceTypes.SSS3_MAX_AVG;
+                    return TraceTypes.Sss3MxA;
                 case "SSS 4MAX_AVG":
-                    return TraceTypes.SSS4_MAX_AVG;
+                    return TraceTypes.Sss4MxA;
                 case "SSS 5MAX_AVG":
-                    return TraceTypes.SSS5_MAX_AVG;
+                    return TraceTypes.Sss5MxA;
                 case "SSS 6MAX_AVG":
-                    return TraceTypes.SSS6_MAX_AVG;
+                    return TraceTypes.Sss6MxA;
                 case "SSS 7MAX_AVG":
-                    return TraceTypes.SSS7_MAX_AVG;
+                    return TraceTypes.Sss7MxA;
                 case "SSS MaxMAX_AVG":
-                    return TraceTypes.SSS_MAX_AVG;
+                    return TraceTypes.SssMaxMxA;
                 case "SSS SumMAX_AVG":
-                    return TraceTypes.SSS_Σ_AVG;
+                    return TraceTypes.SssSumMxA;
                 case "SSS 0AVG":
-                    return TraceTypes.SSS0_AVG;
+                    return TraceTypes.Sss0Avg;
                 case "SSS 1AVG":
-                    return TraceTypes.SSS1_AVG;
+                    return TraceTypes.Sss1Avg;
                 case "SSS 2AVG":
-                    return TraceTypes.SSS2_AVG;
+                    return TraceTypes.Sss2Avg;
                 case "SSS 3AVG":
-                    return TraceTypes.SSS3_AVG;
+                    return TraceTypes.Sss3Avg;
                 case "SSS 4AVG":
-                    return TraceTypes.SSS4_AVG;
+                    return TraceTypes.Sss4Avg;
                 case "SSS 5AVG":
-                    return TraceTypes.SSS5_AVG;
+                    return TraceTypes.Sss5Avg;
                 case "SSS 6AVG":
-                    return TraceTypes.SSS6_AVG;
+                    return TraceTypes.Sss6Avg;
                 case "SSS 7AVG":
-                    return TraceTypes.SSS7_AVG;
+                    return TraceTypes.Sss7Avg;
                 case "SSS MaxAVG":
                     // The "SSS Max" key maps to the enums with no index, SSS_AVG here and SSS_MIN
                     // and SSS_D_STD below, while "SSS Sum" maps to the Σ enums.
-                    return TraceTypes.SSS_AVG;
+                    return TraceTypes.SssMaxAvg;
                 case "SSS SumAVG":
-                    return TraceTypes.SSS_Σ_AVG_0;
+                    return TraceTypes.SssSumAvg;
                 case "SSS 0MIN_AVG":
-                    return TraceTypes.SSS0_MIN_AVG;
+                    return TraceTypes.Sss0MnA;
                 case "SSS 1MIN_AVG":
-                    return TraceTypes.SSS1_MIN_AVG;
+                    return TraceTypes.Sss1MnA;
                 case "SSS 2MIN_AVG":
-                    return TraceTypes.SSS2_MIN_AVG;
+                    return TraceTypes.Sss2MnA;
                 case "SSS 3MIN_AVG":
-                    return TraceTypes.SSS3_MIN_AVG;
+                    return TraceTypes.Sss3MnA;
                 case "SSS 4MIN_AVG":
-                    return TraceTypes.SSS4_MIN_AVG;
+                    return TraceTypes.Sss4MnA;
                 case "SSS 5MIN_AVG":
-                    return TraceTypes.SSS5_MIN_AVG;
+                    return TraceTypes.Sss5MnA;
                 case "SSS 6MIN_AVG":
-                    return TraceTypes.SSS6_MIN_AVG;
+                    return TraceTypes.Sss6MnA;
                 case "SSS 7MIN_AVG":
-                    return TraceTypes.SSS7_MIN_AVG;
+                    return TraceTypes.Sss7MnA;
                 case "SSS MaxMIN_AVG":
-                    return TraceTypes.SSS_MIN_AVG;
+                    return TraceTypes.SssMaxMnA;
                 case "SSS SumMIN_AVG":
-                    return TraceTypes.SSS_Σ_MIN_AVG;
+                    return TraceTypes.SssSumMnA;
                 case "SSS 0MIN":
-                    return TraceTypes.SSS0_MIN;
+                    return TraceTypes.Sss0Min;
                 case "SSS 1MIN":
-                    return TraceTypes.SSS1_MIN;
+                    return TraceTypes.Sss1Min;
                 case "SSS 2MIN":
-                    return TraceTypes.SSS2_MIN;
+                    return TraceTypes.Sss2Min;
                 case "SSS 3MIN":
-                    return TraceTypes.SSS3_MIN;
+                    return TraceTypes.Sss3Min;
                 case "SSS 4MIN":
-                    return TraceTypes.SSS4_MIN;
+                    return TraceTypes.Sss4Min;
                 case "SSS 5MIN":
-                    return TraceTypes.SSS5_MIN;
+                    return TraceTypes.Sss5Min;
                 case "SSS 6MIN":
-                    return TraceTypes.SSS6_MIN;
+                    return TraceTypes.Sss6Min;
                 case "SSS 7MIN":
-                    return TraceTypes.SSS7_MIN;
+                    return TraceTypes.Sss7Min;
                 case "SSS MaxMIN":
-                    return TraceTypes.SSS_MIN;
+                    return TraceTypes.SssMaxMin;
                 case "SSS SumMIN":
-                    return TraceTypes.SSS_MIN_Σ;
+                    return TraceTypes.SssSumMin;
                 case "SSS 0STD":
-                    return TraceTypes.SSS0_D_STD;
+                    return TraceTypes.Sss0Std;
                 case "SSS 1STD":
-                    return TraceTypes.SSS1_D_STD;
+                    return TraceTypes.Sss1Std;
                 case "SSS 2STD":
-                    return TraceTypes.SSS2_D_STD;
+                    return TraceTypes.Sss2Std;
                 case "SSS 3STD":
-                    return TraceTypes.SSS3_D_STD;
+                    return TraceTypes.Sss3Std;
                 case "SSS 4STD":
-                    return TraceTypes.SSS4_D_STD;
+                    return TraceTypes.Sss4Std;
                 case "SSS 5STD":
-                    return TraceTypes.SSS5_D_STD;
+                    return TraceTypes.Sss5Std;
                 case "SSS 6STD":
-                    return TraceTypes.SSS6_D_STD;
+                    return TraceTypes.Sss6Std;
                 case "SSS 7STD":
-                    return TraceTypes.SSS7_D_STD;
+                    return TraceTypes.Sss7Std;
                 case "SSS MaxSTD":
-                    return TraceTypes.SSS_D_STD;
+                    return TraceTypes.SssMaxStd;
                 case "SSS SumSTD":
-                    return TraceTypes.SSS_D_Σ_STD;
+                    return TraceTypes.SssSumStd;
                 default:
-                    return TraceTypes.SSS0_A;
+                    return TraceTypes.Sss0Act;
             }
         }
 
@@ -2532,7 +2531,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
             {
                 case TriggerState.ARMED:
                     return "ARMED";
-                case TriggerState.NO_TRIGGER:
+                case TriggerState.NO:
                     return "NO";
                 case TriggerState.STOPPED:
                     return "STOPPED";
@@ -2540,7 +2539,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
                     return "TRIGGERED";
                 case TriggerState.WAIT_ARMING:
                     return "WAIT_ARMING";
-                case TriggerState.WAIT_HOLD_OFF:
+                case TriggerState.WAIT_HOLDOFF:
                     return "WAIT_HOLDOFF";
                 case TriggerState.WAIT_NEXT_TRIGGER:
                     return "WAIT_NEXT_TRIGGER";
@@ -2570,7 +2569,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
                 case "ARMED":
                     return TriggerState.ARMED;
                 case "NO":
-                    return TriggerState.NO_TRIGGER;
+                    return TriggerState.NO;
                 case "STOPPED":
                     return TriggerState.STOPPED;
                 case "TRIGGERED":
@@ -2578,11 +2577,11 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
                 case "WAIT_ARMING":
                     return TriggerState.WAIT_ARMING;
                 case "WAIT_HOLDOFF":
-                    return TriggerState.WAIT_HOLD_OFF;
+                    return TriggerState.WAIT_HOLDOFF;
                 case "WAIT_NEXT_TRIGGER":
                     return TriggerState.WAIT_NEXT_TRIGGER;
                 default:
-                    return TriggerState.NO_TRIGGER;
+                    return TriggerState.NO;
             }
         }
                 

@@ -76,7 +76,7 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
             _objectModelService = (IObjectModelService)this.WorkItem.Services.Get(typeof(IObjectModelService), true);
 
             // Event handling
-            _copyPasteHandler.OnDatabaseCopyDescriptorSet = new ModelCopyPasteDragDrop.OnDatabaseCopyDescriptorSetHandler(onDatabaseCopyDescriptorSet);
+            _copyPasteHandler.OnDatabaseCopyDescriptorSet = new OnDatabaseCopyDescriptorSetHandler(onDatabaseCopyDescriptorSet);
             // The settings object is a singleton, so this subscription lasts as long as it does,
             // and every call to OnViewReady adds a further handler.
             SRMUserSettings.Instance.FormatSettingsChanged += new EventHandler(Instance_FormatSettingsChanged);
@@ -188,13 +188,13 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
             }
             else if (this is DatabaseViewPresenter)
             {
-                databaseTypeSrc = DatabaseType.StorageLab;
+                databaseTypeSrc = DatabaseType.Database;
             }
 
             // The filter keeps entries that are checked and visible, whether or not they are
             // selected.
             EntryOfInterestFilter aEntryOfInterestFilter = new EntryOfInterestFilter(true, false, true);
-            bool isDatasetExported = this.OutputDatasets(DatasetOutputProcess.WriteToCsv,
+            bool isDatasetExported = this.OutputDatasets(DatasetOutputProcess.DatabaseExport,
                                                          databaseTypeSrc,
                                                          aMeasurements,
                                                          aEntryOfInterestFilter);
@@ -259,7 +259,7 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
             }
             else if (this is Views.DatabaseView.DatabaseViewPresenter)
             {
-                databaseTypeSrc = DatabaseType.StorageLab;
+                databaseTypeSrc = DatabaseType.Database;
             }
 
             EntryOfInterestFilter aEntryOfInterestFilter = new EntryOfInterestFilter(true, false, true);
@@ -427,28 +427,28 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
                     _progressDialogDataset = new ProgressDialogDataset(numberOfEntriesOfInterest);
                     switch (aDatasetOutputProcess)
                     {
-                        case DatasetOutputProcess.Delete:
+                        case DatasetOutputProcess.DatabaseDelete:
                             _progressDialogDataset.Text = LanguagePicker.Instance.GetValueForID("ID_DeleteProgressBarTitle");
                             break;
-                        case DatasetOutputProcess.WriteToCsv:
+                        case DatasetOutputProcess.DatabaseExport:
                             _progressDialogDataset.Text = LanguagePicker.Instance.GetValueForID("ID_ExportProgressBarTitle");
                             break;
-                        case DatasetOutputProcess.ReadFromCsv:
+                        case DatasetOutputProcess.DbImport:
                             _progressDialogDataset.Text = LanguagePicker.Instance.GetValueForID("ID_ImportCsvProgressBarTitle");
                             break;
-                        case DatasetOutputProcess.Paste:
+                        case DatasetOutputProcess.DatabasePaste:
                             _progressDialogDataset.Text = LanguagePicker.Instance.GetValueForID("ID_PasteProgressBarTitle");
                             break;
                         case DatasetOutputProcess.WriteToWord:
                             _progressDialogDataset.Text = LanguagePicker.Instance.GetValueForID("ID_ReportProgressBarTitle");
                             break;
-                        case DatasetOutputProcess.Save:
+                        case DatasetOutputProcess.DeviceMemorySave:
                             _progressDialogDataset.Text = LanguagePicker.Instance.GetValueForID("ID_SaveProgressBarTitle");
                             break;
-                        case DatasetOutputProcess.ZipExportDatabase:
+                        case DatasetOutputProcess.ZipArchiveSrc:
                             _progressDialogDataset.Text = LanguagePicker.Instance.GetValueForID("ID_ZipExportDbProgressBarTitle");
                             break;
-                        case DatasetOutputProcess.ZipImportDatabase:
+                        case DatasetOutputProcess.ZipArchiveDst:
                             _progressDialogDataset.Text = LanguagePicker.Instance.GetValueForID("ID_ZipImportDbProgressBarTitle");
                             break;
                         default:
@@ -513,7 +513,7 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
                     // notification. The other processes just finish.
                     switch (_datasetOutputProcess)
                     {
-                        case DatasetOutputProcess.WriteToCsv:
+                        case DatasetOutputProcess.DatabaseExport:
                             WorkItem.EventTopics["ObjectModelNotification"]
                                 .Fire(this,
                                       new EventArgsObjectModel(Notifications.ExportAborted,
@@ -530,7 +530,7 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
                                       PublicationScope.Global);
                             break;
 
-                        case DatasetOutputProcess.ZipExportDatabase:
+                        case DatasetOutputProcess.ZipArchiveSrc:
                             WorkItem.EventTopics["ObjectModelNotification"]
                                 .Fire(this,
                                       new EventArgsObjectModel(Notifications.ZipExportAborted,
@@ -629,7 +629,7 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
                     case DialogResult.Cancel:
                         switch (_datasetOutputProcess)
                         {
-                            case DatasetOutputProcess.WriteToCsv:
+                            case DatasetOutputProcess.DatabaseExport:
                                 WorkItem.EventTopics["ObjectModelNotification"]
                                     .Fire(this,
                                           new EventArgsObjectModel(Notifications.ExportAborted,
@@ -646,7 +646,7 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
                                           PublicationScope.Global);
                                 break;
 
-                            case DatasetOutputProcess.ZipExportDatabase:
+                            case DatasetOutputProcess.ZipArchiveSrc:
                                 WorkItem.EventTopics["ObjectModelNotification"]
                                     .Fire(this,
                                           new EventArgsObjectModel(Notifications.ZipExportAborted,

@@ -154,8 +154,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.CustomControls
                 // is Sa or Frequency.
                 return TraceColorAvailable && _objectModelInstance.DisplayViewFrameInfo != null &&
                     (
-                        _objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Sa ||
-                        _objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Frequency
+                        _objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Spectrum ||
+                        _objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Scope
                     );
             }
         }
@@ -168,7 +168,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.CustomControls
         public bool TraceColorAvailable
         {
             // Color can be edited only in chart display mode.
-            get { return _objectModelInstance.ViewOptions.DataDisplayMode == Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces.DisplayMode.Chart; }
+            get { return _objectModelInstance.ViewOptions.DataDisplayMode == Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces.DisplayMode.Graphical; }
         }
 
 		public Dictionary<TraceTypes, ITraceAttributesModel> ResultTypeAttributes

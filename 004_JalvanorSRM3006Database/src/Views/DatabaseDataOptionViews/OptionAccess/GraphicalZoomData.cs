@@ -57,7 +57,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
             {
                 // Zoom is offered only for an initialized, current model, for non-synthetic frames
                 // and in graphical display mode.
-                return ((_objectModelInstance.ObjectModelState != ModelState.uninitialized) &&
+                return ((_objectModelInstance.ObjectModelState != ModelState.undef) &&
                    (_objectModelInstance.ObjectModelState != Jalvanor.SRM3006.ObjectModel.Services.Interfaces.ModelState.databaseBaseObsolete) &&
                    (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.SyntheticTest) &&
                    (_objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Graphical));
@@ -99,10 +99,10 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
             {
                 switch (_objectModelInstance.MeasurementFrame.MeasurementFrameInfo.MeasurementType)
                 {
-                    case MeasurementType.Scan:
+                    case MeasurementType.Safety:
                         return _objectModelInstance.TraceCollectionAccessSafety.TraceCollection.ServiceInfoList;
 
-                    case MeasurementType.TimeSignal:
+                    case MeasurementType.SafetyCon:
                         IList<IServiceInfo> serviceInfoList = new List<IServiceInfo>();
                         for (int iIndex = 0; iIndex < _objectModelInstance.TraceCollectionAccessSafetyCon.TraceCollection.TraceCollectionParamsSafetyCon.GroupOfServices.Count; iIndex++)
                         {
@@ -123,8 +123,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
             {
                 switch (_objectModelInstance.DisplayViewFrameInfo.Type)
                 {
-                    case MeasurementType.Scan:
-                    case MeasurementType.TimeSignal:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
                         // For Scan and TimeSignal, X is a service index. Convert.ToInt32 rounds to
                         // the nearest integer, with ties going to the even value, so 2.5 gives 2.
                         // An index outside the list is shown without a name.
@@ -141,7 +141,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
                     case MeasurementType.Spectrum:
                         return JalvanorConverter.FormatToMHz(_objectModelInstance.ViewOptions.GraphicalZoom.CurrentRange.Xmin);
 
-                    case MeasurementType.Level:
+                    case MeasurementType.LevelRecorder:
                         return JalvanorConverter.FormatToTime(_objectModelInstance.ViewOptions.GraphicalZoom.CurrentRange.Xmin);
 
                     default:
@@ -157,8 +157,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
             {
                 switch (_objectModelInstance.DisplayViewFrameInfo.Type)
                 {
-                    case MeasurementType.Scan:
-                    case MeasurementType.TimeSignal:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
                         Int32 serviceMeasurementIndex = Convert.ToInt32(_objectModelInstance.ViewOptions.GraphicalZoom.CurrentRange.Xmax);
                         if (serviceMeasurementIndex >= 0 && serviceMeasurementIndex < ServiceInfoList.Count)
                         {
@@ -172,7 +172,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
                     case MeasurementType.Spectrum:
                         return JalvanorConverter.FormatToMHz(_objectModelInstance.ViewOptions.GraphicalZoom.CurrentRange.Xmax);
 
-                    case MeasurementType.Level:
+                    case MeasurementType.LevelRecorder:
                         return JalvanorConverter.FormatToTime(_objectModelInstance.ViewOptions.GraphicalZoom.CurrentRange.Xmax);
 
                     default:
@@ -212,11 +212,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
                     case MeasurementType.Spectrum:
                         return "Hz";
 
-                    case MeasurementType.Level:
+                    case MeasurementType.LevelRecorder:
                         return "s";
 
-                    case MeasurementType.Scan:
-                    case MeasurementType.TimeSignal:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
                     default:
                         return "";
                 }
@@ -264,24 +264,24 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
                 // UnitMultiplicator expects. Other units give an empty list.
                 switch (levelUnit)
                 {
-                    case SRMUnit.MilliWatt:
-                    case SRMUnit.MicroWatt:
-                    case SRMUnit.NanoWatt:
-                    case SRMUnit.PicoWatt:
-                    case SRMUnit.MilliWattPerM2:
-                    case SRMUnit.MicroWattPerM2:
-                    case SRMUnit.NanoWattPerM2:
-                    case SRMUnit.PicoWattPerM2:
-                    case SRMUnit.MilliVolt:
-                    case SRMUnit.MicroVolt:
+                    case SRMUnit.dBm:
+                    case SRMUnit.dBV:
+                    case SRMUnit.dBmV:
+                    case SRMUnit.dBµV:
+                    case SRMUnit.dBV_per_m:
+                    case SRMUnit.dBmV_per_m:
+                    case SRMUnit.dBµV_per_m:
+                    case SRMUnit.dBA_per_m:
+                    case SRMUnit.dBAmpere:
+                    case SRMUnit.Percent:
                         levelUnitStringList.Add(levelUnitString);
                         break;
 
-                    case SRMUnit.Volt:                     //LinearLevel
-                    case SRMUnit.Watt:
-                    case SRMUnit.WattPerM2:
-                    case SRMUnit.MilliVoltPerM:
-                    case SRMUnit.MicroVoltPerM:
+                    case SRMUnit.V_per_m:                     //LinearLevel
+                    case SRMUnit.A_per_m:
+                    case SRMUnit.mW_per_m2:
+                    case SRMUnit.µW_per_cm2:
+                    case SRMUnit.Ampere:
                         levelUnitStringList.Add("k" + levelUnitString);
                         levelUnitStringList.Add(levelUnitString);
                         levelUnitStringList.Add("m" + levelUnitString);
@@ -316,11 +316,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
             float unitMultiplicator = 1F;
             switch (levelUnit)
             {
-                case SRMUnit.Volt:          //LinearLevel
-                case SRMUnit.Watt:
-                case SRMUnit.WattPerM2:
-                case SRMUnit.MilliVoltPerM:
-                case SRMUnit.MicroVoltPerM:
+                case SRMUnit.V_per_m:          //LinearLevel
+                case SRMUnit.A_per_m:
+                case SRMUnit.mW_per_m2:
+                case SRMUnit.µW_per_cm2:
+                case SRMUnit.Ampere:
                     // Index order matches LevelUnits: 0 is k (1000), 1 is the base unit (1), then
                     // m, µ, n and p, each a factor of 1000 smaller. An unknown index falls back to
                     // 1.
@@ -350,16 +350,16 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
                     }
                     break;
 
-                case SRMUnit.MilliWatt:
-                case SRMUnit.MicroWatt:
-                case SRMUnit.NanoWatt:
-                case SRMUnit.PicoWatt:
-                case SRMUnit.MilliWattPerM2:
-                case SRMUnit.MicroWattPerM2:
-                case SRMUnit.NanoWattPerM2:
-                case SRMUnit.PicoWattPerM2:
-                case SRMUnit.MilliVolt:
-                case SRMUnit.MicroVolt:
+                case SRMUnit.dBm:
+                case SRMUnit.dBV:
+                case SRMUnit.dBmV:
+                case SRMUnit.dBµV:
+                case SRMUnit.dBV_per_m:
+                case SRMUnit.dBmV_per_m:
+                case SRMUnit.dBµV_per_m:
+                case SRMUnit.dBA_per_m:
+                case SRMUnit.dBAmpere:
+                case SRMUnit.Percent:
                     break;
 
                 default:
@@ -420,7 +420,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
             IDisplayRange currentDisplayRange = _objectModelInstance.ViewOptions.GraphicalZoom.CurrentRange;
             // Watt value 0 expressed in the result unit. This is the lowest Y limit allowed, and
             // both Ymin and Ymax are raised to it before the min/max checks below.
-            float ZERO = JalvanorConverter.ToFloat(0, 1, SRMUnit.Watt, resultLevelUnit);
+            float ZERO = JalvanorConverter.ToFloat(0, 1, SRMUnit.A_per_m, resultLevelUnit);
             if (Ymin < ZERO)
             {
                 Ymin = ZERO;

@@ -42,7 +42,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
            {
                // The electric-field power-density unit gets an "m" prefix. The selected unit below
                // is prefixed the same way, so the selection matches an entry in this list.
-               if (item != SRMUnit.PowerDensityElectricField)
+               if (item != SRMUnit.mW_per_m2)
                {
                    _unit.Add(JalvanorConverter.ToString(item));
                }
@@ -51,7 +51,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
                    _unit.Add("m" + JalvanorConverter.ToString(item));
                }
            }
-           if (aSrmDisplayUnit != SRMUnit.PowerDensityElectricField)
+           if (aSrmDisplayUnit != SRMUnit.mW_per_m2)
            {
                _selectedUnit = JalvanorConverter.ToString(aSrmDisplayUnit);
            }

@@ -57,11 +57,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                 IList<TraceTypes> traceTypeList = new List<TraceTypes>();
 
                 Dictionary<TraceTypes, ITraceAttributesModel> dic = _objectModelInstance.ViewOptions.TraceAttributes;
-                // Lists traces in dictionary key order. The Difference trace is never offered, and
+                // Lists traces in dictionary key order. The Std trace is never offered, and
                 // hidden traces are skipped. If no trace is visible, the list is empty.
                 foreach (TraceTypes type in dic.Keys)
                 {
-                    if (type != TraceTypes.Difference && dic[type].Visible)
+                    if (type != TraceTypes.Std && dic[type].Visible)
                     {
                         traceTypeList.Add(type);
                     }
@@ -82,9 +82,9 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                 // Nothing is available unless a measurement is running or a display frame is
                 // loaded.
                 if (_objectModelInstance.ObjectModelState != ObjectModelServiceState.Measuring && _objectModelInstance.DisplayViewFrameInfo == null) return false;
-                // The octave center frequency result is not offered while data is shown as a
+                // The UMTS ratio result is not offered while data is shown as a
                 // chart.
-                if (_objectModelInstance.EvaluationSet.AdditionalResultSet.AdditionalResult == ObjectModel.ModelAdornments.Interfaces.AdditionalResult.OctaveCenterFrequency && _objectModelInstance.ViewOptions.DataDisplayMode == ObjectModel.ModelAdornments.Interfaces.DisplayMode.Chart) return false;
+                if (_objectModelInstance.EvaluationSet.AdditionalResultSet.AdditionalResult == ObjectModel.ModelAdornments.Interfaces.AdditionalResult.UmtsRatio && _objectModelInstance.ViewOptions.DataDisplayMode == ObjectModel.ModelAdornments.Interfaces.DisplayMode.Graphical) return false;
 
                 // Otherwise the result is available exactly when something other than Off is
                 // selected.

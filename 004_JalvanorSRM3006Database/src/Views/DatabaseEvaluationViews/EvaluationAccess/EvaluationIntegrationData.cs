@@ -36,11 +36,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
         {
             get
             {
-                return _objectModelInstance.ObjectModelState != ModelState.none &&
+                return _objectModelInstance.ObjectModelState != ModelState.undef &&
                         _objectModelInstance.ObjectModelState != ModelState.databaseBaseObsolete &&
                         _objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.Synthetic &&
-                        _objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Level &&
-                        _objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.LineSpectrum;
+                        _objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Spectrum &&
+                        _objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Graphical;
             }
         }
 
@@ -306,7 +306,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
         }
 
         /// <summary>
-        /// Lists the trace types that are marked visible. The Difference trace is never offered.
+        /// Lists the trace types that are marked visible. The Std trace is never offered.
         /// </summary>
         public IList<TraceTypes> TraceList
         {
@@ -316,7 +316,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                 Dictionary<TraceTypes, ITraceAttributesModel> dict = _objectModelInstance.ViewOptions.TraceAttributes;
                 foreach (TraceTypes item in dict.Keys)
                 {
-                    if (item != TraceTypes.Difference)
+                    if (item != TraceTypes.Std)
                     {
                         if (dict[item].Visible == true)
                         {

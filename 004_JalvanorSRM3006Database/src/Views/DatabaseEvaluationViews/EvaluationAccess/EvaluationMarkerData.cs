@@ -8,7 +8,7 @@ using Jalvanor.SRM3006.ObjectModel.Services.Interfaces;
 
 using Jalvanor.SRM3006.Infrastructure.Interface.Constants;
 using Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.Interfaces;
-using Jalvanor.SRM3006.Database.Resources;
+using Jalvanor.SRM3006.Database.Properties;
 using Jalvanor.SRM3006.ObjectModel.Model;
 using Jalvanor.SRM3006.ObjectModel.ModelAccess;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
@@ -128,8 +128,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
         {
             // Statistic measurements accept a few positions just past the end of the first trace,
             // beyond the display frame check below.
-            if (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Statistic
-             || _objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.StatisticCon)
+            if (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Safety
+             || _objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.SafetyCon)
             {
                 int iZeroPositionOffset = 0;
                 
@@ -145,14 +145,14 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
 
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
-                    case MeasurementType.Statistic:
+                    case MeasurementType.Safety:
                         if (((ITraceCollectionSafety)_objectModelInstance.SubMeasurement.TraceCollection).IsOthersValueValid)
                         {
                             iInvalidPointcount = 2;
                         }
                         break;
 
-                    case MeasurementType.StatisticCon:
+                    case MeasurementType.SafetyCon:
                         if (((ITraceCollectionSafetyCon)_objectModelInstance.SubMeasurement.TraceCollection).IsOthersValueValid)
                         {
                             iInvalidPointcount = 2;
@@ -184,11 +184,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             {
                 // Markers require a loaded, current measurement that is not a frequency scan
                 // (checked on both the frame data type and the view type) and single display mode.
-                return (_objectModelInstance.ObjectModelState != ModelState.dataBaseWithoutMeasurement &&
+                return (_objectModelInstance.ObjectModelState != ModelState.undef &&
                         _objectModelInstance.ObjectModelState != ModelState.databaseBaseObsolete &&
                         (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.FrequencyScan) &&
-                         _objectModelInstance.DisplayViewFrameInfo.Type != MeasurementType.FrequencyScan &&
-                        (_objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Single));
+                         _objectModelInstance.DisplayViewFrameInfo.Type != MeasurementType.Umts &&
+                        (_objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Graphical));
             }
         }
 
@@ -204,8 +204,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             {
                 // Statistic measurements show a value rather than a peak, so the button label
                 // changes with the measurement type.
-                if (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Statistic
-                  || _objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.StatisticCon)
+                if (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Safety
+                  || _objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.SafetyCon)
                 {
                     return "_Value";
                 }

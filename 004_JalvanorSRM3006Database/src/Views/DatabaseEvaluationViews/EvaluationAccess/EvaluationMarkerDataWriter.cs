@@ -40,10 +40,10 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             ITraceMarker _othMarker = null;
             switch (_objectModelInstance.DisplayViewFrameInfo.Type)
             {
-                case MeasurementType.ACP_Measurement:
-                case MeasurementType.RES_Measurement:
-                case MeasurementType.TDS_Measurement:
-                case MeasurementType.MAX_Measurement:
+                case MeasurementType.Safety:
+                case MeasurementType.SafetyCon:
+                case MeasurementType.Scope:
+                case MeasurementType.Spectrum:
                 {
                     switch (aMarker.Name)
                     {
@@ -121,7 +121,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             // noise false.
             switch (_objectModelInstance.DisplayViewFrameInfo.Type)
             {
-                case MeasurementType.ACP_Measurement:
+                case MeasurementType.Safety:
                     {
                         ITraceCollectionAccessSafety _traceCollectionSafety = _objectModelInstance.TraceCollectionAccessSafety;
                         // Marker x is treated directly as a row index into the safety table;
@@ -130,7 +130,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                         _noise = GetNoiseFlag(aTrace, _traceCollectionSafety, _dataSetIndex);
                     }
                     break;
-                case MeasurementType.RES_Measurement:
+                case MeasurementType.SafetyCon:
                     {
                         ITraceCollectionAccessSafetyCon _traceCollectionSafety = _objectModelInstance.TraceCollectionAccessSafetyCon;
                         _dataSetIndex = Convert.ToInt32(aMarkerValues.X);
@@ -165,8 +165,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             // use the display frame type.
             switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
             {
-                case MeasurementType.ACP_Measurement:
-                case MeasurementType.RES_Measurement:
+                case MeasurementType.Safety:
+                case MeasurementType.SafetyCon:
                     {
                         double _deltaX = _objectModelInstance.DisplayViewFrameInfo.DeltaX;
                         double _startX = _objectModelInstance.DisplayViewFrameInfo.StartX;
@@ -189,7 +189,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                         SetConditional(aSecondaryMarker, _startX + _index * _deltaX, aTraceType);                       
                     }
                     break;
-                case MeasurementType.TDS_Measurement:
+                case MeasurementType.Scope:
                     {
                         if (!CheckPeakList(aTraceType)) break;
                         ItsEVAL_MEAS_POINT _point = EvaluationFunctions.EVAL_HighestPeak(_markerPeaks[aTraceType]);
@@ -199,7 +199,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                         SetConditional(aSecondaryMarker, _point.rdX, aTraceType);
                     }
                     break;
-                case MeasurementType.MAX_Measurement:
+                case MeasurementType.Spectrum:
                     {
                         if (!CheckPeakList(aTraceType)) break;
                         ItsEVAL_MEAS_POINT _point = EvaluationFunctions.EVAL_HighestPeak(_markerPeaks[aTraceType]);
@@ -216,8 +216,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
         {
             switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
             {
-                case MeasurementType.ACP_Measurement:
-                case MeasurementType.RES_Measurement:
+                case MeasurementType.Safety:
+                case MeasurementType.SafetyCon:
                     {
                         double _deltaX = _objectModelInstance.DisplayViewFrameInfo.DeltaX;
                         double _startX = _objectModelInstance.DisplayViewFrameInfo.StartX;
@@ -241,8 +241,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                         SetConditional(aSecondaryMarker, _startX + _nextItemIndex * _deltaX, aTraceType);
                     }
                     break;
-                case MeasurementType.TDS_Measurement:
-                case MeasurementType.MAX_Measurement:
+                case MeasurementType.Scope:
+                case MeasurementType.Spectrum:
                     {
                         if (!CheckPeakList(aTraceType)) break;
                         ItsEVAL_MEAS_POINT _point = EvaluationFunctions.EVAL_NextHigherPeak(_markerPeaks[aTraceType], aMarker.X, aMarker.Y, 0);
@@ -259,8 +259,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             double _deltaX = _objectModelInstance.DisplayViewFrameInfo.DeltaX;
             switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
             {
-                case MeasurementType.ACP_Measurement:
-                case MeasurementType.RES_Measurement:
+                case MeasurementType.Safety:
+                case MeasurementType.SafetyCon:
                     {
                         double _startX = _objectModelInstance.DisplayViewFrameInfo.StartX;
                         double _minX = _objectModelInstance.ViewOptions.GraphicalZoom.CurrentRange.Xmin;
@@ -284,8 +284,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                         SetConditional(aSecondaryMarker, _startX + _nextItemIndex * _deltaX, aTraceType);
                     }
                     break;
-                case MeasurementType.TDS_Measurement:
-                case MeasurementType.MAX_Measurement:
+                case MeasurementType.Scope:
+                case MeasurementType.Spectrum:
                     {
                         if (!CheckPeakList(aTraceType)) break;
                         // Only this peak search receives the sample spacing; the higher, left and
@@ -303,8 +303,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
         {
             switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
             {
-                case MeasurementType.ACP_Measurement:
-                case MeasurementType.RES_Measurement:
+                case MeasurementType.Safety:
+                case MeasurementType.SafetyCon:
                     {
                         ITraceAsValues _trace = _objectModelInstance.TraceCollectionAccess.TraceCollection.GetTrace(aMarker.Trace);
                         IList<float> _traceData = _objectModelInstance.TraceCollectionAccess.getTraceAsFloats(_trace);
@@ -341,8 +341,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                         SetConditional(aSecondaryMarker, _startX + _newXIndex * _deltaX, aTraceType);
                     }
                     break;
-                case MeasurementType.TDS_Measurement:
-                case MeasurementType.MAX_Measurement:
+                case MeasurementType.Scope:
+                case MeasurementType.Spectrum:
                     {
                         if (!CheckPeakList(aTraceType)) break;
                         ItsEVAL_MEAS_POINT _point = EvaluationFunctions.EVAL_NextPeakLeft(_markerPeaks[aTraceType], aMarker.X, 0);
@@ -358,8 +358,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
         {
             switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
             {
-                case MeasurementType.ACP_Measurement:
-                case MeasurementType.RES_Measurement:
+                case MeasurementType.Safety:
+                case MeasurementType.SafetyCon:
                     {
                         ITraceAsValues _trace = _objectModelInstance.TraceCollectionAccess.TraceCollection.GetTrace(aMarker.Trace);
                         IList<float> _traceData = _objectModelInstance.TraceCollectionAccess.getTraceAsFloats(_trace);
@@ -395,8 +395,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                         SetConditional(aSecondaryMarker, _startX + _newXIndex * _deltaX, aTraceType);
                     }
                     break;
-                case MeasurementType.TDS_Measurement:
-                case MeasurementType.MAX_Measurement:
+                case MeasurementType.Scope:
+                case MeasurementType.Spectrum:
                     {
                         if (!CheckPeakList(aTraceType)) break;
                         ItsEVAL_MEAS_POINT _point = EvaluationFunctions.EVAL_NextPeakRight(_markerPeaks[aTraceType], aMarker.X, 0);
@@ -417,12 +417,12 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                 // safety interfaces.
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
-                    case MeasurementType.ACP_Measurement:
+                    case MeasurementType.Safety:
                     {
                         ITraceCollectionSafety _tc = (ITraceCollectionSafety)(object)_objectModelInstance.SubMeasurement.TraceCollection;
                         return _tc.IsOthersValueValid;
                     }
-                    case MeasurementType.RES_Measurement:
+                    case MeasurementType.SafetyCon:
                     {
                         ITraceCollectionSafetyCon _tc = (ITraceCollectionSafetyCon)(object)_objectModelInstance.SubMeasurement.TraceCollection;
                         return _tc.IsOthersValueValid;
@@ -451,11 +451,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
         {
             get 
             {
-                // Computed lazily for trace ONE with the peak table descriptor limit; it is reset
+                // Computed lazily for trace Act with the peak table descriptor limit; it is reset
                 // only by ClearPeakList.
                 if (_peakTable == null)
                 {
-                    _peakTable = GetPeaks(TraceTypes.ONE,
+                    _peakTable = GetPeaks(TraceTypes.Act,
                         this._objectModelInstance.EvaluationSet.PeakTableDescriptor.MaxNumberOfPeaks);
                 }
                 return _peakTable; 
@@ -476,7 +476,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                 _values = _objectModelInstance.TraceCollectionAccess.getTraceAsFloats(_trace);
                 // In MAX measurements the partner marker gets a quadratically interpolated y at
                 // the exact x instead of the nearest sample, and no noise flag is read for it.
-                if (this._objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.MAX_Measurement)
+                if (this._objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Spectrum)
                 {
                     float _y = 0;
                     EvaluationFunctions.EVAL_CalcQuadraticInterpolation(_startX, _deltaX, _values.Count, _values, aX, out _y, this._objectModelInstance.ViewOptions.ResultUnitLevel);
@@ -484,7 +484,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                     return;
                 }
                 int _index = Convert.ToInt32((aX - _startX) / _deltaX);
-                if (_objectModelInstance.Dataset.DatasetHeader.MeasurementType == MeasurementType.TDS_Measurement)
+                if (_objectModelInstance.Dataset.DatasetHeader.MeasurementType == MeasurementType.Scope)
                 {
                     ISubMeasurementScope _set = (ISubMeasurementScope)_objectModelInstance.Dataset;
                     int _valuesTotal = _set.TraceCollectionScope.TraceCollectionParamsScope.MaxNumberOfValues;
@@ -517,10 +517,10 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             Dictionary<TraceTypes, ITraceAttributesModel> _traceAttributes = this._objectModelInstance.ViewOptions.TraceAttributes;
 
             // A marker that is on keeps its trace even when no trace attributes exist for it.
-            // Otherwise the code falls back to ONE, then to the first attribute key. With no keys,
+            // Otherwise the code falls back to Act, then to the first attribute key. With no keys,
             // Current is the default value.
             if(aMarker.IsOn || _traceAttributes.ContainsKey(aMarker.Trace))return aMarker.Trace;
-            if(aMarker.IsOn || _traceAttributes.ContainsKey(TraceTypes.ONE))return TraceTypes.ONE;
+            if(aMarker.IsOn || _traceAttributes.ContainsKey(TraceTypes.Act))return TraceTypes.Act;
             IEnumerator<TraceTypes> _enum = _traceAttributes.Keys.GetEnumerator();
             _enum.MoveNext();
             return _enum.Current;
@@ -544,9 +544,9 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             if ((_trace != null) && (_traceData != null))
             {
                 _peaks = new List<ItsEVAL_MEAS_POINT>();
-                // EMR traces never yield peaks; an empty list is returned, so CheckPeakList
+                // The Std trace never yields peaks; an empty list is returned, so CheckPeakList
                 // reports false and the TDS/MAX peak moves do nothing.
-                if (aTraceType == TraceTypes.EMR_Trace)
+                if (aTraceType == TraceTypes.Std)
                 {
                     _peaks.Clear();
                 }
@@ -554,7 +554,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                 {
                     switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                     {
-                        case MeasurementType.MAX_Measurement:
+                        case MeasurementType.Spectrum:
                             // Truncation plus one maps the visible start to the first sample
                             // strictly inside it. Example: StartX 0, Xmin 2.5, DeltaX 1 gives
                             // index 3; the result is clamped to 1 at least.
@@ -567,7 +567,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                             _peaks = EvaluationFunctions.EVAL_GetPeaksWithQuadraticInterpolation(_minimumX, _deltaX, 
                                 _firstIndex, _lastIndex, _traceData, _displayViewFrameInfo.Threshold, aNumberOfPeaks, _peaks, _displayViewFrameInfo.SelectedUnit);
                             break;
-                        case MeasurementType.TDS_Measurement:
+                        case MeasurementType.Scope:
                             // _valuesAt is the present count minus the configured maximum, so it
                             // is zero or negative when the trace is not yet full. It shifts the
                             // visible window onto the stored indices and the origin passed to
@@ -601,18 +601,18 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                 switch (aTrace)
                 {
 
-                    case TraceTypes.ACTUAL_Trace:
-                        return (_measFrameTableRow.ActNF == NoiseFlag.TRUE);
-                    case TraceTypes.AVERAGE_Trace:
-                        return (_measFrameTableRow.AvgNF == NoiseFlag.TRUE);
-                    case TraceTypes.MAXIMUM_Trace:
-                        return (_measFrameTableRow.MaxNF == NoiseFlag.TRUE);
-                    case TraceTypes.MINIMUM_Trace:
-                        return (_measFrameTableRow.MinNF == NoiseFlag.TRUE);
-                    case TraceTypes.MAXIMUM_Average_Trace:
-                        return (_measFrameTableRow.MxANF == NoiseFlag.TRUE);
-                    case TraceTypes.MINIMUM_Average_Trace:
-                        return (_measFrameTableRow.MnANF == NoiseFlag.TRUE);
+                    case TraceTypes.Act:
+                        return (_measFrameTableRow.ActNF == NoiseFlag.Low);
+                    case TraceTypes.Avg:
+                        return (_measFrameTableRow.AvgNF == NoiseFlag.Low);
+                    case TraceTypes.Max:
+                        return (_measFrameTableRow.MaxNF == NoiseFlag.Low);
+                    case TraceTypes.Min:
+                        return (_measFrameTableRow.MinNF == NoiseFlag.Low);
+                    case TraceTypes.MxA:
+                        return (_measFrameTableRow.MxANF == NoiseFlag.Low);
+                    case TraceTypes.MnA:
+                        return (_measFrameTableRow.MnANF == NoiseFlag.Low);
                 }
             }
             return false;
@@ -625,18 +625,18 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                 ITraceCollectionRowSafetyCon _measFrameTableRow = traceCollection.TraceCollectionTable[index];
                 switch (aTrace)
                 {
-                    case TraceTypes.ACTUAL_Trace:
-                        return (_measFrameTableRow.ActNF == NoiseFlag.TRUE);
-                    case TraceTypes.AVERAGE_Trace:
-                        return (_measFrameTableRow.AvgNF == NoiseFlag.TRUE);
-                    case TraceTypes.MAXIMUM_Trace:
-                        return (_measFrameTableRow.MaxNF == NoiseFlag.TRUE);
-                    case TraceTypes.MINIMUM_Trace:
-                        return (_measFrameTableRow.MinNF == NoiseFlag.TRUE);
-                    case TraceTypes.MAXIMUM_Average_Trace:
-                        return (_measFrameTableRow.MxANF == NoiseFlag.TRUE);
-                    case TraceTypes.MINIMUM_Average_Trace:
-                        return (_measFrameTableRow.MnANF == NoiseFlag.TRUE);
+                    case TraceTypes.Act:
+                        return (_measFrameTableRow.ActNF == NoiseFlag.Low);
+                    case TraceTypes.Avg:
+                        return (_measFrameTableRow.AvgNF == NoiseFlag.Low);
+                    case TraceTypes.Max:
+                        return (_measFrameTableRow.MaxNF == NoiseFlag.Low);
+                    case TraceTypes.Min:
+                        return (_measFrameTableRow.MinNF == NoiseFlag.Low);
+                    case TraceTypes.MxA:
+                        return (_measFrameTableRow.MxANF == NoiseFlag.Low);
+                    case TraceTypes.MnA:
+                        return (_measFrameTableRow.MnANF == NoiseFlag.Low);
                 }
             }
             return false;

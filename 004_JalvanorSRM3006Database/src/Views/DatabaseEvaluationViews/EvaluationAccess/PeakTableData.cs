@@ -206,23 +206,23 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                 // Units not listed here give an empty list.
                 switch (actualLevelUnitEnum)
                 {
-                    case SRMUnit.V:
-                    case SRMUnit.W:
-                    case SRMUnit.A:
-                    case SRMUnit.Ws:
-                    case SRMUnit.VpM:
-                    case SRMUnit.TpesW:
-                    case SRMUnit.APM:
+                    case SRMUnit.dBV:
+                    case SRMUnit.dBmV:
+                    case SRMUnit.dBAmpere:
+                    case SRMUnit.dBµV:
+                    case SRMUnit.dBV_per_m:
+                    case SRMUnit.dBmV_per_m:
+                    case SRMUnit.dBA_per_m:
                     case SRMUnit.dBm:
-                    case SRMUnit.WpM2:
+                    case SRMUnit.dBµV_per_m:
                     case SRMUnit.Percent:
                         unitList.Add(actualLevelUnitString);
                         break;
-                    case SRMUnit.dBuV:
-                    case SRMUnit.dBpT:
-                    case SRMUnit.dBuVpM:
-                    case SRMUnit.dBuA:
-                    case SRMUnit.dBpW:
+                    case SRMUnit.V_per_m:
+                    case SRMUnit.A_per_m:
+                    case SRMUnit.mW_per_m2:
+                    case SRMUnit.Ampere:
+                    case SRMUnit.µW_per_cm2:
                         // The order k, base, m, µ, n, p must match the indexes 0 to 5 in
                         // UnitMultiplicator.
                         unitList.Add("k" + actualLevelUnitString);
@@ -248,11 +248,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             float multiplicator = 1.0F;
             switch (actualLevelUnitEnum)
             {
-                case SRMUnit.dBuV:
-                case SRMUnit.dBpT:
-                case SRMUnit.dBuVpM:
-                case SRMUnit.dBuA:
-                case SRMUnit.dBpW:
+                case SRMUnit.V_per_m:
+                case SRMUnit.A_per_m:
+                case SRMUnit.mW_per_m2:
+                case SRMUnit.Ampere:
+                case SRMUnit.µW_per_cm2:
                     // The index is a position in the LevelUnits list. For example, index 3 (µ)
                     // gives 0.000001. Other units and unknown indexes give 1.
                     switch (aIndex)

@@ -146,17 +146,17 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
                     AutoSize = true;
                     switch (_additionalResultsData.AdditionalResult)
                     {
-                        case AdditionalResult.MxEvaluation:
-                        case AdditionalResult.MtEvaluation:
+                        case AdditionalResult.Distribution:
+                        case AdditionalResult.UmtsRatio:
                             {
-                                // Mx and Mt show the title plus the whole table, 20 + 47 = 67 with
+                                // Distribution and UmtsRatio show the title plus the whole table, 20 + 47 = 67 with
                                 // the designer sizes.
                                 _expandablePanel.SetBounds(_expandablePanel.Bounds.X, _expandablePanel.Bounds.Y, _expandablePanel.Bounds.Width, _expandablePanelTableLayoutPanel.Bounds.Y + _expandablePanelTableLayoutPanel.Height);
                                 ControlHeight = _expandablePanel.Size.Height;
                             }
                             break;
 
-                        case AdditionalResult.DeterminationRangeMtMx:
+                        case AdditionalResult.DutyCycle:
                             {
                                 // The height stops short of the trace row by subtracting its
                                 // offset, 20 + 47 - 24 = 43, so only the on/off row stays in view.
@@ -202,7 +202,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
                 // The data object must derive from GlobalizedObject, otherwise this cast throws.
                 PropertyDescriptorCollection propertyDescriptorCollection = ((GlobalizedObject)(object)_additionalResultsData).GetProperties();
                 // The title ID is built from the result kind, for example
-                // "ID_AdditionalResultsTitleText.MxEvaluation".
+                // "ID_AdditionalResultsTitleText.Distribution".
                 _expandablePanel.TitleText = LanguagePicker.Instance.GetValueForID("ID_AdditionalResultsTitleText." + _additionalResultsData.AdditionalResult.ToString());
                 labelX1.Text = ((GlobalizedPropertyDescriptor)propertyDescriptorCollection["AdditionalResult"]).DisplayDependentName(_additionalResultsData.AdditionalResult.ToString());
 

@@ -182,7 +182,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
 		public TraceTypes Trace(PeakFunction aPeakFunction)
 			{
 			// The first letter of the PeakFunction name picks the marker. Any name not starting
-			// with 'A' or 'B' falls through to TraceTypes.MKR.
+			// with 'A' or 'B' falls through to TraceTypes.Act.
 			switch (aPeakFunction.ToString()[0])
 				{
 				case 'A':
@@ -190,7 +190,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
 				case 'B':
 					return (TraceTypes) comboBox2.SelectedItem;
 				}
-			return TraceTypes.MKR;
+			return TraceTypes.Act;
 			}
 
 		#endregion
@@ -315,7 +315,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
 			// Buttons für Marker A
 			button1.Enabled = comboBox1.SelectedIndex >= 0 &&
 			                  _evaluationMarkerData.TraceList.Count > comboBox1.SelectedIndex &&
-			                  _evaluationMarkerData.TraceList[comboBox1.SelectedIndex] != TraceTypes.STP;
+			                  _evaluationMarkerData.TraceList[comboBox1.SelectedIndex] != TraceTypes.Std;
 
 			bool state = button1.Enabled && checkBox1.Checked;
 			button2.Enabled = state;
@@ -325,7 +325,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
 			// Buttons für Marker B
 			button6.Enabled = comboBox2.SelectedIndex >= 0 &&
 			                  _evaluationMarkerData.TraceList.Count > comboBox2.SelectedIndex &&
-			                  _evaluationMarkerData.TraceList[comboBox2.SelectedIndex] != TraceTypes.STP;
+			                  _evaluationMarkerData.TraceList[comboBox2.SelectedIndex] != TraceTypes.Std;
 
 			// Same rule as for marker A, with comboBox2 and checkBox2.
 			state = button6.Enabled && checkBox2.Checked;

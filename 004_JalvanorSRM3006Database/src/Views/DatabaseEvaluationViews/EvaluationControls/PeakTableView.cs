@@ -211,11 +211,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
             {
                 _changedByCode = true;
                 aComboBox.Items.Clear();
-                // SpecialTraceMax is not offered
+                // Std is not offered
                 foreach (TraceTypes _trace in aTraceList)
                 {
                     // Only traces the data reports as visible are listed.
-                    if (this._peakTableData.IsTraceVisible(_trace) && _trace != TraceTypes.SpecialTraceMax)
+                    if (this._peakTableData.IsTraceVisible(_trace) && _trace != TraceTypes.Std)
                     {
                         aComboBox.Items.Add(_trace);
                     }

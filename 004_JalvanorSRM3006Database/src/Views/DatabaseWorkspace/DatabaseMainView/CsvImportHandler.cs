@@ -80,7 +80,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
             if (res == DialogResult.OK)
             {
                 _datasetsToImport = _importCsvToDbView.GetDataFilesToImport();
-                DatasetOutputProcess datasetOutputProcess = DatasetOutputProcess.ImportDB;
+                DatasetOutputProcess datasetOutputProcess = DatasetOutputProcess.DbImport;
                 // create databaseIdx
                 _databaseIdxToImport = new DatabaseIdx(new VersionId(1, 1, 0));
                 // Each parent row is added before its children, so its position in the list marks
@@ -155,13 +155,13 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
         /// </summary>
         public bool doOutput()
         {
-            DatasetOutputProcess datasetOutputProcess = DatasetOutputProcess.ImportDB;
+            DatasetOutputProcess datasetOutputProcess = DatasetOutputProcess.DbImport;
             DialogResult dialogResult;
             foreach (IDatabaseIdxRow idxRow in _datasetsToImport.Keys)
             {
                 _databaseIdxRowToImport = idxRow;
                 _subindex = 0;
-                dialogResult = _objectModelService.output(datasetOutputProcess, DatabaseType.Import, idxRow);
+                dialogResult = _objectModelService.output(datasetOutputProcess, DatabaseType.DbImport, idxRow);
                 switch (dialogResult)
                 {
                     case DialogResult.Cancel:
@@ -186,7 +186,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
                 }
             }
             // finish process
-            _objectModelService.outputFinish(DatasetOutputProcess.ImportDB);
+            _objectModelService.outputFinish(DatasetOutputProcess.DbImport);
             myProgressDialog.Close();
             return true;
         }

@@ -38,7 +38,7 @@ using Jalvanor.SRM3006.Database.DataOut.Interfaces;
 using Jalvanor.SRM3006.Database.DataOut;
 using System.Text;
 using Alritra.Logging;
-using Jalvanor.SRM3006.Database.views;
+using Jalvanor.SRM3006.Database.Views;
 using Jalvanor.SRM3006.Database.Views.GeneralInfoView;
 
 namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
@@ -59,7 +59,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
         /// </summary>
         protected string _outputProcessState = "Yes";
 
-		private DatabaseType _databaseTypeInFocus = DatabaseType.Neither;
+		private DatabaseType _databaseTypeInFocus = DatabaseType.NotAvailable;
 		private bool _activeCopyToClippboardProvider;
 		private bool _activeDeviceMemory;
 		private bool _activeDatabase;
@@ -225,7 +225,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
                         // A list that has focus keeps it when the other list reports inactive.
                         if (_databaseTypeInFocus == DatabaseType.Database)
                         {
-                            _databaseTypeInFocus = DatabaseType.Neither;
+                            _databaseTypeInFocus = DatabaseType.NotAvailable;
                         }
                     }
                 }
@@ -260,7 +260,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
                     }
                     else if (_databaseTypeInFocus == DatabaseType.DeviceMemory)
                     {
-                        _databaseTypeInFocus = DatabaseType.Neither;
+                        _databaseTypeInFocus = DatabaseType.NotAvailable;
                     }
                 }
             }

@@ -313,7 +313,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseView {
         private string CheckLayoutFolder() {
             // The layouts folder sits beside the per-user roaming-and-local configuration file, so
             // each user keeps separate layouts.
-            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+            System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
             string userPath = Path.GetDirectoryName(config.FilePath);
             DirectoryInfo layoutPath = new DirectoryInfo(Path.Combine(userPath, "layouts"));
             // The folder is created on first use, so SaveLayout and LoadLayout can rely on it

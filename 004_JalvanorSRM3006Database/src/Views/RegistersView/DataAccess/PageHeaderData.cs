@@ -41,17 +41,17 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
         // Titel über Measurement-Mode festlegen
         switch (_objectModelInstance.MeasurementFrame.MeasurementFrameInfo.MeasurementType)
         {
-          case MeasurementType.SpectrumMeasurement: sTitle = LanguagePicker.Instance.GetValueForID("ID_SpectrumanalysisTitle"); break;
-          case MeasurementType.SafetyEvaluation: sTitle = LanguagePicker.Instance.GetValueForID("ID_SafetyEvaluationTitle"); break;
-          case MeasurementType.SafetyEvaluationCondensed: sTitle = LanguagePicker.Instance.GetValueForID("ID_SafetyEvaluationCondensedTitle"); break;
-          case MeasurementType.MeasurementUmts: sTitle = LanguagePicker.Instance.GetValueForID("ID_UMTSTitle"); break;
-          case MeasurementType.MeasurementLte: sTitle = LanguagePicker.Instance.GetValueForID("ID_LteTitle"); break;
-          case MeasurementType.MeasurementLteTDD: sTitle = LanguagePicker.Instance.GetValueForID("ID_LteTDDTitle"); break;
-          case MeasurementType.Nr5G: sTitle = LanguagePicker.Instance.GetValueForID("ID_N5GTitle"); break;
-          case MeasurementType.ScopeMeasurement: sTitle = LanguagePicker.Instance.GetValueForID("ID_Scope"); break;
+          case MeasurementType.Spectrum: sTitle = LanguagePicker.Instance.GetValueForID("ID_SpectrumanalysisTitle"); break;
+          case MeasurementType.Safety: sTitle = LanguagePicker.Instance.GetValueForID("ID_SafetyEvaluationTitle"); break;
+          case MeasurementType.SafetyCon: sTitle = LanguagePicker.Instance.GetValueForID("ID_SafetyEvaluationCondensedTitle"); break;
+          case MeasurementType.Umts: sTitle = LanguagePicker.Instance.GetValueForID("ID_UMTSTitle"); break;
+          case MeasurementType.Lte: sTitle = LanguagePicker.Instance.GetValueForID("ID_LteTitle"); break;
+          case MeasurementType.LteTDD: sTitle = LanguagePicker.Instance.GetValueForID("ID_LteTDDTitle"); break;
+          case MeasurementType.N5G: sTitle = LanguagePicker.Instance.GetValueForID("ID_N5GTitle"); break;
+          case MeasurementType.Scope: sTitle = LanguagePicker.Instance.GetValueForID("ID_Scope"); break;
           case MeasurementType.LevelRecorder: sTitle = LanguagePicker.Instance.GetValueForID("ID_LevelRecorderTitle"); break;
-          case MeasurementType.MixedMeasurment: sTitle = LanguagePicker.Instance.GetValueForID("ID_MixedMeasurmentTitle"); break;
-          case MeasurementType.LogarithmicPlane: sTitle = string.Empty; break;
+          case MeasurementType.Mixed: sTitle = LanguagePicker.Instance.GetValueForID("ID_MixedMeasurmentTitle"); break;
+          case MeasurementType.Unknown: sTitle = string.Empty; break;
         }
 
         return sTitle;
@@ -79,8 +79,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
         string sSourceType;
         switch (_objectModelInstance.DatabaseBase.DatabaseType)
         {
-          case DatabaseType.DBSRMDevice: sSourceType = LanguagePicker.Instance.GetValueForID("ID_DeviceMemoryTitle"); break;
-          case DatabaseType.DBSQL: sSourceType = LanguagePicker.Instance.GetValueForID("ID_DatabaseTitle"); break;
+          case DatabaseType.DeviceMemory: sSourceType = LanguagePicker.Instance.GetValueForID("ID_DeviceMemoryTitle"); break;
+          case DatabaseType.Database: sSourceType = LanguagePicker.Instance.GetValueForID("ID_DatabaseTitle"); break;
           // Unknown database types still get the index appended, so the text then starts with the
           // marker or the index.
           default: sSourceType = string.Empty; break;

@@ -50,20 +50,20 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
                     case MeasurementType.Scope:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                         {
                             numberOfRows = 3;
                         }
                         break;
 
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.None:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Unknown:
                     case MeasurementType.Spectrum:
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.Umts:
                     default:
                         break;
                 }
@@ -89,21 +89,21 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         text = Fstart;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
                         text = Measrange;
                         break;
 
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                     case MeasurementType.Scope:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                         text = Fcent;
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         // With no measurement type, every cell is empty.
                         text = string.Empty;
                         break;
@@ -135,26 +135,26 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SpectrumGeneralInfo).FMin;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
+                    case MeasurementType.Safety:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SafetyEvaluationGeneralInfo).MeasurementRange;
                         break;
 
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.SafetyCon:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SafetyEvaluationCondensedGeneralInfo).MeasurementRange;
                         break;
 
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LevelGeneralInfo).Fcent;
                         break;
 
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Umts:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.UmtsGeneralInfo).Fcent;
                         break;
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteGeneralInfo).Fcent;
                         break;
 
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteTDDGeneralInfo).Fcent;
                         break;
                     case MeasurementType.N5G:
@@ -164,7 +164,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.ScopeGeneralInfo).Fcent;
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         value = string.Empty;
                         break;
 
@@ -187,19 +187,19 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
 
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                     case MeasurementType.Scope:
                     case MeasurementType.Spectrum:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                         text = Measrange;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.None:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.Unknown:
                         text = string.Empty;
                         break;
 
@@ -222,21 +222,21 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
 
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                     case MeasurementType.Scope:
                     case MeasurementType.Spectrum:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                         // This reads the shared MeasurementRange from the base string data, so no
                         // cast to a type-specific info class is needed.
                         value = _objectModelInstance.ModelDataAsStrings.MeasurementRange;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.None:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.Unknown:
                         value = string.Empty;
                         break;
 
@@ -262,14 +262,14 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
                     case MeasurementType.Spectrum:
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.None:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Unknown:
                     case MeasurementType.Scope:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                     default:
                         text = string.Empty;
@@ -293,14 +293,14 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
                     case MeasurementType.Spectrum:
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.None:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Unknown:
                     case MeasurementType.Scope:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                     default:
                         value = string.Empty;
@@ -327,17 +327,17 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         text = Fstop;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
                         text = RBW;
                         break;
 
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Umts:
                         text = extrfact;
                         break;
 
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                         // LTE and LTE TDD show the channel bandwidth label, but their values come
                         // from the Rbw properties of their info classes.
                         text = CBW;
@@ -351,11 +351,11 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         text = timeres;
                         break;
 
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         text = RBW;
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         text = string.Empty;
                         break;
 
@@ -382,15 +382,15 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SpectrumGeneralInfo).FMax;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
+                    case MeasurementType.Safety:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SafetyEvaluationGeneralInfo).Rbw;
                         break;
 
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.SafetyCon:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SafetyEvaluationCondensedGeneralInfo).Rbw;
                         break;
 
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Umts:
                         // When correction is off, the label switches to the extrapolation title
                         // through extrfact and the value reads "Off".
                         if (_objectModelInstance.SubMeasurementUmts.SetupUmts.PowerCorrection.isCorrectionOn)
@@ -407,13 +407,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         // This value is shown under the channel bandwidth label set in
                         // Parameter21Text.
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteGeneralInfo).Rbw;
                         break;
 
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteTDDGeneralInfo).Rbw;
                         break;
                     case MeasurementType.N5G:
@@ -425,11 +425,11 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         value = timeResolutionValue;
                         break;
 
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LevelGeneralInfo).Rbw;
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         value = string.Empty;
                         break;
 
@@ -461,28 +461,28 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
 
                     // SafetyEvaluation and its condensed form fall through to the UMTS case and
                     // get an empty label.
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
 
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Umts:
                         text = string.Empty;
                         break;
 
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         text = extrfactLte;
                         break;
 
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         text = extrfactLteTDD;
                         break;
                     case MeasurementType.N5G:
                         text = string.Empty;
                         break;
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         text = VBW;
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         text = string.Empty;
                         break;
 
@@ -513,14 +513,14 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SpectrumGeneralInfo).SweepTime;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.Umts:
                     case MeasurementType.N5G:
                         value = string.Empty;
                         break;
 
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         if (_objectModelInstance.SubMeasurementLte.SetupLte.PowerCorrection.isCorrectionOn)
                         {
                             float data = _objectModelInstance.SubMeasurementLte.SetupLte.PowerCorrection.CorrectionFactor;
@@ -534,7 +534,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         // LTE TDD reads its correction from SetupLte of the TDD sub-measurement,
                         // not from SubMeasurementLte.
                         if (_objectModelInstance.SubMeasurementLteTDD.SetupLte.PowerCorrection.isCorrectionOn)
@@ -548,7 +548,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         // VBW is only shown as a value when its mode is On. Otherwise the
                         // localised "Off" replaces it.
                         if (_objectModelInstance.SubMeasurementLevelRecorder.SetupLevelRecorder.VbwMode == VbwMode.On)
@@ -561,7 +561,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         value = string.Empty;
                         break;
 
@@ -587,8 +587,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                     case MeasurementType.Scope:
                         text = VBW;
                         break;
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                         // The cell sync label comes straight from the resource with an added
                         // colon, rather than from a private label property.
                         text = LanguagePicker.Instance.GetValueForID("ID_CellSyncShort") + ":";
@@ -596,12 +596,12 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
 
                     // These types have no entry in this cell, so label and value stay empty.
                     case MeasurementType.Spectrum:
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
 
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.None:
+                    case MeasurementType.Umts:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Unknown:
                     case MeasurementType.N5G:
                         text = string.Empty;
                         break;
@@ -637,20 +637,20 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteGeneralInfo).CellSync;
                         break;
 
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteTDDGeneralInfo).CellSync;
                         break;
 
                     case MeasurementType.Spectrum:
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.None:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.Umts:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Unknown:
                     case MeasurementType.N5G:
                         value = string.Empty;
                         break;
@@ -679,23 +679,23 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         text = RBW;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
                     case MeasurementType.Scope:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                         // Scope also gets the sweep time label here, but its value is the trigger
                         // time span.
                         text = sweeptime;
                         break;
 
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         text = noisesupr;
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         text = string.Empty;
                         break;
 
@@ -722,25 +722,25 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SpectrumGeneralInfo).Rbw;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
+                    case MeasurementType.Safety:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SafetyEvaluationGeneralInfo).SweepTime;
                         break;
 
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.SafetyCon:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SafetyEvaluationCondensedGeneralInfo).SweepTime;
                         break;
 
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteGeneralInfo).SweepTime;
                         break;
 
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteTDDGeneralInfo).SweepTime;
                         break;
                     case MeasurementType.N5G:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.N5GGeneralInfo).SweepTime;
                         break;
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Umts:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.UmtsGeneralInfo).SweepTime;
                         break;
 
@@ -749,13 +749,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         value = timeSpanValue;
                         break;
 
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         // For level recording this cell holds noise suppression, while for the
                         // other types it appears in cell 3-2.
                         value = noisesuprValue;
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         value = string.Empty;
                         break;
 
@@ -782,11 +782,11 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         text = VBW;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                         text = noisesupr;
                         break;
@@ -797,13 +797,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             // or no trigger leaves this cell empty.
                             switch (triggerModeAsTriggerMode)
                             {
-                                case TriggerMode.Level:
-                                case TriggerMode.External:
+                                case TriggerMode.SINGLE:
+                                case TriggerMode.MULTI:
                                     text = triggerEdge;
                                     break;
 
-                                case TriggerMode.Date:
-                                case TriggerMode.None:
+                                case TriggerMode.TIME:
+                                case TriggerMode.NONE:
                                 default:
                                     text = string.Empty;
                                     break;
@@ -812,8 +812,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
 
                         break;
 
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.None:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Unknown:
                         text = string.Empty;
                         break;
 
@@ -848,16 +848,16 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
                         // SafetyEvaluation, its condensed form and the LTE, TDD, 5G NR and UMTS
                         // types all share the noise suppression value.
                         value = noisesuprValue;
                         break;
 
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                         value = noisesuprValue;
                         break;
@@ -868,16 +868,16 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             // label and value stay paired.
                             switch (triggerModeAsTriggerMode)
                             {
-                                case TriggerMode.Level:
-                                case TriggerMode.External:
+                                case TriggerMode.SINGLE:
+                                case TriggerMode.MULTI:
                                     // The resource id is built from the trigger edge text, so that
                                     // text must match an existing "ID_TriggerSlope." key for a
                                     // translation to be found.
                                     value = LanguagePicker.Instance.GetValueForID("ID_TriggerSlope." + (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.ScopeGeneralInfo).TriggerEdge);
                                     break;
 
-                                case TriggerMode.Date:
-                                case TriggerMode.None:
+                                case TriggerMode.TIME:
+                                case TriggerMode.NONE:
                                 default:
                                     value = string.Empty;
                                     break;
@@ -886,8 +886,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
 
                         break;
 
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.None:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Unknown:
                         value = string.Empty;
                         break;
 
@@ -916,37 +916,37 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             // trigger shows the start date in the same cell.
                             switch (triggerModeAsTriggerMode)
                             {
-                                case TriggerMode.Level:
-                                case TriggerMode.External:
+                                case TriggerMode.SINGLE:
+                                case TriggerMode.MULTI:
                                     text = triggerLevel;
                                     break;
 
-                                case TriggerMode.Date:
+                                case TriggerMode.TIME:
                                     text = triggerStartDate;
                                     break;
 
-                                case TriggerMode.None:
+                                case TriggerMode.NONE:
                                 default:
                                     text = string.Empty;
                                     break;
                             }
                         }
                         break;
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         // LTE and LTE TDD use the same cyclic prefix label.
                         text = LanguagePicker.Instance.GetValueForID("ID_CPLengthShort") + ":";
                         break;
 
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         text = LanguagePicker.Instance.GetValueForID("ID_CPLengthShort") + ":";
                         break;
 
                     case MeasurementType.Spectrum:
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.None:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.Umts:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Unknown:
                     case MeasurementType.N5G:
                         text = string.Empty;
                         break;
@@ -976,16 +976,16 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             // label and value stay paired.
                             switch (triggerModeAsTriggerMode)
                             {
-                                case TriggerMode.Level:
-                                case TriggerMode.External:
+                                case TriggerMode.SINGLE:
+                                case TriggerMode.MULTI:
                                     value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.ScopeGeneralInfo).TriggerLevel;
                                     break;
 
-                                case TriggerMode.Date:
+                                case TriggerMode.TIME:
                                     value = triggerStartDateValue;
                                     break;
 
-                                case TriggerMode.None:
+                                case TriggerMode.NONE:
                                 default:
                                     value = string.Empty;
                                     break;
@@ -993,20 +993,20 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteGeneralInfo).CPLength;
                         break;
 
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteTDDGeneralInfo).CPLength;
                         break;
 
                     case MeasurementType.Spectrum:
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.None:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.Umts:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Unknown:
                     case MeasurementType.N5G:
                         value = string.Empty;
                         break;
@@ -1031,13 +1031,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
                     case MeasurementType.Spectrum:
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Umts:
 
                         // All non-Scope types share the runs label. Scope shows the trigger mode
                         // in its place.
@@ -1048,7 +1048,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         text = triggerMode;
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         text = string.Empty;
                         break;
 
@@ -1076,26 +1076,26 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SpectrumGeneralInfo).SweepCounter;
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
+                    case MeasurementType.Safety:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SafetyEvaluationGeneralInfo).SweepCounter;
                         break;
 
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.SafetyCon:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SafetyEvaluationCondensedGeneralInfo).SweepCounter;
                         break;
 
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteGeneralInfo).SweepCounter;
                         break;
 
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteTDDGeneralInfo).SweepCounter;
                         break;
                     case MeasurementType.N5G:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.N5GGeneralInfo).SweepCounter;
                         break;
 
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Umts:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.UmtsGeneralInfo).SweepCounter;
                         break;
 
@@ -1107,11 +1107,11 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.ScopeGeneralInfo).TriggerMode);
                         break;
 
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         value = (_objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LevelGeneralInfo).SweepCounter;
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         value = string.Empty;
                         break;
 
@@ -1134,12 +1134,12 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
 
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
                     case MeasurementType.Spectrum:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                         // All types except Scope and None get the averaging label. The value is
                         // built in Parameter42.
@@ -1150,11 +1150,11 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         text = string.Empty;
                         break;
 
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         text = avg;
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         text = string.Empty;
                         break;
 
@@ -1188,7 +1188,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                 // same.
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         {
                             Views.GeneralInfoView.LevelGeneralInfo lvl = _objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LevelGeneralInfo;
 
@@ -1198,7 +1198,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
 
                             // Level recording has no averaging method of its own in this view and
                             // is always shown with its RMS averaging time, as for Range.
-                            avgMethod = AvgMethod.Range;
+                            avgMethod = AvgMethod.Time;
                         }
                         break;
 
@@ -1214,7 +1214,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.SafetyEvaluation:
+                    case MeasurementType.Safety:
                         {
                             Views.GeneralInfoView.SafetyEvaluationGeneralInfo sfty = _objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SafetyEvaluationGeneralInfo;
 
@@ -1226,7 +1226,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.SafetyCon:
                         {
                             Views.GeneralInfoView.SafetyEvaluationCondensedGeneralInfo sftyc = _objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.SafetyEvaluationCondensedGeneralInfo;
 
@@ -1243,7 +1243,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                     case MeasurementType.Scope:
                         return string.Empty;
 
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         {
                             Views.GeneralInfoView.LteGeneralInfo lte = _objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteGeneralInfo;
 
@@ -1255,7 +1255,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         {
                             Views.GeneralInfoView.LteTDDGeneralInfo lteTDD = _objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.LteTDDGeneralInfo;
 
@@ -1278,7 +1278,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Umts:
                         {
                             Views.GeneralInfoView.UmtsGeneralInfo umts = _objectModelInstance.ModelDataAsStrings as Views.GeneralInfoView.UmtsGeneralInfo;
 
@@ -1290,7 +1290,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         }
                         break;
 
-                    case MeasurementType.None:
+                    case MeasurementType.Unknown:
                         return string.Empty;
 
                     // Unknown measurement types return empty here instead of falling through with
@@ -1304,13 +1304,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                 // run count of "10" with progress "4" reads "10   (4)".
                 switch (avgMethod)
                 {
-                    case AvgMethod.Range:
+                    case AvgMethod.Time:
                         {
                             value = avgTime + "   (" + avgProgress + ")";
                         }
                         break;
 
-                    case AvgMethod.FixedRuns:
+                    case AvgMethod.Number:
                     default:
                         {
                             value = runs + "   (" + avgProgress + ")";
@@ -1340,16 +1340,16 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             // trigger shows the start time in the same cell.
                             switch (triggerModeAsTriggerMode)
                             {
-                                case TriggerMode.Level:
-                                case TriggerMode.External:
+                                case TriggerMode.SINGLE:
+                                case TriggerMode.MULTI:
                                     text = triggerDelay;
                                     break;
 
-                                case TriggerMode.Date:
+                                case TriggerMode.TIME:
                                     text = triggerStartTime;
                                     break;
 
-                                case TriggerMode.None:
+                                case TriggerMode.NONE:
                                 default:
                                     text = string.Empty;
                                     break;
@@ -1358,13 +1358,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         break;
 
                     case MeasurementType.Spectrum:
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.None:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Unknown:
                     case MeasurementType.N5G:
                         text = string.Empty;
                         break;
@@ -1394,16 +1394,16 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             // label and value stay paired.
                             switch (triggerModeAsTriggerMode)
                             {
-                                case TriggerMode.Level:
-                                case TriggerMode.External:
+                                case TriggerMode.SINGLE:
+                                case TriggerMode.MULTI:
                                     value = triggerDelayValue;
                                     break;
 
-                                case TriggerMode.Date:
+                                case TriggerMode.TIME:
                                     value = triggerStartTimeValue;
                                     break;
 
-                                case TriggerMode.None:
+                                case TriggerMode.NONE:
                                 default:
                                     value = string.Empty;
                                     break;
@@ -1412,13 +1412,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         break;
 
                     case MeasurementType.Spectrum:
-                    case MeasurementType.SafetyEvaluation:
-                    case MeasurementType.SafetyEvaluationCondensed:
-                    case MeasurementType.LevelRecording:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTETDD:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.None:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
+                    case MeasurementType.LevelRecorder:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Unknown:
                     case MeasurementType.N5G:
                         value = string.Empty;
                         break;
@@ -1613,13 +1613,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                 // The label names the threshold when suppression is on for the current type and
                 // the suppression title otherwise. Scope, Spectrum and None have no clause here
                 // and always get the suppression title.
-                if ((_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.LevelRecording && _objectModelInstance.SubMeasurementLevelRecorder.SetupLevelRecorder.NoiseSuppression.NoiseSuppressionOn) ||
-                     (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.SafetyEvaluation && _objectModelInstance.SubMeasurementSafety.SetupSafety.NoiseSuppression.NoiseSuppressionOn) ||
-                      (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.SafetyEvaluationCondensed && _objectModelInstance.SubMeasurementSafetyCon.SetupSafetyCon.NoiseSuppression.NoiseSuppressionOn) ||
-                       (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.LTE && _objectModelInstance.SubMeasurementLte.SetupLte.NoiseSuppression.NoiseSuppressionOn) ||
-                 (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.LTETDD && _objectModelInstance.SubMeasurementLteTDD.SetupLte.NoiseSuppression.NoiseSuppressionOn) ||
+                if ((_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.LevelRecorder && _objectModelInstance.SubMeasurementLevelRecorder.SetupLevelRecorder.NoiseSuppression.NoiseSuppressionOn) ||
+                     (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Safety && _objectModelInstance.SubMeasurementSafety.SetupSafety.NoiseSuppression.NoiseSuppressionOn) ||
+                      (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.SafetyCon && _objectModelInstance.SubMeasurementSafetyCon.SetupSafetyCon.NoiseSuppression.NoiseSuppressionOn) ||
+                       (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Lte && _objectModelInstance.SubMeasurementLte.SetupLte.NoiseSuppression.NoiseSuppressionOn) ||
+                 (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.LteTDD && _objectModelInstance.SubMeasurementLteTDD.SetupLte.NoiseSuppression.NoiseSuppressionOn) ||
                  (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.N5G && _objectModelInstance.SubMeasurementN5G.SetupN5G.NoiseSuppression.NoiseSuppressionOn) ||
-                       (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.UMTS && _objectModelInstance.SubMeasurementUmts.SetupUmts.NoiseSuppression.NoiseSuppressionOn))
+                       (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Umts && _objectModelInstance.SubMeasurementUmts.SetupUmts.NoiseSuppression.NoiseSuppressionOn))
                 {
                     return LanguagePicker.Instance.GetValueForID("ID_NoisetrshTitle") + ":";
                 }
@@ -1642,7 +1642,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                 // string.
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
-                    case MeasurementType.LevelRecording:
+                    case MeasurementType.LevelRecorder:
                         if (_objectModelInstance.SubMeasurementLevelRecorder.SetupLevelRecorder.NoiseSuppression.NoiseSuppressionOn == true)
                         {
                             value = _objectModelInstance.SubMeasurementLevelRecorder.SetupLevelRecorder.NoiseSuppression.NoiseSuppressionRatio;
@@ -1655,7 +1655,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             return LanguagePicker.Instance.GetValueForID("ID_Off");
                         }
 
-                    case MeasurementType.SafetyEvaluation:
+                    case MeasurementType.Safety:
                         if (_objectModelInstance.SubMeasurementSafety.SetupSafety.NoiseSuppression.NoiseSuppressionOn == true)
                         {
                             value = _objectModelInstance.SubMeasurementSafety.SetupSafety.NoiseSuppression.NoiseSuppressionRatio;
@@ -1666,7 +1666,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             return LanguagePicker.Instance.GetValueForID("ID_Off");
                         }
 
-                    case MeasurementType.SafetyEvaluationCondensed:
+                    case MeasurementType.SafetyCon:
                         if (_objectModelInstance.SubMeasurementSafetyCon.SetupSafetyCon.NoiseSuppression.NoiseSuppressionOn == true)
                         {
                             value = _objectModelInstance.SubMeasurementSafetyCon.SetupSafetyCon.NoiseSuppression.NoiseSuppressionRatio;
@@ -1677,7 +1677,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             return LanguagePicker.Instance.GetValueForID("ID_Off");
                         }
 
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         if (_objectModelInstance.SubMeasurementLte.SetupLte.NoiseSuppression.NoiseSuppressionOn == true)
                         {
                             value = _objectModelInstance.SubMeasurementLte.SetupLte.NoiseSuppression.NoiseSuppressionRatio;
@@ -1687,7 +1687,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                         {
                             return LanguagePicker.Instance.GetValueForID("ID_Off");
                         }
-                    case MeasurementType.LTETDD:
+                    case MeasurementType.LteTDD:
                         if (_objectModelInstance.SubMeasurementLteTDD.SetupLte.NoiseSuppression.NoiseSuppressionOn == true)
                         {
                             value = _objectModelInstance.SubMeasurementLteTDD.SetupLte.NoiseSuppression.NoiseSuppressionRatio;
@@ -1708,7 +1708,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                             return LanguagePicker.Instance.GetValueForID("ID_Off");
                         }
 
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Umts:
                         if (_objectModelInstance.SubMeasurementUmts.SetupUmts.NoiseSuppression.NoiseSuppressionOn == true)
                         {
                             value = _objectModelInstance.SubMeasurementUmts.SetupUmts.NoiseSuppression.NoiseSuppressionRatio;

@@ -42,7 +42,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph
             // Starts at -1 so that YvalueIndex clamps to 0 until a real position is set.
             _cursor.XValue = _myTrueX;                           // init
             _decoration = new MarkerDecoration(_cursor, aPoints, aName);
-            _markerState = MarkerState.Peak;
+            _markerState = MarkerState.OnPeak;
             // Every cursor move, including moves made by this class, raises this event;
             // _changedByCode tells the handler which moves came from the user.
             _cursor.Change += _cursor_Change;
@@ -96,7 +96,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph
                 _changedByCode = true;
                 _cursor.XValue = value;
                 _cursor.Snap = true;
-                _markerState = MarkerState.Value;
+                _markerState = MarkerState.LockedToTrace;
                 // If Marker is set to an easy to find location, we still want an exact match of the data seen. So we try to find and use the exact data point
                 Y = _cursor.Series.ValuesLists[1][YvalueIndex - Convert.ToInt32(_cursor.Series.ValuesLists[0][0])];
                 _decoration.Update();
@@ -153,12 +153,12 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph
                 int result = 0;
                 switch (_markerState)
                 {
-                    case MarkerState.Peak:
+                    case MarkerState.OnPeak:
                     case MarkerState.Interpolated:
                         result = Convert.ToInt32 (Math.Truncate(_myTrueX));   // true value
                         break;
 
-                    case MarkerState.Value:
+                    case MarkerState.LockedToTrace:
                         result = Convert.ToInt32(_cursor.XValue);             // snapped value, if available
                         break;
                 }
@@ -197,7 +197,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph
                 _myTrueX = aX;                      // we _must_ store the values because of lacks in the CursorTool
 
                 _changedByCode = true;
-                if (_markerState != MarkerState.Value)
+                if (_markerState != MarkerState.LockedToTrace)
                 {
                     // Interpolation must not get snapped
                     _cursor.Snap = false;
@@ -280,7 +280,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph
                 if (MoveEnabled)
                 {
                     // A drag always turns the marker into a Value marker.
-                    _markerState = MarkerState.Value;
+                    _markerState = MarkerState.LockedToTrace;
                     X = _cursor.XValue;
                     _decoration.Update();
                     if (Change != null)

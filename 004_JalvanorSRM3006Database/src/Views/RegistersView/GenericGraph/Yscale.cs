@@ -38,7 +38,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph
         _unitPrefix = String.Empty;
         _format = "### ##0.### ###";
 
-        if (aDisplayUnit != SRMUnit.displayFactor)
+        if (aDisplayUnit != SRMUnit.Percent)
         {
           // DisplayStart and DisplayStop already apply _scalingFactor, which is set to 1 just
           // above. This makes the prefix choice depend on the unscaled values.
@@ -172,27 +172,27 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph
     {
       switch (aScaleUnit)
       {
-        case SRMUnit.noValue:
-        case SRMUnit.arithmeticMeasure:
-        case SRMUnit.multiplicityMeasure:
-        case SRMUnit.peakMeasure:
-        case SRMUnit.rmsMeasure:
-        case SRMUnit.vectorMeasure:
-        case SRMUnit.wattDisplay:
-        case SRMUnit.wattMeasurement:
-        case SRMUnit.voltageDisplay:
+        case SRMUnit.dBm:
+        case SRMUnit.dBV:
+        case SRMUnit.dBmV:
+        case SRMUnit.dBµV:
+        case SRMUnit.dBV_per_m:
+        case SRMUnit.dBmV_per_m:
+        case SRMUnit.dBµV_per_m:
+        case SRMUnit.dBA_per_m:
+        case SRMUnit.dBAmpere:
           return false;
 
-        case SRMUnit.displayFactor:
+        case SRMUnit.Percent:
           return true;
 
-        case SRMUnit.dB25kHz:
-        case SRMUnit.dB65kHz:
-        case SRMUnit.dBm:
+        case SRMUnit.V_per_m:
+        case SRMUnit.A_per_m:
+        case SRMUnit.mW_per_m2:
           return true;
 
-        case SRMUnit.dBm25kHz:
-        case SRMUnit.dBm65kHz:
+        case SRMUnit.µW_per_cm2:
+        case SRMUnit.Ampere:
           return true;
 
         default:

@@ -501,7 +501,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                 DatasetAdorned aDatasetAdornedCurrent = null;
                 if (_viewOptionsModelCurrent != null)
                 {
-                    if (_viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.speAB || _viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.speABC)
+                    if (_viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.GraphAndTable || _viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.ResultTrace)
                     {
                         _dataDisplayModeLast = _viewOptionsModelCurrent.DataDisplayMode;
                     }
@@ -608,7 +608,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
             IDatasetComplete aDatasetCompleteSrc = null;
                 try
                 {
-                    if (aDatabaseIdxRow.DatasetIdAsDatasetId.SubIndex == 0 && aDatabaseIdxRow.NumberOfSubindicesAsInt == 1 && aDatabaseIdxRow.StoringModeAsEnum == StoringMode.Single)
+                    if (aDatabaseIdxRow.DatasetIdAsDatasetId.SubIndex == 0 && aDatabaseIdxRow.NumberOfSubindicesAsInt == 1 && aDatabaseIdxRow.StoringModeAsEnum == StoringMode.MAN)
                     {
                         IDatasetId aDatasetId = new Jalvanor.SRM3006.ObjectModel.Model.DatasetId(aDatabaseIdxRow.DatasetIdAsDatasetId.Index, 1);
                         aDatabaseIdxRow.DatasetIdAsDatasetId = aDatasetId;
@@ -707,7 +707,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                 {
                     if (_viewOptionsModelCurrent != null)
                     {
-                        if (_viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.speAB || _viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.speABC)
+                        if (_viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.GraphAndTable || _viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.ResultTrace)
                         {
                             _dataDisplayModeLast = _viewOptionsModelCurrent.DataDisplayMode;
                         }
@@ -1241,9 +1241,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                 {
                     case MeasurementType.LevelRecorder: Database_DeviceMemory.LevelRecorder.Interfaces.ISubMeasurementLevelRecorderAlritra aSubMeasurementLevelRecorderAlritra = (Database_DeviceMemory.LevelRecorder.Interfaces.ISubMeasurementLevelRecorderAlritra)aSubMeasurementAlritra;
                                                 return new SubMeasurementLevelRecorder(aSubMeasurementLevelRecorderAlritra);
-                    case MeasurementType.LTE: Database_DeviceMemory.Lte.Interfaces.ISubMeasurementLteAlritra aSubMeasurementLteAlritra = (Database_DeviceMemory.Lte.Interfaces.ISubMeasurementLteAlritra)aSubMeasurementAlritra;
+                    case MeasurementType.Lte: Database_DeviceMemory.Lte.Interfaces.ISubMeasurementLteAlritra aSubMeasurementLteAlritra = (Database_DeviceMemory.Lte.Interfaces.ISubMeasurementLteAlritra)aSubMeasurementAlritra;
                                                 return new SubMeasurementLte(aSubMeasurementLteAlritra);
-                    case MeasurementType.LTE_TDD: Database_DeviceMemory.LteTDD.Interfaces.ISubMeasurementLteTDDAlritra aSubMeasurementLteTDDAlritra = (Database_DeviceMemory.LteTDD.Interfaces.ISubMeasurementLteTDDAlritra)aSubMeasurementAlritra;
+                    case MeasurementType.LteTDD: Database_DeviceMemory.LteTDD.Interfaces.ISubMeasurementLteTDDAlritra aSubMeasurementLteTDDAlritra = (Database_DeviceMemory.LteTDD.Interfaces.ISubMeasurementLteTDDAlritra)aSubMeasurementAlritra;
                                                return new SubMeasurementLteTDD((Database_DeviceMemory.Lte.Interfaces.ISubMeasurementLteAlritra)aSubMeasurementLteTDDAlritra);
                     case MeasurementType.N5G: Database_DeviceMemory.N5G.Interfaces.ISubMeasurementN5GAlritra aSubMeasurementN5GAlritra = (Database_DeviceMemory.N5G.Interfaces.ISubMeasurementN5GAlritra)aSubMeasurementAlritra;
                                                 return new SubMeasurementN5G(aSubMeasurementN5GAlritra);
@@ -1257,7 +1257,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                                                 return new SubMeasurementScope(aSubMeasurementScopeAlritra);
                     case MeasurementType.Spectrum: Database_DeviceMemory.Spectrum.Interfaces.ISubMeasurementSpectrumAlritra aSubMeasurementSpectrumAlritra = (Database_DeviceMemory.Spectrum.Interfaces.ISubMeasurementSpectrumAlritra)aSubMeasurementAlritra;
                                                 return new SubMeasurementSpectrum(aSubMeasurementSpectrumAlritra);
-                    case MeasurementType.UMTS: Database_DeviceMemory.Umts.Interfaces.ISubMeasurementUmtsAlritra aSubMeasurementUmtsAlritra = (Database_DeviceMemory.Umts.Interfaces.ISubMeasurementUmtsAlritra)aSubMeasurementAlritra;
+                    case MeasurementType.Umts: Database_DeviceMemory.Umts.Interfaces.ISubMeasurementUmtsAlritra aSubMeasurementUmtsAlritra = (Database_DeviceMemory.Umts.Interfaces.ISubMeasurementUmtsAlritra)aSubMeasurementAlritra;
                                                 return new SubMeasurementUmts(aSubMeasurementUmtsAlritra);
                 }
                 return null;
@@ -1341,7 +1341,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                             
                             setObjectModelAccess();
 
-                            if (_viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.speAB || _viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.speABC)
+                            if (_viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.GraphAndTable || _viewOptionsModelCurrent.DataDisplayModeOptions == DisplayModeOptions.ResultTrace)
                             {
                                 if (aLastDataDisplayMode != DisplayMode.measurementData)
                                     _viewOptionsModelCurrent.DataDisplayMode = aLastDataDisplayMode;
@@ -1372,15 +1372,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                     case MeasurementType.Safety:
                     case MeasurementType.SafetyCon:
                     case MeasurementType.Spectrum:
-                        ViewOptions.DataDisplayModeOptions = DisplayModeOptions.speAB;
+                        ViewOptions.DataDisplayModeOptions = DisplayModeOptions.GraphAndTable;
                         break;
                     case MeasurementType.Scope:
-                        ViewOptions.DataDisplayModeOptions = DisplayModeOptions.none;
+                        ViewOptions.DataDisplayModeOptions = DisplayModeOptions.Graph;
                         break;
                     case MeasurementType.LevelRecorder:
-                    case MeasurementType.UMTS:
-                    case MeasurementType.LTE:
-                    case MeasurementType.LTE_TDD:
+                    case MeasurementType.Umts:
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
                     case MeasurementType.N5G:
                         ViewOptions.DataDisplayModeOptions = DisplayModeOptions.measurement;
                         break;
@@ -1396,10 +1396,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                     case MeasurementType.LevelRecorder:
                         setObjectModelAccessLevelRecorder((ISubMeasurementLevelRecorder)_subMeasurementCurrent);
                         break;
-                    case MeasurementType.LTE:
+                    case MeasurementType.Lte:
                         setObjectModelAccessLte((ISubMeasurementLte)_subMeasurementCurrent);
                         break;
-                    case MeasurementType.LTE_TDD:
+                    case MeasurementType.LteTDD:
                         setObjectModelAccessLteTDD((ISubMeasurementLteTDD)_subMeasurementCurrent);
                         break;
                     case MeasurementType.N5G:
@@ -1417,7 +1417,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                     case MeasurementType.Spectrum:
                         setObjectModelAccessSpectrum((ISubMeasurementSpectrum)_subMeasurementCurrent);
                         break;
-                    case MeasurementType.UMTS:
+                    case MeasurementType.Umts:
                         setObjectModelAccessUmts((ISubMeasurementUmts)_subMeasurementCurrent);
                         break;
                     default:
@@ -1778,9 +1778,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                 {
                     case MeasurementType.LevelRecorder: aTraceCollectionAccess = _traceCollectionAccessLevelRecorderCurrent;
                         break;
-                    case MeasurementType.LTE: aTraceCollectionAccess = _traceCollectionAccessLteCurrent;
+                    case MeasurementType.Lte: aTraceCollectionAccess = _traceCollectionAccessLteCurrent;
                         break;
-                    case MeasurementType.LTE_TDD: aTraceCollectionAccess = _traceCollectionAccessLteCurrent;
+                    case MeasurementType.LteTDD: aTraceCollectionAccess = _traceCollectionAccessLteCurrent;
                         break;
                     case MeasurementType.N5G: aTraceCollectionAccess = _traceCollectionAccessN5GCurrent;
                         break;
@@ -1792,7 +1792,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                         break;
                     case MeasurementType.Scope: aTraceCollectionAccess = _traceCollectionAccessScopeCurrent;
                         break;
-                    case MeasurementType.UMTS: aTraceCollectionAccess = _traceCollectionAccessUmtsCurrent;
+                    case MeasurementType.Umts: aTraceCollectionAccess = _traceCollectionAccessUmtsCurrent;
                         break;
                 }
                 return aTraceCollectionAccess;

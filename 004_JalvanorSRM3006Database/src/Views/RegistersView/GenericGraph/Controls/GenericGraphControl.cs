@@ -113,36 +113,36 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
         {
             // lines
             _lines = new Dictionary<TraceTypes, Styles.FastLine>();
-            _lines.Add(TraceTypes.Actual, _lineAct);
-            _lines.Add(TraceTypes.Average, _lineAvg);
-            _lines.Add(TraceTypes.Maximum, _lineMax);
-            _lines.Add(TraceTypes.Minimum, _lineMin);
-            _lines.Add(TraceTypes.MinHold, _lineMnA);
-            _lines.Add(TraceTypes.SpanHold, _lineSpA);
-            _lines.Add(TraceTypes.MaxHold, _lineMxA);
-            _lines.Add(TraceTypes.Standard, _lineStd);
+            _lines.Add(TraceTypes.Act, _lineAct);
+            _lines.Add(TraceTypes.Avg, _lineAvg);
+            _lines.Add(TraceTypes.Max, _lineMax);
+            _lines.Add(TraceTypes.Min, _lineMin);
+            _lines.Add(TraceTypes.MnA, _lineMnA);
+            _lines.Add(TraceTypes.SpA, _lineSpA);
+            _lines.Add(TraceTypes.MxA, _lineMxA);
+            _lines.Add(TraceTypes.Std, _lineStd);
 
             // bars
             _bars = new Dictionary<TraceTypes, Styles.Bar>();
-            _bars.Add(TraceTypes.Actual, _barAct);
-            _bars.Add(TraceTypes.Average, _barAvg);
-            _bars.Add(TraceTypes.Maximum, _barMax);
-            _bars.Add(TraceTypes.Minimum, _barMin);
-            _bars.Add(TraceTypes.MinHold, _barMnA);
-            _bars.Add(TraceTypes.SpanHold, _barSpA);
-            _bars.Add(TraceTypes.MaxHold, _barMxA);
-            _bars.Add(TraceTypes.Standard, _barStd);
+            _bars.Add(TraceTypes.Act, _barAct);
+            _bars.Add(TraceTypes.Avg, _barAvg);
+            _bars.Add(TraceTypes.Max, _barMax);
+            _bars.Add(TraceTypes.Min, _barMin);
+            _bars.Add(TraceTypes.MnA, _barMnA);
+            _bars.Add(TraceTypes.SpA, _barSpA);
+            _bars.Add(TraceTypes.MxA, _barMxA);
+            _bars.Add(TraceTypes.Std, _barStd);
 
             // bars 2nd
             _bars2nd = new Dictionary<TraceTypes, Styles.Bar>();
-            _bars2nd.Add(TraceTypes.Actual, _bar2ndAct);
-            _bars2nd.Add(TraceTypes.Average, _bar2ndAvg);
-            _bars2nd.Add(TraceTypes.Maximum, _bar2ndMax);
-            _bars2nd.Add(TraceTypes.Minimum, _bar2ndMin);
-            _bars2nd.Add(TraceTypes.MinHold, _bar2ndMnA);
-            _bars2nd.Add(TraceTypes.SpanHold, _bar2ndSpA);
-            _bars2nd.Add(TraceTypes.MaxHold, _bar2ndMxA);
-            _bars2nd.Add(TraceTypes.Standard, _bar2ndStd);
+            _bars2nd.Add(TraceTypes.Act, _bar2ndAct);
+            _bars2nd.Add(TraceTypes.Avg, _bar2ndAvg);
+            _bars2nd.Add(TraceTypes.Max, _bar2ndMax);
+            _bars2nd.Add(TraceTypes.Min, _bar2ndMin);
+            _bars2nd.Add(TraceTypes.MnA, _bar2ndMnA);
+            _bars2nd.Add(TraceTypes.SpA, _bar2ndSpA);
+            _bars2nd.Add(TraceTypes.MxA, _bar2ndMxA);
+            _bars2nd.Add(TraceTypes.Std, _bar2ndStd);
 
             _graphicalMarkerA = new GraphicalMarker(_cursorA, _markerDecoA, "A");
             _graphicalMarkerB = new GraphicalMarker(_cursorB, _markerDecoB, "B");
@@ -329,7 +329,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             Color barColor;
             try
             {
-                if (aTraceAttributes.TraceType == TraceTypes.Standard)
+                if (aTraceAttributes.TraceType == TraceTypes.Std)
                 {
                     // The Standard bar divides the alpha component by 3, making it translucent
                     // over the other bars. The pen is made fully transparent so no outline is
@@ -421,13 +421,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // the other traces.
             switch (aTraceType)
             {
-                case TraceTypes.Actual:
+                case TraceTypes.Act:
                     {
                         bar1st.CustomBarWidth = _barWidths.BarWidthNarrow;
                         bar2nd.CustomBarWidth = _barWidths.BarWidth2ndNarrow;
                         break;
                     }
-                case TraceTypes.Standard:
+                case TraceTypes.Std:
                     {
                         bar1st.CustomBarWidth = _barWidths.BarWidthWide;
                         bar2nd.CustomBarWidth = _barWidths.BarWidth2ndWide;
@@ -1180,7 +1180,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             double newIndex;
             double finalPosition;
             GraphicalMarker graphicalMarker = null;
-            TraceTypes trace = TraceTypes.Maximum;
+            TraceTypes trace = TraceTypes.Max;
             // which marker is active?
             if (_genericGraphData.MarkerSet.ActiveMarker != null)
             {
@@ -1306,7 +1306,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
                 }
                 graphicalMarker.Set(newIndex,
                                     graphicalMarker.Y,
-                                    MarkerState.Normal);
+                                    MarkerState.LockedToTrace);
 
                 if (_markerCoupled)
                 {

@@ -49,12 +49,12 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
 
             switch (_objectModelInstance.DisplayViewFrameInfo.Type)
             {
-                case MeasurementType.SingleValue:
+                case MeasurementType.Spectrum:
                     lType = XscaleType.Frequency;
                     _indexOffset = 0;
                     break;
 
-                case MeasurementType.FieldStrength:
+                case MeasurementType.Scope:
                     lType = XscaleType.Time;
                     // A field-strength trace can hold more samples than the parameter scope's
                     // MaxNumberOfValues. The offset counts the extra leading samples, so index 0
@@ -65,7 +65,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                         _objectModelInstance.TraceCollectionAccessScope.TraceCollection.TraceCollectionParamsScope.MaxNumberOfValues;
                     break;
 
-                case MeasurementType.MonitorGSM:
+                case MeasurementType.Safety:
                 default:
                     lType = XscaleType.Service;
                     _indexOffset = 0;
@@ -112,7 +112,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
         {
             get
             {
-                if (_objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.FieldStrength)
+                if (_objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Scope)
                 {
                     ISubMeasurementScope lSubMeasurementScope = _objectModelInstance.SubMeasurementScope;
                     // A trigger state exists only for field-strength measurements. Every other
@@ -130,12 +130,12 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                 {
                     // Monitor measurements are drawn as bars per slot, and every other type as a
                     // line.
-                    case MeasurementType.MonitorGSM:
-                    case MeasurementType.MonitorSpan:
+                    case MeasurementType.Safety:
+                    case MeasurementType.SafetyCon:
                         return TraceMode.Bar;
 
-                    case MeasurementType.FieldStrength:
-                    case MeasurementType.SingleValue:
+                    case MeasurementType.Scope:
+                    case MeasurementType.Spectrum:
                     default:
                         return TraceMode.Line;
                 }
@@ -277,7 +277,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
             // Measurement types other than the two monitor types get an empty label.
             switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
             {
-                case MeasurementType.MonitorGSM:
+                case MeasurementType.Safety:
                     if (aXvalue < (lNrOfvalues - 2))
                     {
                         lAxisLabel = Convert.ToString(aXvalue);
@@ -297,7 +297,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
 
                     break;
 
-                case MeasurementType.MonitorSpan:
+                case MeasurementType.SafetyCon:
                     if (aXvalue < (lNrOfvalues - 2))
                     {
                         lAxisLabel = Convert.ToString(aXvalue);
@@ -331,7 +331,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                 // "O" slot counts only when the others value is valid.
                 switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
                 {
-                    case MeasurementType.MonitorGSM:
+                    case MeasurementType.Safety:
                         if (((ITraceCollectionSafety)_objectModelInstance.SubMeasurement.TraceCollection).IsOthersValueValid)
                         {
                             return 2;
@@ -341,7 +341,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                             return 1;
                         }
 
-                    case MeasurementType.MonitorSpan:
+                    case MeasurementType.SafetyCon:
                         if (((ITraceCollectionSafetyCon)_objectModelInstance.SubMeasurement.TraceCollection).IsOthersValueValid)
                         {
                             return 2;
@@ -474,7 +474,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                 {
                     lResultX = _objectModelInstance.ViewOptions.GraphicalZoom.CurrentRange.Xmax;
 
-                    if (_objectModelInstance.Dataset.DatasetHeader.MeasurementType == MeasurementType.FieldStrength)
+                    if (_objectModelInstance.Dataset.DatasetHeader.MeasurementType == MeasurementType.Scope)
                     {
                         double lTimeResolution = ((ISubMeasurementScope)_objectModelInstance.Dataset).SetupScope.TriggerData.TimeResolution;
                         // align to an integer value
@@ -540,7 +540,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
 
                 // The lower limit of the right axis is the smallest base value of the result unit,
                 // converted from dB into that unit.
-                return JalvanorConverter.ToFloat(JalvanorConverter.MinBaseValue(lUL), 1.0F, SRMUnit.dB, lUL);
+                return JalvanorConverter.ToFloat(JalvanorConverter.MinBaseValue(lUL), 1.0F, SRMUnit.mW_per_m2, lUL);
             }
         }
 

@@ -83,7 +83,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                 // becomes the active marker below.
                 if (markerToChange.X != aXmarker || markerToChange.Y != aYMarker)
                 {
-                    if (_objectModelInstance.Dataset.DatasetHeader.MeasurementType == MeasurementType.Scan)
+                    if (_objectModelInstance.Dataset.DatasetHeader.MeasurementType == MeasurementType.Safety)
                     {
                         // Convert.ToInt32 rounds to the nearest integer with midpoint values going
                         // to the even one, so 2.5 gives row 2 and 3.5 gives row 4; a value outside
@@ -100,36 +100,36 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
 
                             switch (trace)
                             {
-                                case TraceTypes.Actual:
+                                case TraceTypes.Act:
                                     yValueFromModel = traceCollectionRow.Act;
                                     break;
 
-                                case TraceTypes.Averaged:
+                                case TraceTypes.Avg:
                                     yValueFromModel = traceCollectionRow.Avg;
                                     break;
 
-                                case TraceTypes.Maximum:
+                                case TraceTypes.Max:
                                     yValueFromModel = traceCollectionRow.Max;
                                     break;
 
-                                case TraceTypes.Minimum:
+                                case TraceTypes.Min:
                                     yValueFromModel = traceCollectionRow.Min;
                                     break;
 
-                                // MaxAverage reads the MnA column and MinAverage reads MxA;
+                                // TraceTypes.MxA reads the MnA column and TraceTypes.MnA reads MxA;
                                 // getNoiseFlag pairs them the same way, so value and flag stay
                                 // consistent.
-                                case TraceTypes.MaxAverage:
+                                case TraceTypes.MxA:
                                     yValueFromModel = traceCollectionRow.MnA;
 
                                     break;
-                                case TraceTypes.MinAverage:
+                                case TraceTypes.MnA:
                                     yValueFromModel = traceCollectionRow.MxA;
 
                                     break;
-                                // StandardDeviation has a value here, but getNoiseFlag has no case
+                                // Std has a value here, but getNoiseFlag has no case
                                 // for it, so such markers are never flagged as noise.
-                                case TraceTypes.StandardDeviation:
+                                case TraceTypes.Std:
                                     yValueFromModel = traceCollectionRow.Std;
                                     break;
                             }
@@ -139,7 +139,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                     // Scan and SingleBand read from different collections with separate row
                     // interfaces, so the lookup appears once for each; any other measurement type
                     // keeps the Y value passed in.
-                    if (_objectModelInstance.Dataset.DatasetHeader.MeasurementType == MeasurementType.SingleBand)
+                    if (_objectModelInstance.Dataset.DatasetHeader.MeasurementType == MeasurementType.SafetyCon)
                     {
                         int index = Convert.ToInt32(aXmarker);
 
@@ -151,31 +151,31 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
 
                             switch (trace)
                             {
-                                case TraceTypes.Actual:
+                                case TraceTypes.Act:
                                     yValueFromModel = traceCollectionRow.Act;
                                     break;
 
-                                case TraceTypes.Averaged:
+                                case TraceTypes.Avg:
                                     yValueFromModel = traceCollectionRow.Avg;
                                     break;
 
-                                case TraceTypes.Maximum:
+                                case TraceTypes.Max:
                                     yValueFromModel = traceCollectionRow.Max;
                                     break;
 
-                                case TraceTypes.Minimum:
+                                case TraceTypes.Min:
                                     yValueFromModel = traceCollectionRow.Min;
                                     break;
 
-                                case TraceTypes.MaxAverage:
+                                case TraceTypes.MxA:
                                     yValueFromModel = traceCollectionRow.MnA;
 
                                     break;
-                                case TraceTypes.MinAverage:
+                                case TraceTypes.MnA:
                                     yValueFromModel = traceCollectionRow.MxA;
 
                                     break;
-                                case TraceTypes.StandardDeviation:
+                                case TraceTypes.Std:
                                     yValueFromModel = traceCollectionRow.Std;
                                     break;
                             }
@@ -250,7 +250,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
             switch (_objectModelInstance.DisplayViewFrameInfo.Type)
             {
 
-                case MeasurementType.Scan:
+                case MeasurementType.Safety:
                     {
                         ITraceCollectionAccessSafety traceCollection = _objectModelInstance.TraceCollectionAccessSafety;
                         int index = Convert.ToInt32(aMarkerValues.X);
@@ -258,7 +258,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                         noiseFlag = getNoiseFlag(aTrace, traceCollection, index);
                     }
                     break;
-                case MeasurementType.SingleBand:
+                case MeasurementType.SafetyCon:
                     {
                         ITraceCollectionAccessSafetyCon traceCollection = _objectModelInstance.TraceCollectionAccessSafetyCon;
                         int index = Convert.ToInt32(aMarkerValues.X);
@@ -278,7 +278,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
 
         /// <summary>
         /// Returns false for an index outside the table and for a trace with no case, including
-        /// StandardDeviation.
+        /// Std.
         /// </summary>
         private static bool getNoiseFlag(TraceTypes aTrace, ITraceCollectionAccessSafety traceCollection, int index)
         {
@@ -288,23 +288,23 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
 
                 switch (aTrace)
                 {
-                    case TraceTypes.Actual:
-                        return traceCollectionRow.ActNF == NoiseFlag.Noise;
+                    case TraceTypes.Act:
+                        return traceCollectionRow.ActNF == NoiseFlag.Low;
 
-                    case TraceTypes.Averaged:
-                        return traceCollectionRow.AvgNF == NoiseFlag.Noise;
+                    case TraceTypes.Avg:
+                        return traceCollectionRow.AvgNF == NoiseFlag.Low;
 
-                    case TraceTypes.Maximum:
-                        return traceCollectionRow.MaxNF == NoiseFlag.Noise;
+                    case TraceTypes.Max:
+                        return traceCollectionRow.MaxNF == NoiseFlag.Low;
 
-                    case TraceTypes.Minimum:
-                        return traceCollectionRow.MinNF == NoiseFlag.Noise;
+                    case TraceTypes.Min:
+                        return traceCollectionRow.MinNF == NoiseFlag.Low;
 
-                    case TraceTypes.MaxAverage:
-                        return traceCollectionRow.MnANF == NoiseFlag.Noise;
+                    case TraceTypes.MxA:
+                        return traceCollectionRow.MnANF == NoiseFlag.Low;
 
-                    case TraceTypes.MinAverage:
-                        return traceCollectionRow.MxANF == NoiseFlag.Noise;
+                    case TraceTypes.MnA:
+                        return traceCollectionRow.MxANF == NoiseFlag.Low;
                 }
             }
             return false;
@@ -322,23 +322,23 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
 
                 switch (aTrace)
                 {
-                    case TraceTypes.Actual:
-                        return traceCollectionRow.ActNF == NoiseFlag.Noise;
+                    case TraceTypes.Act:
+                        return traceCollectionRow.ActNF == NoiseFlag.Low;
 
-                    case TraceTypes.Averaged:
-                        return traceCollectionRow.AvgNF == NoiseFlag.Noise;
+                    case TraceTypes.Avg:
+                        return traceCollectionRow.AvgNF == NoiseFlag.Low;
 
-                    case TraceTypes.Maximum:
-                        return traceCollectionRow.MaxNF == NoiseFlag.Noise;
+                    case TraceTypes.Max:
+                        return traceCollectionRow.MaxNF == NoiseFlag.Low;
 
-                    case TraceTypes.Minimum:
-                        return traceCollectionRow.MinNF == NoiseFlag.Noise;
+                    case TraceTypes.Min:
+                        return traceCollectionRow.MinNF == NoiseFlag.Low;
 
-                    case TraceTypes.MaxAverage:
-                        return traceCollectionRow.MnANF == NoiseFlag.Noise;
+                    case TraceTypes.MxA:
+                        return traceCollectionRow.MnANF == NoiseFlag.Low;
 
-                    case TraceTypes.MinAverage:
-                        return traceCollectionRow.MxANF == NoiseFlag.Noise;
+                    case TraceTypes.MnA:
+                        return traceCollectionRow.MxANF == NoiseFlag.Low;
                 }
             }
             return false;

@@ -39,7 +39,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
             // type needs a new instance.
             switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
               {
-                  case MeasurementType.Channel:
+                  case MeasurementType.Safety:
                     if (_objectModelInstance.ObjectModelState == ModelState.datasetLoaded)
                     {
                         // Finds the narrowest service with a positive width; services with zero or
@@ -76,7 +76,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                         _xvalueFormat = _xvalueFormat + " MHz";
                     }
                     break;
-                  case MeasurementType.Signalling:
+                  case MeasurementType.Scope:
                     // Stays empty when no dataset is loaded, so GetXdisplayValue then formats with
                     // an empty format string.
                     _xvalueFormat = string.Empty;
@@ -234,9 +234,9 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
             }
             switch (result)
             {
-                case MarkerState.Value:
+                case MarkerState.LockedToTrace:
                     return "Value";
-                case MarkerState.Peak:
+                case MarkerState.OnPeak:
                     return "Peak";
                 case MarkerState.Interpolated:
                     return "Interpolated";
@@ -402,7 +402,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
         {
             get
             {
-                if (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType != MeasurementType.Channel)
+                if (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType != MeasurementType.Safety)
                 {
                     return GetXdisplayValue(_markerCurrentsettings.Delta.X);
                 }
@@ -439,8 +439,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
         {
             get
             {
-                return ((_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Channel) ||
-                    (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Unknown));
+                return ((_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.Safety) ||
+                    (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType == MeasurementType.SafetyCon));
             }
         }
         #endregion Property implementation
@@ -460,12 +460,12 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
         {
             switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
             {
-                case MeasurementType.Level:
+                case MeasurementType.Spectrum:
                     {
                         string serviceTableName = _objectModelInstance.ModelDataAsStrings.ServiceTableName;
                         return string.Empty;
                     }
-                case MeasurementType.Signalling:
+                case MeasurementType.Scope:
                     {
                         // Turns the time into a sample index and moves it by the difference
                         // between the stored count and the maximum count, so the overdriven flags
@@ -478,14 +478,14 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                                 return LanguagePicker.Instance.GetValueForID("ID_GeneralInfo_Overdriven");
                             }
                     } break;
-                case MeasurementType.Channel:
+                case MeasurementType.Safety:
                     {
                         // For Channel the X value is used directly as an index into the service
                         // list.
                         int Xposition = Convert.ToInt32(aMarkerXvalue);
                         return _objectModelInstance.TraceCollectionAccessSafety.TraceCollection.ServiceInfoList[Xposition].ServiceName;
                     }
-                case MeasurementType.Unknown:
+                case MeasurementType.SafetyCon:
                     {
                         // Group numbers are one higher than the marker X position.
                         int Xposition = Convert.ToInt32(aMarkerXvalue)+1;
@@ -499,9 +499,9 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
         {
             switch (_objectModelInstance.SubMeasurement.DatasetHeader.MeasurementType)
             {
-                case MeasurementType.Level:
+                case MeasurementType.Spectrum:
                     return JalvanorConverter.FormatToMarkerFrequency(aMarkerXvalue, this.Rbw);
-                case MeasurementType.Signalling:
+                case MeasurementType.Scope:
                     if (_xvalueFormat.EndsWith("s"))
                     {
                         return aMarkerXvalue.ToString(_xvalueFormat);
@@ -516,7 +516,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                         stringValue = stringValue.Insert(stringValue.Length - 3, " ");
                     }
                     return stringValue;
-                case MeasurementType.Channel:
+                case MeasurementType.Safety:
                     int index = Convert.ToInt32(aMarkerXvalue);
                     System.Collections.Generic.IList<IServiceInfo> serviceInfos = _objectModelInstance.TraceCollectionAccessSafety.TraceCollection.ServiceInfoList;
                     IServiceInfo serviceInfo = serviceInfos[index];
@@ -534,7 +534,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                     // The centre frequency in Hz is divided by 2e6, which halves the sum and
                     // converts it to MHz; for 100e6 and 102e6 this gives 101.
                     return ((fmax + fmin) / 2e6).ToString(_xvalueFormat);
-                case MeasurementType.Unknown:
+                case MeasurementType.SafetyCon:
                     return string.Empty;
                 default:
                     return string.Empty;
@@ -549,9 +549,9 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
         private float ConvertToDisplayUnit(float aY, TraceTypes aTraceType)
         {
             float extrapolationFactor;
-            // Persistency traces keep a factor of 1, so no postprocessing extrapolation is
+            // The Std trace keeps a factor of 1, so no postprocessing extrapolation is
             // applied.
-            if (aTraceType == TraceTypes.PersistencyTrace) // preview trace at persistency: do not convert
+            if (aTraceType == TraceTypes.Std) // preview trace at persistency: do not convert
             {
                 extrapolationFactor = 1.0f;  // no valid dendity value
             }

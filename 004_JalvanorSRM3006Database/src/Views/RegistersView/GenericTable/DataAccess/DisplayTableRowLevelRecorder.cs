@@ -548,7 +548,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             // Only BelowNoiseLevel adds the marker; any other flag leaves the converted value as
             // it is. The "< " is added after conversion and formatting, so the converter only ever
             // sees the bare number.
-            if (aNoiseFlag == NoiseFlag.BelowNoiseLevel)
+            if (aNoiseFlag == NoiseFlag.Low)
             {
                 valueString = "< " + valueString;
             }

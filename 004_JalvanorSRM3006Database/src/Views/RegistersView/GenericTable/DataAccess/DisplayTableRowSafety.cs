@@ -1312,7 +1312,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
       float factor = _datasetComplete.DatasetAdorned.EvaluationSetModel.PostprocessingDescriptor.ExtrapolationFactorPostprocessing;
       float originalValue = JalvanorConverter.ToFloat(aValue, factor, vom.ResultUnitLevel, vom.DisplayUnitLevel);
       string valueDisplay = JalvanorConverter.ToLevelString(originalValue, vom.DisplayUnitLevel);
-      if (aNoiseFlag == NoiseFlag.Noise)
+      if (aNoiseFlag == NoiseFlag.Low)
       {
         valueDisplay = "< " + valueDisplay;
       }

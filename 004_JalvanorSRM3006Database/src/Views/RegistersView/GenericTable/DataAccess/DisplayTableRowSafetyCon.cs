@@ -1004,7 +1004,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
 
             // Only an undershot noise flag changes the text. Any other flag value leaves the
             // converted level as it is.
-            if (aNoiseFlag == NoiseFlag.Undershot)
+            if (aNoiseFlag == NoiseFlag.Low)
             {
                 // The prefix marks a value at or below the noise floor. It is added after
                 // formatting so the number itself stays comparable with the other columns.

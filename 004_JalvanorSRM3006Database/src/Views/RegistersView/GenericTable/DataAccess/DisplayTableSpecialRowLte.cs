@@ -438,7 +438,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsAvgActTotal, _traceCollectionRowLte.RsAvgActAnalog,
-                        SignalTypes.RsAll_Avg, _traceCollectionRowLte.RsAvgActAnalogNF);
+                        SignalTypes.RsAvg, _traceCollectionRowLte.RsAvgActAnalogNF);
             }
         }
         public string RsAvgMaxFormatted
@@ -446,7 +446,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsAvgMaxTotal, _traceCollectionRowLte.RsAvgMaxAnalog,
-                SignalTypes.RsAll_Avg, _traceCollectionRowLte.RsAvgMaxAnalogNF);
+                SignalTypes.RsAvg, _traceCollectionRowLte.RsAvgMaxAnalogNF);
             }
         }
         public string RsAvgMxAFormatted
@@ -454,7 +454,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsAvgMxATotal, _traceCollectionRowLte.RsAvgMxA_Analog,
-                SignalTypes.RsAll_Avg, _traceCollectionRowLte.RsAvgMxA_AnalogNF);
+                SignalTypes.RsAvg, _traceCollectionRowLte.RsAvgMxA_AnalogNF);
             }
         }
         public string RsAvgAvgFormatted
@@ -462,7 +462,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsAvgAvgTotal, _traceCollectionRowLte.RsAvgAvgAnalog,
-                SignalTypes.RsAll_Avg, _traceCollectionRowLte.RsAvgAvgAnalogNF);
+                SignalTypes.RsAvg, _traceCollectionRowLte.RsAvgAvgAnalogNF);
             }
         }
         public string RsAvgMnAFormatted
@@ -470,7 +470,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsAvgMnATotal, _traceCollectionRowLte.RsAvgMnA_Analog,
-                SignalTypes.RsAll_Avg, _traceCollectionRowLte.RsAvgMnA_AnalogNF);
+                SignalTypes.RsAvg, _traceCollectionRowLte.RsAvgMnA_AnalogNF);
             }
         }
         public string RsAvgMinFormatted
@@ -478,7 +478,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsAvgMinTotal, _traceCollectionRowLte.RsAvgMinAnalog,
-                SignalTypes.RsAll_Avg, _traceCollectionRowLte.RsAvgMinAnalogNF);
+                SignalTypes.RsAvg, _traceCollectionRowLte.RsAvgMinAnalogNF);
             }
         }
         public string RsAvgStdFormatted
@@ -486,7 +486,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsAvgStdTotal, _traceCollectionRowLte.RsAvgStdAnalog,
-                SignalTypes.RsAll_Avg, _traceCollectionRowLte.RsAvgStdAnalogNF);
+                SignalTypes.RsAvg, _traceCollectionRowLte.RsAvgStdAnalogNF);
             }
         }
         #endregion
@@ -497,7 +497,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsMaxActTotal, _traceCollectionRowLte.RsMaxActAnalog,
-                        SignalTypes.RsAll_Max, _traceCollectionRowLte.RsMaxActAnalogNF);
+                        SignalTypes.RsMax, _traceCollectionRowLte.RsMaxActAnalogNF);
             }
         }
         public string RsMaxMaxFormatted
@@ -505,7 +505,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsMaxMaxTotal, _traceCollectionRowLte.RsMaxMaxAnalog,
-                SignalTypes.RsAll_Max, _traceCollectionRowLte.RsMaxMaxAnalogNF);
+                SignalTypes.RsMax, _traceCollectionRowLte.RsMaxMaxAnalogNF);
             }
         }
         public string RsMaxMxAFormatted
@@ -513,7 +513,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsMaxMxATotal, _traceCollectionRowLte.RsMaxMxA_Analog,
-                SignalTypes.RsAll_Max, _traceCollectionRowLte.RsMaxMxA_AnalogNF);
+                SignalTypes.RsMax, _traceCollectionRowLte.RsMaxMxA_AnalogNF);
             }
         }
         public string RsMaxAvgFormatted
@@ -521,7 +521,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsMaxAvgTotal, _traceCollectionRowLte.RsMaxAvgAnalog,
-                SignalTypes.RsAll_Max, _traceCollectionRowLte.RsMaxAvgAnalogNF);
+                SignalTypes.RsMax, _traceCollectionRowLte.RsMaxAvgAnalogNF);
             }
         }
         public string RsMaxMnAFormatted
@@ -529,7 +529,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsMaxMnATotal, _traceCollectionRowLte.RsMaxMnA_Analog,
-                SignalTypes.RsAll_Max, _traceCollectionRowLte.RsMaxMnA_AnalogNF);
+                SignalTypes.RsMax, _traceCollectionRowLte.RsMaxMnA_AnalogNF);
             }
         }
         public string RsMaxMinFormatted
@@ -537,7 +537,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsMaxMinTotal, _traceCollectionRowLte.RsMaxMinAnalog,
-                SignalTypes.RsAll_Max, _traceCollectionRowLte.RsMaxMinAnalogNF);
+                SignalTypes.RsMax, _traceCollectionRowLte.RsMaxMinAnalogNF);
             }
         }
         public string RsMaxStdFormatted
@@ -545,7 +545,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsMaxStdTotal, _traceCollectionRowLte.RsMaxStdAnalog,
-                SignalTypes.RsAll_Max, _traceCollectionRowLte.RsMaxStdAnalogNF);
+                SignalTypes.RsMax, _traceCollectionRowLte.RsMaxStdAnalogNF);
             }
         }
         #endregion
@@ -556,7 +556,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsSumActTotal, _traceCollectionRowLte.RsSumActAnalog,
-                        SignalTypes.RsAll_Sum, _traceCollectionRowLte.RsSumActAnalogNF);
+                        SignalTypes.RsSum, _traceCollectionRowLte.RsSumActAnalogNF);
             }
         }
         public string RsSumMaxFormatted
@@ -564,7 +564,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsSumMaxTotal, _traceCollectionRowLte.RsSumMaxAnalog,
-                SignalTypes.RsAll_Sum, _traceCollectionRowLte.RsSumMaxAnalogNF);
+                SignalTypes.RsSum, _traceCollectionRowLte.RsSumMaxAnalogNF);
             }
         }
         public string RsSumMxAFormatted
@@ -572,7 +572,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsSumMxATotal, _traceCollectionRowLte.RsSumMxA_Analog,
-                SignalTypes.RsAll_Sum, _traceCollectionRowLte.RsSumMxA_AnalogNF);
+                SignalTypes.RsSum, _traceCollectionRowLte.RsSumMxA_AnalogNF);
             }
         }
         public string RsSumAvgFormatted
@@ -580,7 +580,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsSumAvgTotal, _traceCollectionRowLte.RsSumAvgAnalog,
-                SignalTypes.RsAll_Sum, _traceCollectionRowLte.RsSumAvgAnalogNF);
+                SignalTypes.RsSum, _traceCollectionRowLte.RsSumAvgAnalogNF);
             }
         }
         public string RsSumMnAFormatted
@@ -588,7 +588,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsSumMnATotal, _traceCollectionRowLte.RsSumMnA_Analog,
-                SignalTypes.RsAll_Sum, _traceCollectionRowLte.RsSumMnA_AnalogNF);
+                SignalTypes.RsSum, _traceCollectionRowLte.RsSumMnA_AnalogNF);
             }
         }
         public string RsSumMinFormatted
@@ -596,7 +596,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsSumMinTotal, _traceCollectionRowLte.RsSumMinAnalog,
-                SignalTypes.RsAll_Sum, _traceCollectionRowLte.RsSumMinAnalogNF);
+                SignalTypes.RsSum, _traceCollectionRowLte.RsSumMinAnalogNF);
             }
         }
         public string RsSumStdFormatted
@@ -604,7 +604,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.RsSumStdTotal, _traceCollectionRowLte.RsSumStdAnalog,
-                SignalTypes.RsAll_Sum, _traceCollectionRowLte.RsSumStdAnalogNF);
+                SignalTypes.RsSum, _traceCollectionRowLte.RsSumStdAnalogNF);
             }
         }
         #endregion
@@ -621,7 +621,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             {
 
                 return SpecialRowValueAsString(_traceCollectionRowLte.SssActTotal, _traceCollectionRowLte.SssActAnalog,
-                        SignalTypes.SssAll_Act, _traceCollectionRowLte.SssActAnalogNF);
+                        SignalTypes.Sss, _traceCollectionRowLte.SssActAnalogNF);
             }
         }
         public string SssMaxFormatted
@@ -629,7 +629,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.SssMaxTotal, _traceCollectionRowLte.SssMaxAnalog,
-                SignalTypes.SssAll_Act, _traceCollectionRowLte.SssMaxAnalogNF);
+                SignalTypes.Sss, _traceCollectionRowLte.SssMaxAnalogNF);
             }
         }
         public string SssMxAFormatted
@@ -637,7 +637,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.SssMxATotal, _traceCollectionRowLte.SssMxA_Analog,
-                SignalTypes.SssAll_Act, _traceCollectionRowLte.SssMxA_AnalogNF);
+                SignalTypes.Sss, _traceCollectionRowLte.SssMxA_AnalogNF);
             }
         }
         public string SssAvgFormatted
@@ -645,7 +645,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.SssAvgTotal, _traceCollectionRowLte.SssAvgAnalog,
-                SignalTypes.SssAll_Act, _traceCollectionRowLte.SssAvgAnalogNF);
+                SignalTypes.Sss, _traceCollectionRowLte.SssAvgAnalogNF);
             }
         }
         public string SssMnAFormatted
@@ -653,7 +653,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.SssMnATotal, _traceCollectionRowLte.SssMnA_Analog,
-                SignalTypes.SssAll_Act, _traceCollectionRowLte.SssMnA_AnalogNF);
+                SignalTypes.Sss, _traceCollectionRowLte.SssMnA_AnalogNF);
             }
         }
         public string SssMinFormatted
@@ -661,7 +661,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.SssMinTotal, _traceCollectionRowLte.SssMinAnalog,
-                SignalTypes.SssAll_Act, _traceCollectionRowLte.SssMinAnalogNF);
+                SignalTypes.Sss, _traceCollectionRowLte.SssMinAnalogNF);
             }
         }
         public string SssStdFormatted
@@ -669,7 +669,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             get
             {
                 return SpecialRowValueAsString(_traceCollectionRowLte.SssStdTotal, _traceCollectionRowLte.SssStdAnalog,
-                SignalTypes.SssAll_Act, _traceCollectionRowLte.SssStdAnalogNF);
+                SignalTypes.Sss, _traceCollectionRowLte.SssStdAnalogNF);
             }
         }
         #endregion
@@ -1100,9 +1100,9 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                 // factor of 3.0 the total cell is scaled by that factor, while the analog cell is
                 // only converted between units.
                 string ret = ConvertAndFormatLevel_nonExtrapolated(aAnalogValue);
-                // Only NoiseFlag.Flagged adds the marker. Every other flag value shows the bare
+                // Only NoiseFlag.Low adds the marker. Every other flag value shows the bare
                 // number.
-                if (aAnalogNoiseFlag == NoiseFlag.Flagged)
+                if (aAnalogNoiseFlag == NoiseFlag.Low)
                 {
                     // The marker is prepended after formatting, so it sits in front of the final
                     // text, unit included. For example "-87.5 dBm" becomes "< -87.5 dBm".

@@ -835,7 +835,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                // The noise-floor marker is prepended after formatting, so the unit handling stays
                // the same and only the "< " prefix is added. Any flag other than isLower leaves
                // the formatted value unmarked.
-               if (aAnalogNoiseFlag == NoiseFlag.isLower)
+               if (aAnalogNoiseFlag == NoiseFlag.Low)
                {
                   returnValue = "< " + returnValue;
                }

@@ -328,7 +328,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
         private string ConvertAndFormatLevel_nonExtrapolatedNF(float aValue, NoiseFlag aNoiseFlag)
         {
             string value = ConvertAndFormatLevel_nonExtrapolated(aValue);
-            if (aNoiseFlag == NoiseFlag.Lowlimit)
+            if (aNoiseFlag == NoiseFlag.Low)
             {
                 // The prefix is added after formatting so it never affects the numeric conversion;
                 // a reader of the table or CSV sees, for example, "< -80.0" instead of a value

@@ -433,15 +433,15 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                             break;
                         }
                     // Time, Undefined and Default give an empty table.
-                    case MeasurementType.Time:
+                    case MeasurementType.Scope:
                         {
                             break;
                         }
-                    case MeasurementType.Undefined:
+                    case MeasurementType.Mixed:
                         {
                             break;
                         }
-                    case MeasurementType.Default:
+                    case MeasurementType.Unknown:
                         {
                             break;
                         }
@@ -505,13 +505,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                     TraceCollectionRowSpectrumPeaks row = new TraceCollectionRowSpectrumPeaks(peakPoint);
                     // Each column is interpolated at the peak's x value; a trace missing from the
                     // collection gives NaN for that column.
-                    row.Act = this.EvalQuadraticInterpolated(TraceTypes.Actual, (int)peakPoint.ulXIndex, peakPoint.rdX);
+                    row.Act = this.EvalQuadraticInterpolated(TraceTypes.Act, (int)peakPoint.ulXIndex, peakPoint.rdX);
                     row.Max = this.EvalQuadraticInterpolated(TraceTypes.Max, (int)peakPoint.ulXIndex, peakPoint.rdX);
-                    row.MxA = this.EvalQuadraticInterpolated(TraceTypes.MaxMaxAvg, (int)peakPoint.ulXIndex, peakPoint.rdX);
+                    row.MxA = this.EvalQuadraticInterpolated(TraceTypes.MxA, (int)peakPoint.ulXIndex, peakPoint.rdX);
                     row.Avg = this.EvalQuadraticInterpolated(TraceTypes.Avg, (int)peakPoint.ulXIndex, peakPoint.rdX);
-                    row.MnA = this.EvalQuadraticInterpolated(TraceTypes.MinMinAvg, (int)peakPoint.ulXIndex, peakPoint.rdX);
+                    row.MnA = this.EvalQuadraticInterpolated(TraceTypes.MnA, (int)peakPoint.ulXIndex, peakPoint.rdX);
                     row.Min = this.EvalQuadraticInterpolated(TraceTypes.Min, (int)peakPoint.ulXIndex, peakPoint.rdX);
-                    row.SpA = this.EvalQuadraticInterpolated(TraceTypes.Psd10Hz, (int)peakPoint.ulXIndex, peakPoint.rdX);
+                    row.SpA = this.EvalQuadraticInterpolated(TraceTypes.SpA, (int)peakPoint.ulXIndex, peakPoint.rdX);
                     row.Std = this.EvalQuadraticInterpolated(TraceTypes.Std, (int)peakPoint.ulXIndex, peakPoint.rdX);
                     outputPeakTable.Add(row);
                 }
@@ -650,7 +650,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                 {
                     columnsAttributes.Add("Index", measurementType != MeasurementType.LevelRecorder);
                     columnsAttributes.Add("Identifier", (measurementType != MeasurementType.LevelRecorder) && (measurementType != MeasurementType.Spectrum));
-                    columnsAttributes.Add("FminFormatted", (measurementType == MeasurementType.Safety) || (measurementType == MeasurementType.Time) || (measurementType == MeasurementType.Spectrum) || (measurementType == MeasurementType.LevelRecorder));
+                    columnsAttributes.Add("FminFormatted", (measurementType == MeasurementType.Safety) || (measurementType == MeasurementType.Scope) || (measurementType == MeasurementType.Spectrum) || (measurementType == MeasurementType.LevelRecorder));
                     columnsAttributes.Add("FmaxFormatted", (measurementType == MeasurementType.Spectrum) || (measurementType == MeasurementType.Safety));
                     columnsAttributes.Add("RbwFormatted", measurementType == MeasurementType.Safety);
                     // With distribution or UMTS ratio on, only the Rel column and the column of
@@ -672,19 +672,19 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                         TraceTypes traceType = evaluationSet.AdditionalResultSet.TraceType;
                         switch (traceType)
                         {
-                            case TraceTypes.Actual:
+                            case TraceTypes.Act:
                                 columnsAttributes["ActFormatted"] = true;
                                 break;
                             case TraceTypes.Max:
                                 columnsAttributes["MaxFormatted"] = true;
                                 break;
-                            case TraceTypes.MaxMaxAvg:
+                            case TraceTypes.MxA:
                                 columnsAttributes["MxAFormatted"] = true;
                                 break;
                             case TraceTypes.Avg:
                                 columnsAttributes["AvgFormatted"] = true;
                                 break;
-                            case TraceTypes.MinMinAvg:
+                            case TraceTypes.MnA:
                                 columnsAttributes["MnAFormatted"] = true;
                                 break;
                             case TraceTypes.Min:
@@ -699,17 +699,17 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                     {
                         // Each value column is visible when any of its matching trace types is
                         // visible, e.g. Act for either Actual or Actual10Ms.
-                        columnsAttributes.Add("ActFormatted", (traceAttributes.ContainsKey(TraceTypes.Actual) && traceAttributes[TraceTypes.Actual].Visible) ||
-                            (traceAttributes.ContainsKey(TraceTypes.Actual10Ms) && traceAttributes[TraceTypes.Actual10Ms].Visible));
+                        columnsAttributes.Add("ActFormatted", (traceAttributes.ContainsKey(TraceTypes.Act) && traceAttributes[TraceTypes.Act].Visible) ||
+                            (traceAttributes.ContainsKey(TraceTypes.Peak) && traceAttributes[TraceTypes.Peak].Visible));
                         columnsAttributes.Add("MaxFormatted", (traceAttributes.ContainsKey(TraceTypes.Max) && traceAttributes[TraceTypes.Max].Visible)
-                            || (traceAttributes.ContainsKey(TraceTypes.MaxHold) && traceAttributes[TraceTypes.MaxHold].Visible));
-                        columnsAttributes.Add("MxAFormatted", (traceAttributes.ContainsKey(TraceTypes.MaxMaxAvg) && traceAttributes[TraceTypes.MaxMaxAvg].Visible)
-                            || (traceAttributes.ContainsKey(TraceTypes.MaxMaxAvg10Ms) && traceAttributes[TraceTypes.MaxMaxAvg10Ms].Visible));
+                            || (traceAttributes.ContainsKey(TraceTypes.MaxPeak) && traceAttributes[TraceTypes.MaxPeak].Visible));
+                        columnsAttributes.Add("MxAFormatted", (traceAttributes.ContainsKey(TraceTypes.MxA) && traceAttributes[TraceTypes.MxA].Visible)
+                            || (traceAttributes.ContainsKey(TraceTypes.MaxRMS) && traceAttributes[TraceTypes.MaxRMS].Visible));
                         columnsAttributes.Add("AvgFormatted", (traceAttributes.ContainsKey(TraceTypes.Avg) && traceAttributes[TraceTypes.Avg].Visible)
-                            || (traceAttributes.ContainsKey(TraceTypes.Avg10Ms) && traceAttributes[TraceTypes.Avg10Ms].Visible));
-                        columnsAttributes.Add("MnAFormatted", (traceAttributes.ContainsKey(TraceTypes.MinMinAvg) && traceAttributes[TraceTypes.MinMinAvg].Visible));
+                            || (traceAttributes.ContainsKey(TraceTypes.RMS) && traceAttributes[TraceTypes.RMS].Visible));
+                        columnsAttributes.Add("MnAFormatted", (traceAttributes.ContainsKey(TraceTypes.MnA) && traceAttributes[TraceTypes.MnA].Visible));
                         columnsAttributes.Add("MinFormatted", (traceAttributes.ContainsKey(TraceTypes.Min) && traceAttributes[TraceTypes.Min].Visible));
-                        columnsAttributes.Add("SpAFormatted", (traceAttributes.ContainsKey(TraceTypes.Psd10Hz) && traceAttributes[TraceTypes.Psd10Hz].Visible));
+                        columnsAttributes.Add("SpAFormatted", (traceAttributes.ContainsKey(TraceTypes.SpA) && traceAttributes[TraceTypes.SpA].Visible));
                         columnsAttributes.Add("StdFormatted", (traceAttributes.ContainsKey(TraceTypes.Std) && traceAttributes[TraceTypes.Std].Visible));
                         columnsAttributes.Add("RelFormatted", false);
                     }
@@ -723,25 +723,25 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                         // column, headed with that trace type.
                         switch (evaluationSet.PeakTableDescriptor.TraceType)
                         {
-                            case TraceTypes.Actual:
+                            case TraceTypes.Act:
                                 columnsAttributes["ActFormatted"] = false;
                                 break;
                             case TraceTypes.Max:
                                 columnsAttributes["MaxFormatted"] = false;
                                 break;
-                            case TraceTypes.MaxMaxAvg:
+                            case TraceTypes.MxA:
                                 columnsAttributes["MxAFormatted"] = false;
                                 break;
                             case TraceTypes.Avg:
                                 columnsAttributes["AvgFormatted"] = false;
                                 break;
-                            case TraceTypes.MinMinAvg:
+                            case TraceTypes.MnA:
                                 columnsAttributes["MnAFormatted"] = false;
                                 break;
                             case TraceTypes.Min:
                                 columnsAttributes["MinFormatted"] = false;
                                 break;
-                            case TraceTypes.Psd10Hz:
+                            case TraceTypes.SpA:
                                 columnsAttributes["SpAFormatted"] = false;
                                 break;
                             case TraceTypes.Std:
@@ -845,7 +845,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                             columnsHeaders.Add("RelFormatted", relFormattedHeader);
                             break;
                         }
-                    case MeasurementType.Time:
+                    case MeasurementType.Scope:
                         {
                             fminFormattedHeader = LanguagePicker.Instance.GetValueForID("ID_GeneralInfo_Time");
                             relFormattedHeader = LanguagePicker.Instance.GetValueForID("ID_GeneralInfo_Overdriven");

@@ -634,18 +634,18 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             // Any other combination is kept as received.
             switch (worldUnit)
             {
-                case WorldUnit.B_IQ:
-                    if (selectedUnit == SRMUnit.A_Per_m)
+                case WorldUnit.IQ_B:
+                    if (selectedUnit == SRMUnit.A_per_m)
                     {
-                        selectedUnit = SRMUnit.A_Per_m_IQ;
+                        selectedUnit = SRMUnit.A_per_m_IQ;
                     }
-                    if (selectedUnit == SRMUnit.V_Per_m)
+                    if (selectedUnit == SRMUnit.V_per_m)
                     {
-                        selectedUnit = SRMUnit.V_Per_m_IQ;
+                        selectedUnit = SRMUnit.V_per_m_IQ;
                     }
                     break;
-                case WorldUnit.D_IQ:
-                    if (selectedUnit == SRMUnit.A)
+                case WorldUnit.IQ_D:
+                    if (selectedUnit == SRMUnit.Ampere)
                     {
                         selectedUnit = SRMUnit.A_IQ;
                     }

@@ -81,27 +81,27 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
 
         internal static bool GetStoreModeType(string value, out StoringMode storeMode)
         {
-            storeMode = StoringMode.Man;
+            storeMode = StoringMode.MAN;
             value = value.ToUpper();
 
             if (value == "AUTO_SAVE")
-                storeMode = StoringMode.Auto_Save;
+                storeMode = StoringMode.AUTO_SAVE;
             else if (value == "COND_ALL")
-                storeMode = StoringMode.C_All;
+                storeMode = StoringMode.COND_ALL;
             else if (value == "COND_FIRST")
-                storeMode = StoringMode.C_First;
+                storeMode = StoringMode.COND_FIRST;
             else if (value == "MAN")
-                storeMode = StoringMode.Man;
+                storeMode = StoringMode.MAN;
             else if (value == "MEAS_ROUTINE")
-                storeMode = StoringMode.Meas_Routine;
+                storeMode = StoringMode.MEAS_ROUTINE;
             else if (value == "MR_NUM")
-                storeMode = StoringMode.Mr_Num;
+                storeMode = StoringMode.MR_NUM;
             else if (value == "MR_TIME")
-                storeMode = StoringMode.Mr_Time;
+                storeMode = StoringMode.MR_TIME;
             else if (value == "MR_USER")
-                storeMode = StoringMode.Mr_User;
+                storeMode = StoringMode.MR_USER;
             else if (value == "TIME")
-                storeMode = StoringMode.Time;
+                storeMode = StoringMode.TIME;
             else
             {
                 // Unknown is set here, so a failed parse never looks like the Man default chosen
@@ -234,7 +234,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
         {
             // A is both the fallback and a real unit, so only the return value tells "A" apart
             // from unrecognised text.
-            unit = SRMUnit.A;
+            unit = SRMUnit.Ampere;
             value = value.ToUpper();
 
             // Each comparison is on the whole string. Because "DBA" and "DBA/M" are separate
@@ -247,29 +247,29 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             else if (value == "DBMV")
                 unit = SRMUnit.dBmV;
             else if (value == "DBUV")
-                unit = SRMUnit.dBuV;
+                unit = SRMUnit.dBµV;
             else if (value == "DBV/M")
-                unit = SRMUnit.dbV_Per_m;
+                unit = SRMUnit.dBV_per_m;
             else if (value == "DBMV/M")
-                unit = SRMUnit.dBmV_Per_m;
+                unit = SRMUnit.dBmV_per_m;
             else if (value == "DBUV/M")
-                unit = SRMUnit.dBuV_Per_m;
+                unit = SRMUnit.dBµV_per_m;
             else if (value == "DBA/M")
                 unit = SRMUnit.dBA_per_m;
             else if (value == "V/M")
-                unit = SRMUnit.V_Per_m;
+                unit = SRMUnit.V_per_m;
             else if (value == "A/M")
-                unit = SRMUnit.A_Per_m;
+                unit = SRMUnit.A_per_m;
             else if (value == "W/M^2")
-                unit = SRMUnit.W_Per_Squarem;
+                unit = SRMUnit.mW_per_m2;
             else if (value == "W/CM^2")
-                unit = SRMUnit.W_par_Squarecm;
+                unit = SRMUnit.µW_per_cm2;
             else if (value == "%")
                 unit = SRMUnit.Percent;
             else if (value == "A")
-                unit = SRMUnit.A;
+                unit = SRMUnit.Ampere;
             else if (value == "DBA")
-                unit = SRMUnit.dBA;
+                unit = SRMUnit.dBAmpere;
             else
                 return false;
 
@@ -693,15 +693,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
         /// </summary>
         internal static bool GetSensitivity(string value, out Sensitivity aSensitivity)
         {
-            aSensitivity = Sensitivity.HIGH;
+            aSensitivity = Sensitivity.High;
             value = value.ToUpper();
 
             if (value == "HIGH")
-                aSensitivity = Sensitivity.HIGH;
+                aSensitivity = Sensitivity.High;
             else if (value == "NORMAL")
-                aSensitivity = Sensitivity.NORMAL;
+                aSensitivity = Sensitivity.Normal;
             else if (value == "LOW")
-                aSensitivity = Sensitivity.LOW;
+                aSensitivity = Sensitivity.Low;
             else
                 return false;
 

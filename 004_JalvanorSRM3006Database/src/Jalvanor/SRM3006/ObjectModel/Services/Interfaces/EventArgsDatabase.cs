@@ -1,6 +1,7 @@
 using System;
 using SRMUserControls;
 using Jalvanor.Infrastructure.Interface;
+using Jalvanor.SRM3006.ObjectModel.Services.ModelCopyPasteDragDrop.ModelCopyPasteErsatzViews.Interfaces;
 namespace Jalvanor.SRM3006.ObjectModel.Services.Interfaces
 {
     public class EventArgsDatabase : EventArgs

@@ -18,11 +18,11 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces
         /// <summary>
         /// Lower end of y
         /// </summary>
-        double Ymin { get; }
+        float Ymin { get; }
 
         /// <summary>
         /// Upper end of y
         /// </summary>
-        double Ymax { get; }
+        float Ymax { get; }
     }
 }

@@ -25,12 +25,12 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces
         /// <summary>
         /// Puts the marker on the peak found
         /// </summary>
-        void SetAsPeak(IMarkerModel aMarker, TraceTypes aTraceType, bool aNoiseFlag);
+        void SetAsPeak(IMarkerModel aMarker, TraceTypes aTraceType, bool aNoiseFlag = false);
 
         /// <summary>
         /// Puts the marker on a value of a trace
         /// </summary>
-        void Set(IMarkerModel aMarker, TraceTypes aTraceType, bool aNoiseFlag);
+        void Set(IMarkerModel aMarker, TraceTypes aTraceType, bool aNoiseFlag = false);
 
         /// <summary>
         /// Puts the marker between two values

@@ -11,13 +11,13 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAdornments.ViewOptions
     {
         private readonly double _xmin;
         private readonly double _xmax;
-        private readonly double _ymin;
-        private readonly double _ymax;
+        private readonly float _ymin;
+        private readonly float _ymax;
 
         /// <summary>
         /// Constructor
         /// </summary>
-        public DisplayRange(double aXmin, double aXmax, double aYmin, double aYmax)
+        public DisplayRange(double aXmin, double aXmax, float aYmin, float aYmax)
         {
             _xmin = aXmin;
             _xmax = aXmax;
@@ -44,7 +44,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAdornments.ViewOptions
         /// <summary>
         /// Lower end of y
         /// </summary>
-        public double Ymin
+        public float Ymin
         {
             get { return _ymin; }
         }
@@ -52,7 +52,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAdornments.ViewOptions
         /// <summary>
         /// Upper end of y
         /// </summary>
-        public double Ymax
+        public float Ymax
         {
             get { return _ymax; }
         }

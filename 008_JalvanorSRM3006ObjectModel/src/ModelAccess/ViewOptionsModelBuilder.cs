@@ -3,7 +3,7 @@ using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.ViewOptions;
 
-namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.ViewOptions
+namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
 {
     /// <summary>
     /// Builds the view options a dataset is first shown with.
@@ -20,8 +20,8 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.ViewOptions
         public static IViewOptionsModel GetInitializedViewOptionsModel(ISubMeasurement aSubMeasurement)
         {
             DisplayViewFrameInfo displayViewFrameInfo = new DisplayViewFrameInfo(aSubMeasurement);
-            double ymin;
-            double ymax;
+            float ymin;
+            float ymax;
             GetLevelRange(aSubMeasurement, out ymin, out ymax);
             DisplayModeOptions displayModeOptions = GetDisplayModeOptions(aSubMeasurement.DatasetHeader.MeasurementType);
             IViewOptionsModel viewOptionsModel = new ViewOptionsModel(displayModeOptions, aSubMeasurement.SetupCommon.MeasurementUnit,
@@ -92,7 +92,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.ViewOptions
         /// Level range of a dataset: from the level axis set on the device, or else from the
         /// smallest to the largest value of its traces
         /// </summary>
-        private static void GetLevelRange(ISubMeasurement aSubMeasurement, out double aYmin, out double aYmax)
+        private static void GetLevelRange(ISubMeasurement aSubMeasurement, out float aYmin, out float aYmax)
         {
             IYData yData = aSubMeasurement.SetupCommon.YData;
             if (yData != null && !float.IsNaN(yData.YRef) && !float.IsNaN(yData.YRange) && yData.YRange > 0)
@@ -102,8 +102,8 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.ViewOptions
                 return;
             }
 
-            aYmin = double.MaxValue;
-            aYmax = double.MinValue;
+            aYmin = float.MaxValue;
+            aYmax = float.MinValue;
             foreach (ITraceAsValues trace in aSubMeasurement.TraceCollection)
             {
                 foreach (ITraceValue traceValue in trace)

@@ -3,7 +3,7 @@ using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
 
-namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation
+namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
 {
     /// <summary>
     /// Builds the evaluation settings a dataset is first shown with.

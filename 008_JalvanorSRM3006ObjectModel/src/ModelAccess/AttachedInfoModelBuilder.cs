@@ -2,7 +2,7 @@ using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelExtensions.AttachedInfo;
 using Jalvanor.SRM3006.ObjectModel.ModelExtensions.Interfaces;
 
-namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.AttachedInfo
+namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
 {
     /// <summary>
     /// Builds the information a dataset is first attached with.
