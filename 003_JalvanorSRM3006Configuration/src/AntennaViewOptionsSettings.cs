@@ -18,8 +18,9 @@ namespace Jalvanor.SRM3006.Configuration
 
         public AntennaViewOptionsSettings()
         {
-            // The unit is never null, since the options presenter reads its text at once.
-            _selectedUnitAntennaFactor = UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DezibelPerMeter);
+            // The unit is never null, since the options presenter reads its text at once; it starts
+            // at the first unit of the list, the gain.
+            _selectedUnitAntennaFactor = UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DezibelIsotropic);
             base.SelectedUnit = _selectedUnitAntennaFactor.ToString();
             _lineColor1Argb = Color.Red.ToArgb();
             _lineWidth1 = 1;

@@ -39,7 +39,7 @@ namespace Jalvanor.SRM3006.Database
         public override void OnViewReady()
         {
             base.OnViewReady();
-            // The panel stays hidden until an ObjectModelNotification reports a loaded, non-dummy
+            // The panel stays hidden until an ObjectModelNotification reports a loaded, non-DatasetViewFrameData
             // dataset of a supported measurement type.
             base.View.Available = false;
             // The model service and the marker and integration helpers built here are reused by
@@ -93,12 +93,12 @@ namespace Jalvanor.SRM3006.Database
                 bool isStdDatabaseAvailable =
                     (objectModelInstance.DatabaseBase != null) && (objectModelInstance.MeasurementFrame != null);
 
-                // The panel is shown only for a loaded, non-dummy dataset; any other state hides
+                // The panel is shown only for a loaded, non-DatasetViewFrameData dataset; any other state hides
                 // it in the else branch.
                 if ((objectModelInstance.ObjectModelState == ModelState.datasetLoaded) &&
                     (isStdDatabaseAvailable) &&
                     (objectModelInstance.MeasurementFrame.MeasurementFrameDataType
-                        != MeasurementFrameDataType.Dummy))
+                        != MeasurementFrameDataType.DatasetViewFrameData))
                 {
                     switch (e.Notification)
                     {
@@ -539,11 +539,11 @@ namespace Jalvanor.SRM3006.Database
         public PeakTableData GetPeakTableData()
         {
             // This comparison is against the enum's zero value. The table is returned only for a
-            // loaded, non-dummy frequency scan shown in tabular mode; in every other case the
+            // loaded, non-DatasetViewFrameData frequency scan shown in tabular mode; in every other case the
             // result is null and callers must check for it.
             if ((this._objectModelInstance.ObjectModelState != 0) &&
                 (this._objectModelInstance.ObjectModelState != ModelState.databaseBaseObsolete) &&
-                (this._objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.Dummy))
+                (this._objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetViewFrameData))
             {
                 if ((this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.SafetyCon)
                     && (this._objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Tabular))

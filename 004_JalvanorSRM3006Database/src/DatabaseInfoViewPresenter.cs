@@ -151,10 +151,10 @@ namespace Jalvanor.SRM3006.Database
 		{
 			try
 			{
-				// Only a loaded, non-ISML dataset keeps the view available; any other state hides
+				// Only a loaded, non-DatasetViewFrameData dataset keeps the view available; any other state hides
 				// it whatever the notification.
 				if (_objectModelInstance.ObjectModelState == ModelState.datasetLoaded
-					&& _objectModelInstance.MeasurementFrame.MeasurementFrameDataType != ObjectModel.Model.Interfaces.MeasurementFrameDataType.ISML)
+					&& _objectModelInstance.MeasurementFrame.MeasurementFrameDataType != ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetViewFrameData)
 				{
 					switch (e.Notification)
 					{

@@ -84,9 +84,9 @@ namespace Jalvanor.SRM3006.Database
                         break;
 
                     case Notifications.DatasetChanged:
-                        // ISML frames have no option view; the view is shown only for the listed
+                        // DatasetViewFrameData frames have no option view; the view is shown only for the listed
                         // measurement types.
-                        if (theObjectModelInstance.MeasurementFrame.MeasurementFrameDataType != ObjectModel.Model.Interfaces.MeasurementFrameDataType.ISML)
+                        if (theObjectModelInstance.MeasurementFrame.MeasurementFrameDataType != ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetViewFrameData)
                         {
                             switch (WorkItem.Services.Get<IObjectModelService>().DisplayViewFrameInfoOverview.Type)
                             {
@@ -117,7 +117,7 @@ namespace Jalvanor.SRM3006.Database
                         break;
 
                     case Notifications.DatasetViewOptionsChanged:
-                        if (theObjectModelInstance.MeasurementFrame.MeasurementFrameDataType != ObjectModel.Model.Interfaces.MeasurementFrameDataType.ISML)
+                        if (theObjectModelInstance.MeasurementFrame.MeasurementFrameDataType != ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetViewFrameData)
                         {
                             // e.Comment is handed on to the view so it can refresh only the part
                             // that changed elsewhere.
@@ -130,7 +130,7 @@ namespace Jalvanor.SRM3006.Database
                         break;
 
                     case Notifications.DatasetEvaluationChanged:
-                        if (theObjectModelInstance.MeasurementFrame.MeasurementFrameDataType != ObjectModel.Model.Interfaces.MeasurementFrameDataType.ISML)
+                        if (theObjectModelInstance.MeasurementFrame.MeasurementFrameDataType != ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetViewFrameData)
                         {
                             View.Update(e.Comment); // adjust if something is changed externally
                         }

@@ -13,7 +13,7 @@ namespace Jalvanor.SRM3006.Database
 
     /// <summary>
     /// Presenter for the graph view. It draws the loaded dataset only while the data display mode
-    /// is Graphical and the dataset is not a Dump frame. It turns mouse zoom, marker drags and
+    /// is Graphical and the dataset is not a DatasetScreenshot frame. It turns mouse zoom, marker drags and
     /// integration limit edits into writes on the object model.
     /// </summary>
     public class GenericGraphPresenter : Presenter<IGenericGraph>
@@ -78,11 +78,11 @@ namespace Jalvanor.SRM3006.Database
         {
             try
             {
-                // Notifications are ignored unless graphical mode is active and a non-Dump frame
-                // exists. Text mode and Dump frames never touch the chart.
+                // Notifications are ignored unless graphical mode is active and a non-screenshot frame
+                // exists. Text mode and screenshot frames never touch the chart.
                 if (_objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Graphical
                   && _objectModelInstance.MeasurementFrame != null
-                  && _objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.Dump)  
+                  && _objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetScreenshot)  
                 {
                     switch (e.Notification)
                     {
@@ -197,9 +197,9 @@ namespace Jalvanor.SRM3006.Database
 
         private void ShowNewDataset()
         {
-            // This guards all three callers: Dump frames and unloaded models are never drawn.
+            // This guards all three callers: screenshot frames and unloaded models are never drawn.
             // MeasurementFrame must not be null here.
-            if ((_objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.Dump)
+            if ((_objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetScreenshot)
               && _objectModelInstance.ObjectModelState == ModelState.datasetLoaded)
             {
                 // The X and Y scales are rebuilt before drawing so the view reads the current

@@ -50,7 +50,7 @@ namespace Jalvanor.SRM3006.Database
                 if (_objectModelInstance.MeasurementFrame == null)
                     return;
                 if (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType ==
-                    Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementFrameDataType.TraceMeasurements)
+                    Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetMeasurementAndSpectrum)
                 {
                     switch (e.Notification)
                     {

@@ -93,7 +93,7 @@ namespace Jalvanor.SRM3006.Database
 
         if (objectModelService.MeasurementFrame != null)
         {
-          if (objectModelService.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.Registers)
+          if (objectModelService.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetMeasurementAndSpectrum)
           {
             // The display mode is taken from the tab name's suffix. A name ending in neither
             // "Graph" nor "Table" leaves the mode unchanged.
@@ -175,12 +175,12 @@ namespace Jalvanor.SRM3006.Database
             if (screenshot != null)
             {
               screenshot.Visible
-                = (measurementFrameDataType == MeasurementFrameDataType.Screenshot);
+                = (measurementFrameDataType == MeasurementFrameDataType.DatasetScreenshot);
             }
 
             switch (measurementFrameDataType)
             {
-              case MeasurementFrameDataType.Screenshot:
+              case MeasurementFrameDataType.DatasetScreenshot:
                 screenshot = ShowViewInWorkspace(screenshot, "DataSetDisplayWorkspace");
                 screenshot.Visible = true;
                 if (genericGraph != null)
@@ -198,13 +198,13 @@ namespace Jalvanor.SRM3006.Database
 
                 break;
 
-              case MeasurementFrameDataType.Registers:
+              case MeasurementFrameDataType.DatasetMeasurementAndSpectrum:
                 DisplayMode displayMode
                   = objectModelService.ViewOptions.DataDisplayMode;
 
                 base.View.SetMeasurementHeader(
                   objectModelService.MeasurementFrame.MeasurementFrameInfo.MeasurementType,
-                  MeasurementFrameDataType.Registers,
+                  MeasurementFrameDataType.DatasetMeasurementAndSpectrum,
                   displayMode);
 
                 base.View.ShowMeasurementParameters();
@@ -234,7 +234,7 @@ namespace Jalvanor.SRM3006.Database
             // A change of options only brings the matching view forward. It does not set Visible,
             // so it depends on an earlier DatasetChanged having made that view visible.
             if (objectModelService.MeasurementFrame.MeasurementFrameDataType
-              == MeasurementFrameDataType.Registers)
+              == MeasurementFrameDataType.DatasetMeasurementAndSpectrum)
             {
               DisplayMode displayMode
                 = objectModelService.ViewOptions.DataDisplayMode;
@@ -302,7 +302,7 @@ namespace Jalvanor.SRM3006.Database
 
         return (objectModelService.MeasurementFrame != null)
           && (objectModelService.MeasurementFrame.MeasurementFrameDataType
-          != MeasurementFrameDataType.Screenshot)
+          != MeasurementFrameDataType.DatasetScreenshot)
           && (objectModelService.ObjectModelState ==
           ModelState.datasetLoaded);
       }

@@ -35,7 +35,7 @@ namespace Jalvanor.SRM3006.Database
                     case Notifications.DatasetChanged:
                         // Only stored datasets are handled; a switch to realtime leaves this view
                         // untouched.
-                        if (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.Dataset)
+                        if (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetScreenshot)
                         {
                             if (_objectModelInstance.Dataset.IsDatasetDataValid) 
                             {
@@ -64,7 +64,7 @@ namespace Jalvanor.SRM3006.Database
             _objectModelInstance = WorkItem.Services.Get<IObjectModelService>();
             // Shows the screenshot whenever a dataset frame is current; IsDatasetDataValid is not
             // consulted on this path.
-            if (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.Dataset)
+            if (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetScreenshot)
             {
                 View.SetScreenshot(_objectModelInstance.Screenshot.ScreenshotImage);
             }

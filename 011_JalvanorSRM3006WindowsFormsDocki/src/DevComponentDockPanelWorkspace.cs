@@ -170,6 +170,8 @@ namespace Jalvanor.SRM3006.Windows.Forms.Docking
         public void OnShow(Control smartPart, DevComponentsDockPanelWorkspaceSmartPartInfo smartPartInfo)
         {
             string title = string.IsNullOrEmpty(smartPartInfo.Title) ? smartPart.Text : smartPartInfo.Title;
+            // Taken before the part is docked into its panel, which resizes it.
+            Size size = smartPartInfo.Size.IsEmpty ? smartPart.Size : smartPartInfo.Size;
 
             var panelDockContainer = new PanelDockContainer();
             panelDockContainer.Name = smartPart.Name + "PanelDockContainer";
@@ -195,7 +197,7 @@ namespace Jalvanor.SRM3006.Windows.Forms.Docking
             var dockedPart = new DockedPart();
             dockedPart.Bar = bar;
             dockedPart.DockContainerItem = dockContainerItem;
-            dockedPart.Size = smartPartInfo.Size.IsEmpty ? smartPart.Size : smartPartInfo.Size;
+            dockedPart.Size = size;
             dockedPart.DockSite = GetDockSite(smartPartInfo.DockStyle);
 
             List<List<DockedPart>> strips = _strips[dockedPart.DockSite];

@@ -75,6 +75,8 @@ namespace Jalvanor.SRM3006.Configuration.Views
         public void LocalizeView()
         {
             _tChart.Axes.Bottom.Title.Caption = LanguagePicker.Instance.GetValueForID("ID_Frequency") + " [Hz]";
+            _eFieldLine.Title = LanguagePicker.Instance.GetValueForID("ID_EField");
+            _hFieldLine.Title = LanguagePicker.Instance.GetValueForID("ID_HField");
         }
 
         #endregion

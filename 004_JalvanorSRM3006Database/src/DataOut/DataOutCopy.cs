@@ -28,7 +28,7 @@ namespace Jalvanor.SRM3006.Database.DataOut
     /// methods read the dataset, settings strings and setup directly.
     /// </summary>
     public DataOutCopy(IObjectModelService objectModelService)
-      : base(objectModelService, _postfix, _prefix, _beginofline, _endofline)
+      : base((IObjectModelServiceDatasetAccess)objectModelService, _postfix, _prefix, _beginofline, _endofline)
     {
       _objectmodelservice = objectModelService;
     }
@@ -80,7 +80,7 @@ namespace Jalvanor.SRM3006.Database.DataOut
       // Settings text is produced only for complete measurement frames. Any other frame type
       // clears the clipboard.
       if (_objectmodelservice.DatasetComplete.MeasurementFrame.MeasurementFrameDataType ==
-                                                  MeasurementFrameDataType.Complete)
+                                                  MeasurementFrameDataType.DatasetMeasurementAndSpectrum)
       {
         // The info object is stored in a field because the per-type formatters below read it
         // instead of taking a parameter. It must be set before any of them runs.

@@ -42,7 +42,7 @@ namespace Jalvanor.SRM3006.Database.DataOut
             // from DatasetCompleteActive.
             _generictabledata = new GenericTableData(objectModelService.DatasetCompleteCurrent); 
             
-            if (objectModelService.DatasetCompleteActive.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.table)
+            if (objectModelService.DatasetCompleteActive.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetMeasurementAndSpectrum)
                 {
                 IList<IDisplayTableRow> displaytable = _generictabledata.DisplayTable;
                 }

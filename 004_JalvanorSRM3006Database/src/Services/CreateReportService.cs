@@ -228,7 +228,7 @@ namespace Jalvanor.SRM3006.Database.Services
                                     IMeasurementFrame frame = _objectModelService.MeasurementFrame;
                                     // Screenshot frames are written as an image of their own;
                                     // every other frame type gets a chart and a report body.
-                                    if (frame.MeasurementFrameDataType != MeasurementFrameDataType.SCREENSHOTFRAME)
+                                    if (frame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetScreenshot)
                                     {
                                         CreateReportBody(rtf, _rtfreport, _countMeasurements);
                                     }

@@ -29,7 +29,7 @@ namespace Jalvanor.SRM3006.Database.Services
         public const string NewLine = "\r\n";
 
         /// <summary>
-        /// Prefixes a failed DemodAudio dataset id in the failure list, so those entries stand
+        /// Prefixes a failed DemodulationRecord dataset id in the failure list, so those entries stand
         /// apart from plain ids.
         /// </summary>
         public const string DemodAcronym = "D.";
@@ -104,7 +104,7 @@ namespace Jalvanor.SRM3006.Database.Services
         }
 
         /// <summary>
-        /// When true, Spectrum frames are not exported as screenshots at all.
+        /// When true, DatasetScreenshot frames are not exported as screenshots at all.
         /// </summary>
         public bool oneFile
         {
@@ -193,9 +193,9 @@ namespace Jalvanor.SRM3006.Database.Services
                                                 {
                                                     if (
                                                         headerIMeasurementFrame.MeasurementFrameDataType ==
-                                                        MeasurementFrameDataType.Spectrum)
+                                                        MeasurementFrameDataType.DatasetScreenshot)
                                                     {
-                                                        // Spectrum frames are exported only as screenshots,
+                                                        // DatasetScreenshot frames are exported only as screenshots,
                                                         // and only when the user did not ask for a single
                                                         // file.
                                                         if (!_oneFile)
@@ -211,7 +211,7 @@ namespace Jalvanor.SRM3006.Database.Services
                                                     {
 
                                                         // The header is written once, just before the first
-                                                        // non-spectrum frame after a header frame. The flag
+                                                        // non-screenshot frame after a header frame. The flag
                                                         // is cleared so later sub frames add their data to
                                                         // the same output.
                                                         if (_header)
@@ -312,7 +312,7 @@ namespace Jalvanor.SRM3006.Database.Services
         /// </summary>
         private void ErrorHandler(IMeasurementFrame aMmeasurementFrame)
         {
-            if (aMmeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.Error)
+            if (aMmeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.Unknown)
             {
                 // Headerframe-Error (Index=* und Sub=0)
                 if (aMmeasurementFrame.MeasurementFrameInfo.DatasetId.SubIndex == 0)
@@ -339,11 +339,11 @@ namespace Jalvanor.SRM3006.Database.Services
 
             // The id listed in the report comes from the current DatasetComplete frame, not from
             // the argument.
-            if(aMmeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DemodAudio)
+            if(aMmeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DemodulationRecord)
             {
                 _sb.AppendLine(DemodAcronym + _objectModelService.DatasetComplete.MeasurementFrame.DatasetIdLong.DatasetId.ToString());
             }
-            else if (aMmeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.Spectrum)
+            else if (aMmeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetScreenshot)
             {
                 _sb.AppendLine(ScreenshotAcronym + _objectModelService.DatasetComplete.MeasurementFrame.DatasetIdLong.DatasetId.ToString());
             }

@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Collections.Generic;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces;
 
@@ -33,6 +35,23 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         public int Count
         {
             get { return _trace.Count; }
+        }
+
+        /// <summary>
+        /// The values in index order
+        /// </summary>
+        public IEnumerator<float> GetEnumerator()
+        {
+            int count = _trace.Count;
+            for (int i = 0; i < count; i++)
+            {
+                yield return _trace[i].TraceValue;
+            }
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
     }
 }

@@ -214,7 +214,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
                         // When the group starts with an image frame, each further matching row
                         // becomes its own main node and becomes the parent for the rows that
                         // follow.
-                        if (firstDatabaseIdxRow.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.image)
+                        if (firstDatabaseIdxRow.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetScreenshot)
                         {
                             node = AddMainNode(row); // a second image frame will be added as main frame
                         }
@@ -231,7 +231,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
                     node = AddMainNode(row);
                 }
                 else if (row.DatasetIdAsDatasetId.SubIndex == 0 && 
-                    row.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.image) // image frame is the first sub index. It must be the secon sub index
+                    row.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetScreenshot) // image frame is the first sub index. It must be the secon sub index
                 {
                     firstDatabaseIdxRow = row.copy(row);
                 }
@@ -393,7 +393,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
             ObjectModel.Model.Interfaces.IDatasetId datasetId = new ObjectModel.Model.DatasetId(aDatabaseIdxRow.DatasetId);
             // An apostrophe after the index marks an image frame.
             string mrkTrace = "'";
-            node.Text = datasetId.Index.ToString() + (aDatabaseIdxRow.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.image ? mrkTrace : "");
+            node.Text = datasetId.Index.ToString() + (aDatabaseIdxRow.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetScreenshot ? mrkTrace : "");
             node.CheckBoxVisible = true;
             // The node name comes from the row's hash code and is therefore not guaranteed unique.
             node.Name = aDatabaseIdxRow.GetHashCode().ToString();
@@ -416,7 +416,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
             cell = new DevComponents.AdvTree.Cell(Jalvanor.SRM3006.ObjectModel.ModelAccess.MeasurementTypeName.Name(aDatabaseIdxRow.MeasurementTypeAsEnum) + 
                 (aDatabaseIdxRow.DoubletIndexAsInt > 0 ? doublet : ""));
             node.Cells.Add(cell);
-            string modeText = aDatabaseIdxRow.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.image ? 
+            string modeText = aDatabaseIdxRow.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetScreenshot ? 
                 "Image" : aDatabaseIdxRow.StoringMode.ToString();
             cell = new DevComponents.AdvTree.Cell(modeText);
             node.Cells.Add(cell);
@@ -460,7 +460,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
             string mrkTrace = "'";
             // Sub nodes show the subindex in the first cell instead of the dataset index, with the
             // same apostrophe marking image frames.
-            cell.Text = aDatabaseIdxRow.DatasetIdAsDatasetId.SubIndex.ToString() + (aDatabaseIdxRow.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.image ? mrkTrace : "");
+            cell.Text = aDatabaseIdxRow.DatasetIdAsDatasetId.SubIndex.ToString() + (aDatabaseIdxRow.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetScreenshot ? mrkTrace : "");
             subNode.Cells.Add(cell);
             cell = new DevComponents.AdvTree.Cell(Jalvanor.SRM3006.ObjectModel.ModelAccess.MeasurementTypeName.Name(aDatabaseIdxRow.MeasurementTypeAsEnum));
             subNode.Cells.Add(cell);
@@ -642,7 +642,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
         private void SetNodeTextColor (DevComponents.AdvTree.Node aNode, System.Drawing.Color aColor)
         {
             ObjectModel.Model.Persistency.Interfaces.IDatabaseIdxRow row = ((ObjectModel.Model.Persistency.Interfaces.IDatabaseIdxRow)aNode.Tag);
-            if (row.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.image)
+            if (row.MeasurementFrameDataTypeAsEnum == ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetScreenshot)
             {
                 aNode.Style.TextColor = aColor;
             }

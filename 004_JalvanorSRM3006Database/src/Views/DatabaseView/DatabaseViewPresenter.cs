@@ -44,11 +44,18 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 
 		#region DiskFreeSpaceEx external dll
 
-		[DllImport("kernel32", CharSet = CharSet.Auto)]
-		private static extern int GetDiskFreeSpaceEx(string lpDirectoryName,
+		// The drive's figures through DriveInfo: kernel32 exists only on Windows, not under Mono.
+		private static int GetDiskFreeSpaceEx(string lpDirectoryName,
 													 out ulong lpFreeBytesAvailable,
 													 out ulong lpTotalNumberOfBytes,
-													 out ulong lpTotalNumberOfFreeBytes);
+													 out ulong lpTotalNumberOfFreeBytes)
+		{
+			DriveInfo drive = new DriveInfo(lpDirectoryName);
+			lpFreeBytesAvailable = (ulong)drive.AvailableFreeSpace;
+			lpTotalNumberOfBytes = (ulong)drive.TotalSize;
+			lpTotalNumberOfFreeBytes = (ulong)drive.TotalFreeSpace;
+			return 1;
+		}
 
 		#endregion DiskFreeSpaceEx external dll
 

@@ -73,7 +73,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
-			SetMeasurementType(MeasurementType.Unknown, MeasurementFrameDataType.None, DisplayMode.measurementData);
+			SetMeasurementType(MeasurementType.Unknown, MeasurementFrameDataType.Unknown, DisplayMode.measurementData);
 			
 			_presenter.OnViewReady();
     
@@ -141,7 +141,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
 
         public void ShowScreenshot(MeasurementType aMeasurementType, Image aScreenshotImage)
         {
-            SetMeasurementHeader(aMeasurementType, MeasurementFrameDataType.Screenshot, DisplayMode.measurementData);
+            SetMeasurementHeader(aMeasurementType, MeasurementFrameDataType.DatasetScreenshot, DisplayMode.measurementData);
             _pageHeader.Show(_presenter.PageHeaderData);
             _pageHeader.Show(_presenter.PageHeaderData);
 
@@ -227,7 +227,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
             bool safetyTableVisible = true;
             bool spectrumGraphVisible = true;
 
-            bool isTableMode = aMeasurementFrameDataType == MeasurementFrameDataType.Table;
+            bool isTableMode = aMeasurementFrameDataType == MeasurementFrameDataType.DatasetMeasurementAndSpectrum;
 
             // Fine tune visibility based on measurement type
             if (type == MeasurementType.Unknown)
@@ -313,7 +313,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
 
             _infoHeader.Visible = safetyTableVisible && isTableMode && type != MeasurementType.Unknown;
 			_parameterFooter.Visible = safetyTableVisible && isTableMode && type != MeasurementType.Unknown;
-            _tabScreenshot.Visible = aMeasurementFrameDataType == MeasurementFrameDataType.Screenshot;
+            _tabScreenshot.Visible = aMeasurementFrameDataType == MeasurementFrameDataType.DatasetScreenshot;
 
             _tabDemodulationRecord.Visible = aMeasurementFrameDataType == MeasurementFrameDataType.DemodulationRecord;
 

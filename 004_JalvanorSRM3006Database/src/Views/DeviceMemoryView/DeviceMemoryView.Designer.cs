@@ -896,7 +896,7 @@ using IDeviceMemory = Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfa
         #region interface IDatabaseListViewWithSimplePresenter
 
         public void SelectItem(IDatasetId aDatasetId, Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementFrameDataType aMeasurementFrameDataType) {
-            bool isScreenshotInfoFrame = aMeasurementFrameDataType == Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementFrameDataType.InfoFrame;
+            bool isScreenshotInfoFrame = aMeasurementFrameDataType == Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementFrameDataType.DatasetScreenshot;
 
             int index = aDatasetId.Index;
             int subIndex = aDatasetId.SubIndex;

@@ -179,7 +179,7 @@ namespace Jalvanor.SRM3006.Database.Views.DeviceMemoryView
                     if (observedNode.Tag is MeasurementNewScreenshotAlritra || observedNode.Tag is ISubMeasurementScreenshotAlritra)
                     {
                       // We found a Screenshot
-                      if (measurementFrameDataType != MeasurementFrameDataType.ImageScreenshot)
+                      if (measurementFrameDataType != MeasurementFrameDataType.DatasetScreenshot)
                       {
                         // The node is a screenshot but the row is not an image, so the search goes
                         // on with the next node that has the same index.
@@ -194,7 +194,7 @@ namespace Jalvanor.SRM3006.Database.Views.DeviceMemoryView
                     else
                     {
                       // We found a SubMeasurement
-                      if (measurementFrameDataType == MeasurementFrameDataType.Numeric_OptionalLevel)
+                      if (measurementFrameDataType == MeasurementFrameDataType.DatasetMeasurementAndSpectrum)
                       {
                         measurementNewAlritra = (IMeasurementNewAlritra)observedNode.Tag;
                         break;

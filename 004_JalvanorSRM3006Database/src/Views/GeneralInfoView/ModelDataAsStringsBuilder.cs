@@ -4,6 +4,7 @@ using Jalvanor.SRM3006.ObjectModel;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Utilities;
 using Units = Jalvanor.SRM3006.ObjectModel.Utilities.Units;
+using ModelAccess = Jalvanor.SRM3006.ObjectModel.ModelAccess;
 
 namespace Jalvanor.SRM3006.Database.Views.GeneralInfoView
 {

@@ -335,7 +335,7 @@ namespace Jalvanor.SRM3006.Database.Views.ImportWizard
             String lIndex = "S.";
             // Image datasets get an "S." prefix. For example, index 4 shows as "S.4" for an image
             // file and as "4" otherwise.
-            lNode.Text = (aMeasurementFrameAsStrings.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.IMAGEFILE ? lIndex : "") + lDatasetId.Index.ToString();
+            lNode.Text = (aMeasurementFrameAsStrings.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.DatasetScreenshot ? lIndex : "") + lDatasetId.Index.ToString();
             lNode.CheckBoxVisible = true;
             lNode.Checked = true;
             // The node name is the row's hash code as text, so it is unique only as far as those
@@ -361,7 +361,7 @@ namespace Jalvanor.SRM3006.Database.Views.ImportWizard
 
 
             // Image datasets show "Image" instead of their storing mode.
-            String lMeasurementDataType = aMeasurementFrameAsStrings.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.IMAGEFILE? "Image" : aMeasurementFrameAsStrings.StoringMode.ToString();
+            String lMeasurementDataType = aMeasurementFrameAsStrings.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.DatasetScreenshot? "Image" : aMeasurementFrameAsStrings.StoringMode.ToString();
             Cell lModeCell = new Cell(lMeasurementDataType);
             lNode.Cells.Add(lModeCell);
 

@@ -229,7 +229,7 @@ namespace Jalvanor.SRM3006.Database.Views.ImportWizardZip
             IDatasetId datasetId = new DatasetId(aMeasurementFrameAsStrings.DatasetId);
             // Image datasets are marked with an "S." prefix, so index 12 is shown as "S.12". Their
             // mode column shows "Image" instead of the storing mode.
-            var prefix = aMeasurementFrameAsStrings.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.Image ? "S." : "";
+            var prefix = aMeasurementFrameAsStrings.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.DatasetScreenshot ? "S." : "";
             node.Text = prefix + datasetId.Index;
             node.CheckBoxVisible = true;
             node.Checked = true;
@@ -247,7 +247,7 @@ namespace Jalvanor.SRM3006.Database.Views.ImportWizardZip
             Cell cell2 = new Cell(MeasurementTypeName(aMeasurementFrameAsStrings.MeasurementTypeAsEnum) + (aMeasurementFrameAsStrings.DoubletIndexAsInt > 0 ? suffix : ""));
             node.Cells.Add(cell2);
             var storingmode = aMeasurementFrameAsStrings.MeasurementFrameDataTypeAsEnum ==
-                              MeasurementFrameDataType.Image
+                              MeasurementFrameDataType.DatasetScreenshot
                                   ? "Image"
                                   : aMeasurementFrameAsStrings.StoringMode.ToString();
             Cell cell3 = new Cell(storingmode);

@@ -46,7 +46,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.AttachedInfo
         /// <summary>
         /// The location
         /// </summary>
-        public ILocationDescriptionModel Location
+        public ILocationDescription Location
         {
             get { return _location; }
         }

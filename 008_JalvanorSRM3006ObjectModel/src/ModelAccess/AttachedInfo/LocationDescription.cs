@@ -6,7 +6,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.AttachedInfo
     /// <summary>
     /// The location attached to the shown dataset; a change is told by Changed with "Location".
     /// </summary>
-    public class LocationDescription : ILocationDescriptionModel
+    public class LocationDescription : ILocationDescription
     {
         private readonly ILocationDescriptionModel _locationDescriptionModel;
 

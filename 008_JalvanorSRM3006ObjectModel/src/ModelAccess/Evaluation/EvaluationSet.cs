@@ -1,3 +1,4 @@
+using Jalvanor.SRM3006.ObjectModel.ModelAccess.Descriptors;
 using Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
 

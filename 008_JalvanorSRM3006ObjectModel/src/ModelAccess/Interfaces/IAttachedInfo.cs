@@ -15,7 +15,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces
         /// <summary>
         /// The location
         /// </summary>
-        ILocationDescriptionModel Location { get; }
+        ILocationDescription Location { get; }
 
         /// <summary>
         /// The images

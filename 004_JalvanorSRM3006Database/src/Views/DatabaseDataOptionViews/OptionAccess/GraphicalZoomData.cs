@@ -55,11 +55,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
         {
             get
             {
-                // Zoom is offered only for an initialized, current model, for non-synthetic frames
+                // Zoom is offered only for an initialized, current model, for non-DatasetViewFrameData frames
                 // and in graphical display mode.
                 return ((_objectModelInstance.ObjectModelState != ModelState.undef) &&
                    (_objectModelInstance.ObjectModelState != Jalvanor.SRM3006.ObjectModel.Services.Interfaces.ModelState.databaseBaseObsolete) &&
-                   (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.SyntheticTest) &&
+                   (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetViewFrameData) &&
                    (_objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Graphical));
             }
         }

@@ -29,7 +29,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
         #region IEvaluationIntegrationData Members
 
         /// <summary>
-        /// Integration is offered only for a non-synthetic level measurement shown as a line
+        /// Integration is offered only for a non-DatasetViewFrameData level measurement shown as a line
         /// spectrum, while the model state is neither none nor databaseBaseObsolete.
         /// </summary>
         public bool Available
@@ -38,7 +38,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             {
                 return _objectModelInstance.ObjectModelState != ModelState.undef &&
                         _objectModelInstance.ObjectModelState != ModelState.databaseBaseObsolete &&
-                        _objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.Synthetic &&
+                        _objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetViewFrameData &&
                         _objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Spectrum &&
                         _objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Graphical;
             }

@@ -186,7 +186,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
                 // (checked on both the frame data type and the view type) and single display mode.
                 return (_objectModelInstance.ObjectModelState != ModelState.undef &&
                         _objectModelInstance.ObjectModelState != ModelState.databaseBaseObsolete &&
-                        (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.FrequencyScan) &&
+                        (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetViewFrameData) &&
                          _objectModelInstance.DisplayViewFrameInfo.Type != MeasurementType.Umts &&
                         (_objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Graphical));
             }

@@ -90,7 +90,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
                     _databaseIdxToImport.add(row);
                     switch (row.MeasurementFrameDataTypeAsEnum)
                     {
-                        case MeasurementFrameDataType.Dataset:
+                        case MeasurementFrameDataType.DatasetMeasurementAndSpectrum:
                             foreach (string fileName in _datasetsToImport[row])
                             {
                                 // Null entries in the file list are skipped and add no child row.
@@ -108,7 +108,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
                                 }
                             }
                             break;
-                        case MeasurementFrameDataType.Screenshot:
+                        case MeasurementFrameDataType.DatasetScreenshot:
                             _databaseIdxToImport.add(_csvImporter.GetScreenshotIdx(row));
                             break;
                     }
@@ -356,11 +356,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
             }
             fileName = fileNames[aSubindex - 1];
             // Only Screenshot and Dataset types produce a dataset. Any other type returns null.
-            if (_databaseIdxRowToImport.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.Screenshot)
+            if (_databaseIdxRowToImport.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.DatasetScreenshot)
             {
                 _csvImporter.GetScreenshotIdx(_databaseIdxRowToImport, fileName, out datasetToImport);
             }
-            if (_databaseIdxRowToImport.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.Dataset)
+            if (_databaseIdxRowToImport.MeasurementFrameDataTypeAsEnum == MeasurementFrameDataType.DatasetMeasurementAndSpectrum)
             {
                 _csvImporter.Parse(fileName, out datasetToImport);
             }

@@ -1233,14 +1233,14 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
             {
                 switch (_objectModelService.DatasetComplete.MeasurementFrame.MeasurementFrameDataType)
                 {
-                    case MeasurementFrameDataType.Screenshot:
+                    case MeasurementFrameDataType.DatasetScreenshot:
                         dataOutCopy.ExportToClipboardScreenshot();
                         break;
-                    case MeasurementFrameDataType.Measurement:
-                        // The display mode is compared by its enum name, so renaming the GRAPH
+                    case MeasurementFrameDataType.DatasetMeasurementAndSpectrum:
+                        // The display mode is compared by its enum name, so renaming the Graphical
                         // member changes which export path runs.
                         string mode = (_objectModelService.ViewOptions.DataDisplayMode).ToString();
-                        if (mode.Equals("GRAPH"))
+                        if (mode.Equals("Graphical"))
                         {
                             dataOutCopy.ExportToClipboardGraph();
                         }

@@ -89,13 +89,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
         // Bei Zeitbereichsmessungen (Sonagram, PowerVsTime, RowAcquisition) die Kennung [#] bzw. [S,#] bzw. [D,#] in den Titel einbauen
         switch (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType)
         {
-          case MeasurementFrameDataType.CommonRfData:
+          case MeasurementFrameDataType.DemodulationRecord:
             sSourceType += " # ";
             break;
-          case MeasurementFrameDataType.SModePowerVsTimeSingleShot:
+          case MeasurementFrameDataType.DatasetViewFrameData:
             sSourceType += " # S.";
             break;
-          case MeasurementFrameDataType.DModePowerVsTimeDoubleShot:
+          case MeasurementFrameDataType.Unknown:
             sSourceType += " # D.";
             break;
           default:

@@ -97,9 +97,9 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
 
         public bool IsOverdriven
         {
-            // Overdrive is never reported for MonitorSpan frames, whatever the sub-measurement
+            // Overdrive is never reported for DatasetViewFrameData frames, whatever the sub-measurement
             // flag says.
-            get { return _objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.MonitorSpan &&
+            get { return _objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetViewFrameData &&
                          _objectModelInstance.SubMeasurement.MeasurementOverdriven; }  
         }
 
@@ -362,8 +362,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
         {
             get
             {
-                // MonitorSpan frames show no axis text.
-                if (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.MonitorSpan)
+                // DatasetViewFrameData frames show no axis text.
+                if (_objectModelInstance.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetViewFrameData)
                 {
                     return string.Empty;
                 }

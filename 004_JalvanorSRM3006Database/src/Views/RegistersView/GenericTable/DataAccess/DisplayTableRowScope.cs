@@ -3,7 +3,6 @@ using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAccess;
 using Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
-using Jalvanor.SRM3006.ObjectModel.Services.ModelAccess;
 using Jalvanor.SRM3006.Database.Services;
 
 namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess

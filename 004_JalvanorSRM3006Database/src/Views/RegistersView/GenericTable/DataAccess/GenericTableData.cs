@@ -37,7 +37,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             _datasetComplete = aDatasetComplete;
             // The order of columns is fixed once here from the measurement frame; later calls to
             // ColumnOrder return this array and do not rebuild it if the dataset changes.
-            if (_datasetComplete.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.Measurement &&
+            if (_datasetComplete.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetMeasurementAndSpectrum &&
                 _datasetComplete.MeasurementFrame.MeasurementFrameInfo.MeasurementType == MeasurementType.Lte)
             {
                 // This also sets the LTE trace access that ColumnsAttributes and ColumnsHeaders
@@ -60,7 +60,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                 }
             }
             else if (
-                (_datasetComplete.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.Measurement) &&
+                (_datasetComplete.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetMeasurementAndSpectrum) &&
                 (_datasetComplete.MeasurementFrame.MeasurementFrameInfo.MeasurementType == MeasurementType.LteTDD))
             {
                 _traceCollectionAccessLte = new TraceCollectionAccessLte(((ISubMeasurementLteTDD)_datasetComplete.Dataset).TraceCollectionLte);
@@ -76,7 +76,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                 }
             }
             else if (
-                (_datasetComplete.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.Measurement) &&
+                (_datasetComplete.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetMeasurementAndSpectrum) &&
                 (_datasetComplete.MeasurementFrame.MeasurementFrameInfo.MeasurementType == MeasurementType.N5G))
             {
                 // Sets the 5G trace access that ColumnsAttributes and ColumnsHeaders iterate;
@@ -94,7 +94,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                 }
             }
             else if (
-                (_datasetComplete.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.Measurement) &&
+                (_datasetComplete.MeasurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetMeasurementAndSpectrum) &&
                 (_datasetComplete.MeasurementFrame.MeasurementFrameInfo.MeasurementType == MeasurementType.Spectrum))
             {
                 // Spectrum has no Identifier column, so this order is the default order without

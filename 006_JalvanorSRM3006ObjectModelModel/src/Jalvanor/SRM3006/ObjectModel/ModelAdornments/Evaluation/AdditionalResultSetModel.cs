@@ -50,5 +50,21 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation
             get { return _traceType; }
             set { _traceType = value; }
         }
+
+        /// <summary>
+        /// The distribution is shown (on and of kind Distribution)
+        /// </summary>
+        public bool DistributionOn
+        {
+            get { return _isOn && _additionalResult == AdditionalResult.Distribution; }
+        }
+
+        /// <summary>
+        /// The UMTS ratio is shown (on and of kind UmtsRatio)
+        /// </summary>
+        public bool UmtsRatio
+        {
+            get { return _isOn && _additionalResult == AdditionalResult.UmtsRatio; }
+        }
     }
 }

@@ -21,5 +21,15 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces
         /// Trace the result is taken from
         /// </summary>
         TraceTypes TraceType { get; set; }
+
+        /// <summary>
+        /// The distribution is shown (on and of kind Distribution)
+        /// </summary>
+        bool DistributionOn { get; }
+
+        /// <summary>
+        /// The UMTS ratio is shown (on and of kind UmtsRatio)
+        /// </summary>
+        bool UmtsRatio { get; }
     }
 }

@@ -3,7 +3,7 @@ using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
 
-namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation
+namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Descriptors
 {
     /// <summary>
     /// Settings of the peak table of the shown dataset; a change is told by Changed with
