@@ -205,7 +205,7 @@ namespace Jalvanor.SRM3006.Database
             instanceOfObjectModelService.ViewOptions.DisplayUnitLevel = instanceOfObjectModelService.ViewOptions.ResultUnitLevel;
 
             // Reset display options
-            IDatasetComplete theComplete = instanceOfObjectModelService.DatasetCompleteActive;
+            IDatasetComplete theComplete = ((IObjectModelServiceDatasetAccess)instanceOfObjectModelService).DatasetCompleteActive;
             ISignalsSelected theSignalsSelected;
             // The LTE, LTE TDD and 5G datasets carry their own signal selection, which the default
             // attributes keep; the other types get an empty selection.

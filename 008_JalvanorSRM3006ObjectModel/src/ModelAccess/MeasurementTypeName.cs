@@ -13,7 +13,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         /// <summary>
         /// Prefix of the language IDs
         /// </summary>
-        public const string IdPrefix = "ID_MeasurementTypeName.";
+        private const string IdPrefix = "ID_MeasurementTypeName.";
 
         /// <summary>
         /// Display name of a measurement type

@@ -31,9 +31,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseInfoView
 
             get 
             {
-                // Read fresh on every get. The cast throws if the attached note is not an
-                // IAttachedNoteModel.
-                return ((IAttachedNoteModel)_objectModelInstance.AttachedInfo.Note).NoteText; 
+                // Read fresh on every get.
+                return _objectModelInstance.AttachedInfo.Note.NoteText; 
             }
         }
     }

@@ -370,7 +370,7 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
             }
             catch (Exception ex)
             {
-                Logger.WriteError(LanguagePicker.Instance.GetValueForID("ID_CouldNotPlayVoiceCommentCaption"), Category.Message);
+                Logger.WriteError(LanguagePicker.Instance.GetValueForID("ID_CouldNotPlayVoiceCommentCaption"), Category.UI);
                 Logger.WriteException(ex);
                 // Playback failures are logged and shown to the user. They are not passed on to
                 // the caller.

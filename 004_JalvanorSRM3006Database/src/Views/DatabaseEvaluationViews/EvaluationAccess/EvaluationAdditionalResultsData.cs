@@ -79,9 +79,9 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
         {
             get
             {
-                // Nothing is available unless a measurement is running or a display frame is
+                // Nothing is available unless a dataset is loaded or a display frame is
                 // loaded.
-                if (_objectModelInstance.ObjectModelState != ObjectModelServiceState.Measuring && _objectModelInstance.DisplayViewFrameInfo == null) return false;
+                if (_objectModelInstance.ObjectModelState != ModelState.datasetLoaded && _objectModelInstance.DisplayViewFrameInfo == null) return false;
                 // The UMTS ratio result is not offered while data is shown as a
                 // chart.
                 if (_objectModelInstance.EvaluationSet.AdditionalResultSet.AdditionalResult == ObjectModel.ModelAdornments.Interfaces.AdditionalResult.UmtsRatio && _objectModelInstance.ViewOptions.DataDisplayMode == ObjectModel.ModelAdornments.Interfaces.DisplayMode.Graphical) return false;

@@ -603,7 +603,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             float unitOffset;
             SRMUnit selectedUnit;
             WorldUnit worldUnit;
-            Axis axis;
+            AxisDirection axis;
 
             var setupCommon = _sub as ISetupCommonAlritra;
             #region setupCommon
@@ -1121,7 +1121,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
                 return Failed(IgnoringGapsIndexSafety);
             }
             aSafety.IgnoringGaps = ignoringGaps;
-            RbwModes rbwMode;
+            RbwMode rbwMode;
             if (!ValueConverterDeviceCommunication3006.GetRBWMode(Fields[RBWModeIndexSafety], out rbwMode))
             {
                 return Failed(RBWModeIndexSafety);
@@ -1190,7 +1190,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             {
                 return Failed(YrefIndexSafety);
             }
-            DisplayConditions displayCondition;
+            MeasurementResolution displayCondition;
             if (!ValueConverterDeviceCommunication3006.GetDisplayCondition(Fields[DispCondIndexSafety], out displayCondition))
             {
                 return Failed(DispCondIndexSafety);
@@ -1219,7 +1219,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
                 return Failed(IgnoringGapsIndexSafety_Con);
             }
             aSafetyCon.IgnoringGaps = ignoringGaps;
-            RbwModes rbwMode;
+            RbwMode rbwMode;
             if (!ValueConverterDeviceCommunication3006.GetRBWMode(Fields[RBWModeIndexSafety_Con], out rbwMode))
             {
                 return Failed(RBWModeIndexSafety_Con);
@@ -1284,7 +1284,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             {
                 return Failed(YrefIndexSafety_Con);
             }
-            DisplayConditions displayCondition;
+            MeasurementResolution displayCondition;
             if (!ValueConverterDeviceCommunication3006.GetDisplayCondition(Fields[DispCondIndexSafety_Con], out displayCondition))
             {
                 return Failed(DispCondIndexSafety_Con);

@@ -295,21 +295,21 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             return true;
         }
 
-        internal static bool GetAxis(string value, out Axis axis)
+        internal static bool GetAxis(string value, out AxisDirection axis)
         {
-            axis = Axis.RSS;
+            axis = AxisDirection.RSS;
             value = value.ToUpper();
 
             if (value == "RSS")
-                axis = Axis.RSS;
+                axis = AxisDirection.RSS;
             else if (value == "X")
-                axis = Axis.X;
+                axis = AxisDirection.X;
             else if (value == "Y")
-                axis = Axis.Y;
+                axis = AxisDirection.Y;
             else if (value == "Z")
-                axis = Axis.Z;
+                axis = AxisDirection.Z;
             else if (value == "SINGLE")
-                axis = Axis.Single;
+                axis = AxisDirection.Single;
             else
                 return false;
 
@@ -408,17 +408,17 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             return SetBoolFromYesNo(value, out ignoringGaps);
         }
 
-        internal static bool GetRBWMode(string value, out RbwModes rbwMode)
+        internal static bool GetRBWMode(string value, out RbwMode rbwMode)
         {
-            rbwMode = RbwModes.Auto;
+            rbwMode = RbwMode.Auto;
             value = value.ToUpper();
 
             if (value == "MANUAL")
-                rbwMode = RbwModes.Manual;
+                rbwMode = RbwMode.Manual;
             else if (value == "INDIVIDUAL")
-                rbwMode = RbwModes.Individual;
+                rbwMode = RbwMode.Individual;
             else if (value == "AUTO")
-                rbwMode = RbwModes.Auto;
+                rbwMode = RbwMode.Auto;
             else
                 return false;
 
@@ -444,15 +444,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
             return true;
         }
 
-        internal static bool GetDisplayCondition(string value, out DisplayConditions displayCondition)
+        internal static bool GetDisplayCondition(string value, out MeasurementResolution displayCondition)
         {
-            displayCondition = DisplayConditions.Condensed;
+            displayCondition = MeasurementResolution.Condensed;
             value = value.ToUpper();
 
             if (value == "CONDENSED")
-                displayCondition = DisplayConditions.Condensed;
+                displayCondition = MeasurementResolution.Condensed;
             else if (value == "DETAIL")
-                displayCondition = DisplayConditions.Detail;
+                displayCondition = MeasurementResolution.Detail;
             else
                 return false;
             

@@ -1,7 +1,7 @@
 using Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
 
-namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Descriptors
+namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation
 {
     /// <summary>
     /// Post-processing of the levels of the shown dataset; a change is told by Changed with
