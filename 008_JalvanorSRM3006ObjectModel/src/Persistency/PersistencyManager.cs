@@ -158,6 +158,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 return readDatabaseIdx(_fsDatabaseIdxActive);
             }
 
+            // No database yet (first start) or one that was removed: there is no index to read.
+            if (string.IsNullOrEmpty(aDatabasePath) || !File.Exists(aDatabasePath))
+            {
+                return null;
+            }
+
             using (FileStream fs = new FileStream(aDatabasePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 return readDatabaseIdx(fs);
