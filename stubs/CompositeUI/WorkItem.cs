@@ -118,6 +118,16 @@ namespace Microsoft.Practices.CompositeUI
             OnBuiltUp(id);
         }
 
+        internal ICollection<T> ObjectsOfType<T>()
+        {
+            List<T> found = new List<T>();
+            foreach (object item in _items.Values)
+            {
+                if (item is T) found.Add((T)item);
+            }
+            return found;
+        }
+
         internal object Lookup(string id, bool searchParents)
         {
             object item;
@@ -295,6 +305,12 @@ namespace Microsoft.Practices.CompositeUI
         public void Remove(TItem item)
         {
             _workItem.RemoveObject(item);
+        }
+
+        /// <summary>The objects of this WorkItem that are of the type.</summary>
+        public ICollection<TTypeToFind> FindByType<TTypeToFind>()
+        {
+            return _workItem.ObjectsOfType<TTypeToFind>();
         }
     }
 
