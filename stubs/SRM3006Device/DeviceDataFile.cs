@@ -434,9 +434,9 @@ namespace SRM3006Device
             levelDataset.Setup.AddRange(new[] { "947600000", "200000", "OFF", "0", "1", "0", "OFF", "100", "60" });
             // sweep counter, average progress, spatial averages
             levelDataset.TraceCommon.AddRange(new[] { "40", "40", "1" });
-            levelDataset.Traces.Add(CreateLevelTrace("ACT", "-35.2"));
-            levelDataset.Traces.Add(CreateLevelTrace("MAX", "-31.0"));
-            levelDataset.Traces.Add(CreateLevelTrace("AVG", "-36.4"));
+            levelDataset.Traces.Add(CreateLevelTrace("RMS", "-35.2"));
+            levelDataset.Traces.Add(CreateLevelTrace("MAX_RMS", "-31.0"));
+            levelDataset.Traces.Add(CreateLevelTrace("MAX_PEAK", "-28.4"));
             level.Datasets.Add(levelDataset);
             data.Measurements.Add(level);
 

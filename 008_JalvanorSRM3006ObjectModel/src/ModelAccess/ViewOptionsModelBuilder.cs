@@ -11,7 +11,8 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
     public static class ViewOptionsModelBuilder
     {
         /// <summary>
-        /// The view options of a dataset shown for the first time: shown as a graph in its own
+        /// The view options of a dataset shown for the first time: shown as a graph (the types
+        /// with only their own table as a table) in its own
         /// unit over its full range (x axis of the dataset, y from the level axis set on the
         /// device, or from the values when none was set), every trace with its default attributes
         /// and, for LTE and 5G NR, only the signals selected on the device visible.
@@ -26,7 +27,8 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
             DisplayModeOptions displayModeOptions = GetDisplayModeOptions(aSubMeasurement.DatasetHeader.MeasurementType);
             IViewOptionsModel viewOptionsModel = new ViewOptionsModel(displayModeOptions, aSubMeasurement.SetupCommon.MeasurementUnit,
                 new DisplayRange(displayViewFrameInfo.StartX, displayViewFrameInfo.StopX, ymin, ymax));
-            viewOptionsModel.DataDisplayMode = displayModeOptions == DisplayModeOptions.undef ? DisplayMode.measurementData : DisplayMode.Graphical;
+            viewOptionsModel.DataDisplayMode = displayModeOptions == DisplayModeOptions.undef ? DisplayMode.measurementData
+                : displayModeOptions == DisplayModeOptions.measurement ? DisplayMode.Tabular : DisplayMode.Graphical;
 
             ISignalsSelected signalsSelected = null;
             if (aSubMeasurement is ISubMeasurementLte)

@@ -254,11 +254,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
                 // tab these select.
                 if (aDataDisplayMode == DisplayMode.Tabular)
                 {
-                    _tabControlDatabase.SelectedTabIndex = 0;
+                    _tabControlDatabase.SelectedTabIndex = 1;
                 }
                 else
                 {
-                    _tabControlDatabase.SelectedTabIndex = 1;
+                    _tabControlDatabase.SelectedTabIndex = 0;
                 }
             }
 
@@ -274,11 +274,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
             {
                 if (aDataDisplayMode == DisplayMode.Tabular)
                 {
-                    _tabControlDatabase.SelectedTabIndex = 2;
+                    _tabControlDatabase.SelectedTabIndex = 3;
                 }
                 else
                 {
-                    _tabControlDatabase.SelectedTabIndex = 3;
+                    _tabControlDatabase.SelectedTabIndex = 2;
                 }
             }
 
