@@ -63,7 +63,9 @@ namespace Microsoft.Practices.CompositeUI
             WorkItem scope = item as WorkItem ?? workItem;
             foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.Instance))
             {
-                foreach (EventSubscriptionAttribute attribute in Attribute.GetCustomAttributes(method, typeof(EventSubscriptionAttribute), true))
+                // Distinct: Mono lists the attribute of an inherited virtual method once per base
+                // definition it walks, which would subscribe the method twice.
+                foreach (EventSubscriptionAttribute attribute in Attribute.GetCustomAttributes(method, typeof(EventSubscriptionAttribute), true).Distinct())
                 {
                     EventTopic topic = workItem.EventTopics[attribute.Topic];
                     object subscription = topic.AddSubscription(item, method, attribute.ThreadOption, scope);

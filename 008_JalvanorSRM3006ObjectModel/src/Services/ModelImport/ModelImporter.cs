@@ -250,6 +250,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
                     case MeasurementType.Spectrum:
                         aDataset = getSubMeasurementSpectrum(section, measurementFrame);
                         break;
+                    case MeasurementType.LevelRecorder:
+                        aDataset = getSubMeasurementLevelRecorder(section, measurementFrame);
+                        break;
                 }
             }
             catch (Exception)
@@ -293,7 +296,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
 
         /// <summary>
         /// Adds the row of a header section to the list, if its measurement can be read (a
-        /// spectrum or a screenshot); a second equal row gets the next doublet index.
+        /// spectrum, a level recorder or a screenshot); a second equal row gets the next doublet
+        /// index.
         /// </summary>
         private IDatabaseIdxRow addItem(IDictionary<IDatabaseIdxRow, string> aItems, CsvSection aSection, string aFilename, string aVoiceCommentFile)
         {
@@ -301,7 +305,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
             {
                 IMeasurementFrame measurementFrame = getHeaderFrame(aSection);
                 if (measurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetScreenshot &&
-                    measurementFrame.MeasurementFrameInfo.MeasurementType != MeasurementType.Spectrum)
+                    measurementFrame.MeasurementFrameInfo.MeasurementType != MeasurementType.Spectrum &&
+                    measurementFrame.MeasurementFrameInfo.MeasurementType != MeasurementType.LevelRecorder)
                 {
                     return null;
                 }
@@ -517,6 +522,51 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
 
             return new SubMeasurementSpectrum(aMeasurementFrame, getDatasetInfo(aSection), setup, traceCollection,
                                               CsvDbImportExportValueConverter.GetYesNoOutOfString(aSection[CsvDbImportExportValueConverter.IdSubOverdriven]));
+        }
+
+        /// <summary>
+        /// A level recorder dataset from its dataset section
+        /// </summary>
+        private static ISubMeasurement getSubMeasurementLevelRecorder(CsvSection aSection, IMeasurementFrame aMeasurementFrame)
+        {
+            IYData yData = new YData(aSection.Float(CsvDbImportExportValueConverter.IdSubYref), aSection.Float(CsvDbImportExportValueConverter.IdSubYRange));
+            INoiseSuppression noiseSuppression = new NoiseSuppression(CsvDbImportExportValueConverter.GetNoiseCapOutOfString(aSection[CsvDbImportExportValueConverter.IdSubNoiseCap]),
+                                                                      int.Parse(aSection[CsvDbImportExportValueConverter.IdSubKNoiseCapFact], CultureInfo.InvariantCulture));
+            ISetupLevelRecorder setup = new SetupLevelRecorder(getSetupCommon(aSection, yData),
+                                                               aSection.Double(CsvDbImportExportValueConverter.IdSubFcent),
+                                                               noiseSuppression,
+                                                               aSection.Double(CsvDbImportExportValueConverter.IdSubRbw),
+                                                               aSection.Double(CsvDbImportExportValueConverter.IdSubRMSavgTime),
+                                                               aSection.Double(CsvDbImportExportValueConverter.IdSubVbw),
+                                                               CsvDbImportExportValueConverter.GetVbwModeOutOfString(aSection[CsvDbImportExportValueConverter.IdSubVbwMode]));
+
+            ITraceCollectionParamsLevelRecorder traceCollectionParams = new TraceCollectionParamsLevelRecorder(long.Parse(aSection[CsvDbImportExportValueConverter.IdSubNoSavg], CultureInfo.InvariantCulture),
+                                                                                                               long.Parse(aSection[CsvDbImportExportValueConverter.IdSubAvgProgress], CultureInfo.InvariantCulture),
+                                                                                                               uint.Parse(aSection[CsvDbImportExportValueConverter.IdSubSweepCounter], CultureInfo.InvariantCulture));
+            TraceCollectionLevelRecorder traceCollection = new TraceCollectionLevelRecorder(traceCollectionParams);
+
+            // table: result types and overdriven (two columns per trace), column header, then
+            // one line of value and noise flag per trace for each sample
+            string[] traceTypes = aSection.Table[0];
+            string[] overdriven = aSection.Table[1];
+            for (int j = 1; j + 1 < traceTypes.Length; j += 2)
+            {
+                TraceLevelRecorder trace = new TraceLevelRecorder(new TraceParamsLevelRecorder(CsvDbImportExportValueConverter.GetTraceTypesOutOfString(traceTypes[j]),
+                                                                                               CsvDbImportExportValueConverter.GetYesNoOutOfString(overdriven[j])));
+                for (int i = 3; i < aSection.Table.Count; i++)
+                {
+                    string[] line = aSection.Table[i];
+                    if (j + 1 < line.Length && line[j].Length != 0)
+                    {
+                        trace.Add(new TraceValueLevelRecorder(float.Parse(line[j], NumberStyles.Float, aSection.Provider),
+                                                              CsvDbImportExportValueConverter.GetNoiseFlagOutOfString(line[j + 1])));
+                    }
+                }
+                traceCollection.Add(trace);
+            }
+
+            return new SubMeasurementLevelRecorder(aMeasurementFrame, getDatasetInfo(aSection), setup, traceCollection,
+                                                   CsvDbImportExportValueConverter.GetYesNoOutOfString(aSection[CsvDbImportExportValueConverter.IdSubOverdriven]));
         }
 
         /// <summary>

@@ -1,0 +1,309 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.AdvTree;
+using ICSharpCode.SharpZipLib.Zip;
+using Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView;
+using Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView;
+using Jalvanor.SRM3006.Infrastructure.Interface;
+using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Model.Persistency.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Services.Interfaces;
+using Xunit;
+
+namespace SRM3006.Tests
+{
+    /// <summary>
+    /// The database file jobs (D8–D11, D13, D14) from the program's start, on what the stand-in
+    /// device holds (a spectrum with two datasets, a level measurement with a voice comment, a
+    /// screenshot), saved into a database as the program does.
+    /// </summary>
+    public class DatabaseFileJobsTests
+    {
+        [Fact]
+        public void D8_CopyPasteAndDragAddMeasurementsToTheOpenDatabase()
+        {
+            string dir = TestFolders.Create();
+            using (DeviceStandIn device = Device())
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                SaveDeviceDatasets(host, Path.Combine(dir, "A.srmdb"));
+                host.Invoke(() => { DatabaseListBaseView list = List(host, "ViewDatabase"); list.ItemList.SelectNode(list.ItemList.Nodes[0], eTreeAction.Mouse); list.SetFocus(true); });
+                Assert.Empty(Run(host, () => Click(host, "_btnCopyMarkedDatasets")));
+                Assert.Empty(Run(host, () => MainView(host).OnNewDatabase(Path.Combine(dir, "B.srmdb"))));
+                Assert.Empty(Run(host, () => Click(host, "_btnPasteToDatabase")));
+                Assert.Equal(new[] { "1.1 Spectrum", "1.2 Spectrum" }, Datasets(host).Select(d => d.Substring(0, 12)));
+
+                // the level measurement of the device memory dragged onto the database list
+                Assert.Empty(Run(host, () =>
+                {
+                    DatabaseListBaseView source = List(host, "ViewDeviceMemory");
+                    source.ItemList.SelectNode(source.ItemList.Nodes[1], eTreeAction.Mouse);
+                    DataObject dragged = new DataObject("DeviceMemoryNodes", source.ItemList.SelectedNodes);
+                    typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(List(host, "ViewDatabase").ItemList,
+                        new object[] { new DragEventArgs(dragged, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                }));
+                Assert.Equal(3, Datasets(host).Count);
+                Assert.Equal(2, host.Invoke(() => List(host, "ViewDatabase").ItemList.Nodes.Count));
+            }
+        }
+
+        [Fact]
+        public void D9_DeleteRemovesTheCheckedMeasurement_TheOthersReadBackAfterAStart()
+        {
+            string dir = TestFolders.Create();
+            List<string> saved;
+            using (DeviceStandIn device = Device())
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                SaveDeviceDatasets(host, Path.Combine(dir, "A.srmdb"));
+                saved = Datasets(host);
+                Assert.Equal(4, saved.Count);
+                host.Invoke(() => List(host, "ViewDatabase").CheckInPanel(List(host, "ViewDatabase").ItemList.Nodes[0]));
+                Assert.Equal(new[] { Text("ID_msgDeleteWarning") }, Run(host, () => Click(host, "_btnDeleteFromDatabase")));
+                Assert.Equal(2, host.Invoke(() => List(host, "ViewDatabase").ItemList.Nodes.Count));
+                Assert.Equal(new[] { "2_0.wav", "2_1_0.srmds", "S3_1_0.srmds" },
+                             Directory.GetFiles(Path.Combine(dir, "AData")).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
+            }
+            // the next start opens the last used database again
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                host.Execute("ShowDatabase");
+                Assert.Equal(saved.Skip(2), Datasets(host));
+            }
+        }
+
+        [Fact]
+        public void D10_D11_ExportToCsvFilesThenImportGivesTheSameValues()
+        {
+            string dir = TestFolders.Create();
+            string folder = Directory.CreateDirectory(Path.Combine(dir, "Export")).FullName;
+            using (DeviceStandIn device = Device())
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                SaveDeviceDatasets(host, Path.Combine(dir, "A.srmdb"));
+                List<string> saved = Datasets(host);
+                host.Invoke(() => { DatabaseListBaseView list = List(host, "ViewDatabase"); list.CheckAllItems(); list.SetFocus(true); });
+                Assert.Equal(Text("ID_ExportFinishSuccess"), Run(host, () => Click(host, "_btnExportToFile"), Wizard("ExportDbToCsvView",
+                    form =>
+                    {
+                        Field<RadioButton>(form, "_semicolonColumnSeparator").Checked = true;
+                        Field<RadioButton>(form, "_commaDecimalSeparator").Checked = true;
+                        Field<Label>(form, "_lblSelectedFolderName").Text = folder;   // as the folder dialog sets it
+                        Press(form, "ID_ButtonSave");
+                    })).Single().TrimEnd());
+                Assert.Equal(8, Directory.GetFiles(folder).Length);   // 3 headers, 3 datasets, the voice comment, the screenshot
+
+                Assert.Empty(Run(host, () => MainView(host).OnNewDatabase(Path.Combine(dir, "B.srmdb"))));
+                Assert.Empty(Run(host, () => Click(host, "_btnImportFromFile"), Wizard("ImportCsvToDbView",
+                    form => Press(form, "ID_ButtonNext"),
+                    form =>
+                    {
+                        Field<Label>(form, "_lblSelectedSourceName").Text = folder;
+                        Press(form, "ID_ButtonNext");
+                    },
+                    form => Press(form, "ID_ButtonSave"))));
+                Assert.Equal(saved, Datasets(host));
+                Assert.True(File.Exists(Path.Combine(dir, "BData", "2_0.wav")));
+            }
+        }
+
+        [Fact]
+        public void D13_D14_BackupOfTheCheckedMeasurementsThenRestoreGivesTheSameValues()
+        {
+            string dir = TestFolders.Create();
+            string zip = Path.Combine(dir, "Backup.zip");
+            Func<Func<Form, bool>> backup = () => Wizard("ExportDbZipToCsvView", form =>
+            {
+                Field<RadioButton>(form, "_rbCheckedDatasets").Checked = true;
+                Field<Label>(form, "_lblSelectedFileName").Text = zip;   // as the save dialog sets it
+                Press(form, "ID_ButtonSave");
+            });
+            using (DeviceStandIn device = Device())
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                SaveDeviceDatasets(host, Path.Combine(dir, "A.srmdb"));
+                List<string> saved = Datasets(host);
+                Assert.StartsWith(Text("ID_msgNoDatasetSelected1a"), Run(host, () => host.Execute("ZipExportDb"), backup()).Single());
+                Assert.False(File.Exists(zip));
+
+                host.Invoke(() => { DatabaseListBaseView list = List(host, "ViewDatabase"); list.CheckInPanel(list.ItemList.Nodes[1]); list.CheckInPanel(list.ItemList.Nodes[2]); });
+                Assert.Equal(new[] { Text("ID_BackupSuccess") }, Run(host, () => host.Execute("ZipExportDb"), backup()));
+                using (ZipFile file = new ZipFile(zip))
+                {
+                    Assert.Equal(new[] { "A.srmdb", "AData/2_0.wav", "AData/2_1_0.srmds", "AData/S3_1_0.srmds" },
+                                 file.Cast<ZipEntry>().Select(e => e.Name.Replace('\\', '/')).OrderBy(n => n, StringComparer.Ordinal));
+                }
+
+                Assert.Empty(Run(host, () => MainView(host).OnNewDatabase(Path.Combine(dir, "B.srmdb"))));
+                string unpacked = null;
+                Assert.Empty(Run(host, () => host.Execute("ZipImportDb"), Wizard("ImportZipToDbView",
+                    form =>
+                    {
+                        Field<Label>(form, "_lblSelectedFolderName").Text = zip;   // as the open dialog sets it
+                        form.GetType().GetMethod("CheckNextButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                        Press(form, "ID_ButtonNext");
+                    },
+                    form =>
+                    {
+                        unpacked = Field<string>(form, "_zipImportDbDir");
+                        Assert.Equal(2, Field<System.Collections.IDictionary>(form, "_listedNodes").Count);
+                        Press(form, "ID_ButtonSave");
+                    })));
+                Assert.Equal(saved.Skip(2), Datasets(host));
+                Assert.False(Directory.Exists(unpacked));
+            }
+        }
+
+        // ----- helpers -----
+
+        /// <summary>
+        /// The stand-in device, reached over the LAN interface that was chosen in an earlier session.
+        /// </summary>
+        private static DeviceStandIn Device()
+        {
+            DeviceStandIn device = new DeviceStandIn();
+            device.UseInProgram();
+            SRMUserSettings.Instance.LastUsedComInterfaceIndex = 1;
+            return device;
+        }
+
+        /// <summary>
+        /// A new database holding what the device holds: New, Read Device Memory, every node
+        /// checked, Save; then opened again, so that its list shows the rows.
+        /// </summary>
+        private static void SaveDeviceDatasets(ProgramHost host, string database)
+        {
+            host.Execute("ShowDatabase");
+            Assert.Empty(Run(host, () => MainView(host).OnNewDatabase(database)));
+            Assert.Empty(Run(host, () => Click(host, "_btnReadFromDeviceToDatabase")));
+            host.Invoke(() => List(host, "ViewDeviceMemory").CheckAllItems());
+            Assert.Empty(Run(host, () => Click(host, "_btnSaveToDatabase")));
+            Assert.Empty(Run(host, () => MainView(host).OnOpenDatabase(database)));
+        }
+
+        /// <summary>
+        /// Every dataset of the open database, loaded as the database list loads a row: its id,
+        /// mode and values (a screenshot's image size).
+        /// </summary>
+        private static List<string> Datasets(ProgramHost host)
+        {
+            return host.Invoke(() =>
+            {
+                IObjectModelService oms = host.DatabaseWorkItem.Services.Get<IObjectModelService>();
+                List<string> datasets = new List<string>();
+                foreach (IDatabaseIdxRow row in oms.DatabaseIdxFromLastUsedDatabase.DatabaseIdxList.Where(r => r.DatasetIdAsDatasetId.SubIndex != 0))
+                {
+                    oms.loadActiveDataset(DatasetOutputProcess.Reading, DatabaseType.Database, row);
+                    ISubMeasurement subMeasurement = oms.DatasetComplete.Dataset as ISubMeasurement;
+                    datasets.Add(row.DatasetIdAsDatasetId.Index + "." + row.DatasetIdAsDatasetId.SubIndex + " " + row.MeasurementTypeAsEnum + ": " + (subMeasurement == null
+                        ? ((IScreenshot)oms.DatasetComplete.Dataset).ScreenshotImage.Size.ToString()
+                        : string.Join(" ", subMeasurement.TraceCollection.SelectMany(t => t.Select(v => v.TraceValue)))));
+                }
+                return datasets;
+            });
+        }
+
+        private static DatabaseMainView MainView(ProgramHost host)
+        {
+            return host.DatabaseWorkItem.SmartParts.FindByType<DatabaseMainView>().Single();
+        }
+
+        private static DatabaseListBaseView List(ProgramHost host, string id)
+        {
+            return (DatabaseListBaseView)host.DatabaseWorkItem.SmartParts[id];
+        }
+
+        private static string Text(string id)
+        {
+            return LanguagePicker.Instance.GetValueForID(id);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>A toolbar button of the Database area clicked.</summary>
+        private static void Click(ProgramHost host, string button)
+        {
+            object item = Field<object>(MainView(host), button);
+            item.GetType().GetMethod("RaiseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+        }
+
+        /// <summary>The button with the text of the given id pressed, if a dialog shows it.</summary>
+        private static void Press(Control dialog, string textId)
+        {
+            Button button = Buttons(dialog).FirstOrDefault(b => b.Text == Text(textId) && b.Enabled && b.Visible);
+            if (button != null) button.PerformClick();
+        }
+
+        private static IEnumerable<Button> Buttons(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is Button) yield return (Button)control;
+                foreach (Button button in Buttons(control)) yield return button;
+            }
+        }
+
+        /// <summary>A wizard gone through as the user does it: one step each time it is seen.</summary>
+        private static Func<Form, bool> Wizard(string type, params Action<Form>[] steps)
+        {
+            int step = 0;
+            return form =>
+            {
+                if (form.GetType().Name != type || step == steps.Length) return false;
+                steps[step++](form);
+                return true;
+            };
+        }
+
+        /// <summary>
+        /// Runs a user action on the UI thread, answers the message boxes it opens with their
+        /// first button and hands other dialogs to aDialog. Returns the texts of the message boxes.
+        /// </summary>
+        private static List<string> Run(ProgramHost host, Action action, Func<Form, bool> aDialog = null)
+        {
+            List<string> messages = new List<string>();
+            Exception failure = null;
+            bool done = false;
+            host.Invoke(() => host.Shell.BeginInvoke(new Action(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { failure = ex; }
+                finally { done = true; }
+            })));
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (!done)
+            {
+                if (DateTime.Now > until) throw new TimeoutException(string.Join("|", messages));
+                Thread.Sleep(100);
+                host.Invoke(() =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != host.Shell).ToList())
+                    {
+                        if (form is MessageBoxView)
+                        {
+                            messages.Add(form.Controls.OfType<Label>().Single().Text);
+                            ((Button)form.AcceptButton).PerformClick();
+                        }
+                        else if (aDialog != null)
+                        {
+                            aDialog(form);
+                        }
+                    }
+                });
+            }
+            if (failure != null) throw new InvalidOperationException("The action failed.", failure);
+            host.Idle();
+            return messages;
+        }
+    }
+}
