@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Jalvanor.SRM3006.Shell;
@@ -10,26 +12,53 @@ namespace SRM3006.Tests
     /// <summary>
     /// The program started as Program.Main starts it (ShellApplication.Run: services, shell, the
     /// modules of ProfileCatalog.xml, OnExtendMenu, OnInitialSelect, the main window), on its own
-    /// UI thread. Test code runs on that thread through Invoke; Dispose closes the main window.
+    /// UI thread (one for the whole test run). Test code runs on that thread through Invoke;
+    /// Dispose closes the main window.
     /// </summary>
     internal sealed class ProgramHost : IDisposable
     {
-        private readonly ShellApplication _application = new ShellApplication();
-        private readonly Thread _thread;
+        /// <summary>
+        /// Every host of the test run runs on this one UI thread: Mono's WinForms posts the work
+        /// of a synchronization context (EventFilter, BeginInvoke after a modal dialog) to the
+        /// thread that used it first, so a program on a later thread would never get it.
+        /// </summary>
+        private static readonly BlockingCollection<Action> s_runs = new BlockingCollection<Action>();
+
+        private readonly ManualResetEvent _ended = new ManualResetEvent(false);
+        private volatile ShellApplication _application;
+        private SynchronizationContext _uiContext;
         private Exception _failure;
+
+        static ProgramHost()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action run in s_runs.GetConsumingEnumerable()) run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
 
         private ProgramHost()
         {
-            _thread = new Thread(() =>
+            // The application is built on the UI thread, as Program.Main does, and Invoke sends
+            // through the WinForms synchronization context it sets there: under Mono the shell
+            // form's own Invoke ran the code on the calling thread.
+            s_runs.Add(() =>
             {
-                try { _application.Run(); }
+                try
+                {
+                    ShellApplication application = new ShellApplication();
+                    _uiContext = SynchronizationContext.Current;
+                    _application = application;
+                    _application.Run();
+                }
                 catch (Exception ex) { _failure = ex; }
+                finally { _ended.Set(); }
             });
-            _thread.SetApartmentState(ApartmentState.STA);
-            _thread.IsBackground = true;
-            _thread.Start();
             DateTime until = DateTime.Now.AddSeconds(60);
-            while (_failure == null && (Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
+            while (_failure == null && (_application == null || Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
             {
                 if (DateTime.Now > until) throw new TimeoutException("The main window did not appear.");
                 Thread.Sleep(50);
@@ -60,12 +89,20 @@ namespace SRM3006.Tests
 
         public T Invoke<T>(Func<T> code)
         {
-            return (T)Shell.Invoke(code);
+            T result = default(T);
+            Exception error = null;
+            _uiContext.Send(state =>
+            {
+                try { result = code(); }
+                catch (Exception ex) { error = ex; }
+            }, null);
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            return result;
         }
 
         public void Invoke(Action code)
         {
-            Shell.Invoke(code);
+            Invoke(() => { code(); return true; });
         }
 
         /// <summary>Runs a command as its toolbar button does.</summary>
@@ -93,10 +130,10 @@ namespace SRM3006.Tests
 
         public void Dispose()
         {
-            if (Shell != null && _thread.IsAlive)
+            if (Shell != null && !_ended.WaitOne(0))
             {
-                Shell.BeginInvoke(new Action(() => Shell.Close()));
-                _thread.Join(30000);
+                _uiContext.Post(state => Shell.Close(), null);
+                _ended.WaitOne(30000);
             }
         }
 
