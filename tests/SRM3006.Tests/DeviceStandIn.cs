@@ -17,7 +17,7 @@ namespace SRM3006.Tests
 
         public DeviceStandIn(string dataFile = null)
         {
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(DeviceStandIn).Assembly.Location), "SRM3006Device.exe");
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SRM3006Device.exe");
             string arguments = "0" + (dataFile == null ? "" : " \"" + dataFile + "\"");
             bool mono = Type.GetType("Mono.Runtime") != null;
             ProcessStartInfo start = new ProcessStartInfo(mono ? Process.GetCurrentProcess().MainModule.FileName : exe,

@@ -145,6 +145,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
                 return first + DateIndex;
             if (!measurement.TrySetStoringData(storingMode, storingDate))
                 return first + StoringModeIndex;
+            // the image of a screenshot was stored with it
+            if (isScreenshot && !measurement.GetSubmeasurement(1).TrySetStoringData(storingMode, storingDate))
+                return first + StoringModeIndex;
 
             bool voice;
             if (!ValueConverterDeviceCommunication3006.GetVoice(Fields[first + VoiceIndex], out voice))
