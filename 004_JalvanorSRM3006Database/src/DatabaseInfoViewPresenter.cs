@@ -55,6 +55,7 @@ namespace Jalvanor.SRM3006.Database
 				// an existing older database that did not have the sites.csv
 				// file.  Also serves for new users (additional safety).
 				//
+				Directory.CreateDirectory(SRMUserSettings.Instance.SelectedDatabaseDirectory);
 				if (siteFile.Length == 0)
 				{
 					// An empty configured path is replaced by the default path and saved even when

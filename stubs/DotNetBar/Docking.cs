@@ -1,7 +1,8 @@
 // Stand-in for DotNetBar docking: DotNetBarManager (its dock sites, SaveLayout/LoadLayout to an XML
 // layout file), DockSite (lays its bars out after its DocumentDockContainer tree), PanelDockContainer
 // and the DocumentDockContainer/DocumentBarContainer layout tree. Bars stay docked where the designer
-// put them; the layout file keeps the sizes of the dock sites and bars and each bar's selected tab.
+// put them; the user resizes them with the splitters between them and at a side site's inner edge;
+// the layout file keeps the sizes of the dock sites and bars and each bar's selected tab.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -21,6 +22,9 @@ namespace DevComponents.DotNetBar
         internal abstract int LayoutHeight { get; }
 
         internal abstract void CollectBars(List<DocumentBarContainer> bars);
+
+        /// <summary>Widens (horizontal) or heightens the part by a number of pixels.</summary>
+        internal abstract void Resize(bool horizontal, int pixels);
     }
 
     /// <summary>A bar in the layout tree with its size.</summary>
@@ -43,6 +47,18 @@ namespace DevComponents.DotNetBar
         internal override void CollectBars(List<DocumentBarContainer> bars)
         {
             bars.Add(this);
+        }
+
+        internal override void Resize(bool horizontal, int pixels)
+        {
+            if (horizontal)
+            {
+                Width += pixels;
+            }
+            else
+            {
+                Height += pixels;
+            }
         }
     }
 
@@ -92,10 +108,30 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>Along its orientation the last part takes the pixels, across it every part.</summary>
+        internal override void Resize(bool horizontal, int pixels)
+        {
+            List<DocumentBaseContainer> visible = Documents.FindAll(d => d.HasVisibleBar);
+            if (visible.Count == 0)
+            {
+                return;
+            }
+            if (horizontal == (Orientation == eOrientation.Horizontal))
+            {
+                visible[visible.Count - 1].Resize(horizontal, pixels);
+                return;
+            }
+            foreach (DocumentBaseContainer document in visible)
+            {
+                document.Resize(horizontal, pixels);
+            }
+        }
+
         /// <summary>
-        /// Shares the rectangle among the children with visible bars, in proportion to their sizes.
+        /// Shares the rectangle among the children with visible bars, in proportion to their sizes,
+        /// and notes the splitter between each two of them.
         /// </summary>
-        internal static void Arrange(DocumentBaseContainer container, Rectangle bounds)
+        internal static void Arrange(DocumentBaseContainer container, Rectangle bounds, List<DockSplitter> splitters)
         {
             DocumentBarContainer barContainer = container as DocumentBarContainer;
             if (barContainer != null)
@@ -123,10 +159,33 @@ namespace DevComponents.DotNetBar
                 int length = i == visible.Count - 1 ? end - position : (int)((long)Math.Max(0, space) * nominal / Math.Max(1, total));
                 Rectangle part = horizontal ? new Rectangle(position, bounds.Y, Math.Max(0, length), bounds.Height)
                                             : new Rectangle(bounds.X, position, bounds.Width, Math.Max(0, length));
-                Arrange(visible[i], part);
+                Arrange(visible[i], part, splitters);
+                if (i < visible.Count - 1)
+                {
+                    Rectangle gap = horizontal ? new Rectangle(position + length, bounds.Y, SplitterWidth, bounds.Height)
+                                               : new Rectangle(bounds.X, position + length, bounds.Width, SplitterWidth);
+                    splitters.Add(new DockSplitter(gap, horizontal, visible[i], visible[i + 1]));
+                }
                 position += length + SplitterWidth;
             }
         }
+    }
+
+    /// <summary>The splitter between two parts of a dock site, which moves the border between them.</summary>
+    internal class DockSplitter
+    {
+        public DockSplitter(Rectangle bounds, bool horizontal, DocumentBaseContainer before, DocumentBaseContainer after)
+        {
+            Bounds = bounds;
+            Horizontal = horizontal;
+            Before = before;
+            After = after;
+        }
+
+        public Rectangle Bounds { get; }
+        public bool Horizontal { get; }
+        public DocumentBaseContainer Before { get; }
+        public DocumentBaseContainer After { get; }
     }
 
     /// <summary>
@@ -135,8 +194,13 @@ namespace DevComponents.DotNetBar
     /// </summary>
     public class DockSite : Control
     {
+        private const int MinimumSize = 20;
+        private readonly List<DockSplitter> _splitters = new List<DockSplitter>();
         private DocumentDockContainer _documentDockContainer;
         private int _extent;
+        private DockSplitter _dragSplitter;
+        private bool _dragEdge;
+        private Point _dragPoint;
 
         public DockSite()
         {
@@ -243,7 +307,114 @@ namespace DevComponents.DotNetBar
                     }
                 }
             }
-            DocumentDockContainer.Arrange(_documentDockContainer, ClientRectangle);
+            Rectangle bars = ClientRectangle;
+            Rectangle edge = EdgeSplitter;
+            if (Dock == DockStyle.Left || Dock == DockStyle.Right)
+            {
+                bars.Width -= edge.Width;
+                bars.X = Dock == DockStyle.Right ? edge.Right : 0;
+            }
+            else if (Dock == DockStyle.Top || Dock == DockStyle.Bottom)
+            {
+                bars.Height -= edge.Height;
+                bars.Y = Dock == DockStyle.Bottom ? edge.Bottom : 0;
+            }
+            _splitters.Clear();
+            DocumentDockContainer.Arrange(_documentDockContainer, bars, _splitters);
+        }
+
+        /// <summary>The splitter along a side site's inner edge, which sizes the site.</summary>
+        private Rectangle EdgeSplitter
+        {
+            get
+            {
+                int width = DocumentDockContainer.SplitterWidth;
+                switch (Dock)
+                {
+                    case DockStyle.Left: return new Rectangle(Width - width, 0, width, Height);
+                    case DockStyle.Right: return new Rectangle(0, 0, width, Height);
+                    case DockStyle.Top: return new Rectangle(0, Height - width, Width, width);
+                    case DockStyle.Bottom: return new Rectangle(0, 0, Width, width);
+                    default: return Rectangle.Empty;
+                }
+            }
+        }
+
+        /// <summary>The sizes that the bars have on screen become their sizes in the layout.</summary>
+        internal void KeepBarSizes()
+        {
+            foreach (DocumentBarContainer container in BarContainers)
+            {
+                if (container.Bar.OwnVisible && container.Bar.Width > 0 && container.Bar.Height > 0)
+                {
+                    container.Width = container.Bar.Width;
+                    container.Height = container.Bar.Height;
+                }
+            }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            _dragEdge = EdgeSplitter.Contains(e.Location);
+            _dragSplitter = _dragEdge ? null : _splitters.Find(splitter => splitter.Bounds.Contains(e.Location));
+            _dragPoint = MousePosition;
+            if (_dragSplitter != null)
+            {
+                KeepBarSizes();
+            }
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (!_dragEdge && _dragSplitter == null)
+            {
+                DockSplitter hover = _splitters.Find(splitter => splitter.Bounds.Contains(e.Location));
+                bool horizontal = EdgeSplitter.Contains(e.Location) ? IsVerticalEdge : hover != null && hover.Horizontal;
+                Cursor = EdgeSplitter.Contains(e.Location) || hover != null ? (horizontal ? Cursors.VSplit : Cursors.HSplit) : Cursors.Default;
+                return;
+            }
+            Point point = MousePosition;
+            int dx = point.X - _dragPoint.X;
+            int dy = point.Y - _dragPoint.Y;
+            if (_dragEdge)
+            {
+                int grow = Dock == DockStyle.Left ? dx : Dock == DockStyle.Right ? -dx : Dock == DockStyle.Top ? dy : -dy;
+                int size = Math.Max(MinimumSize, (IsVerticalEdge ? Width : Height) + grow);
+                if (IsVerticalEdge)
+                {
+                    Width = size;
+                }
+                else
+                {
+                    Height = size;
+                }
+                _extent = size;
+            }
+            else
+            {
+                bool horizontal = _dragSplitter.Horizontal;
+                int move = horizontal ? dx : dy;
+                int before = horizontal ? _dragSplitter.Before.LayoutWidth : _dragSplitter.Before.LayoutHeight;
+                int after = horizontal ? _dragSplitter.After.LayoutWidth : _dragSplitter.After.LayoutHeight;
+                move = Math.Max(MinimumSize - before, Math.Min(after - MinimumSize, move));
+                _dragSplitter.Before.Resize(horizontal, move);
+                _dragSplitter.After.Resize(horizontal, -move);
+                PerformLayout();
+            }
+            _dragPoint = point;
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            _dragEdge = false;
+            _dragSplitter = null;
         }
 
         protected override void OnControlAdded(ControlEventArgs e)
@@ -322,15 +493,11 @@ namespace DevComponents.DotNetBar
                 XmlElement siteElement = document.CreateElement("DockSite");
                 siteElement.SetAttribute("Name", site.Name);
                 siteElement.SetAttribute("Extent", site.Extent.ToString(CultureInfo.InvariantCulture));
+                site.KeepBarSizes();
                 foreach (DocumentBarContainer container in site.BarContainers)
                 {
                     XmlElement barElement = document.CreateElement("Bar");
                     barElement.SetAttribute("Name", container.Bar.Name);
-                    if (container.Bar.OwnVisible && container.Bar.Width > 0 && container.Bar.Height > 0)
-                    {
-                        container.Width = container.Bar.Width;
-                        container.Height = container.Bar.Height;
-                    }
                     barElement.SetAttribute("Width", container.Width.ToString(CultureInfo.InvariantCulture));
                     barElement.SetAttribute("Height", container.Height.ToString(CultureInfo.InvariantCulture));
                     if (container.Bar.SelectedTab != null)

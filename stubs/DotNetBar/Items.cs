@@ -19,6 +19,7 @@ namespace DevComponents.DotNetBar
         private bool _enabled = true;
         private bool _visible = true;
         private bool _beginGroup;
+        private string _tooltip;
 
         protected BaseItem()
         {
@@ -64,7 +65,12 @@ namespace DevComponents.DotNetBar
             set { _beginGroup = value; Refresh(); }
         }
 
-        public string Tooltip { get; set; }
+        public string Tooltip
+        {
+            get { return _tooltip; }
+            set { _tooltip = value; Refresh(); }
+        }
+
         public bool GlobalItem { get; set; } = true;
         public bool CanCustomize { get; set; } = true;
         public AccessibleRole AccessibleRole { get; set; }
@@ -277,25 +283,28 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>
-    /// A button: its image, else its text; with sub-items it opens them as a menu.
+    /// A button: its image, else its text; with sub-items it opens them as a menu. A blank image
+    /// (every pixel transparent, as the program's placeholder images are) counts as no image: the
+    /// button then shows its tooltip, else its text, so that it can be seen and found.
     /// </summary>
     public class ButtonItem : BaseItem
     {
         private Image _image;
         private Icon _icon;
+        private Image _displayImage;
         private Color _foreColor = Color.Empty;
         private bool _checked;
 
         public Image Image
         {
             get { return _image; }
-            set { _image = value; Refresh(); }
+            set { _image = value; UpdateDisplayImage(); }
         }
 
         public Icon Icon
         {
             get { return _icon; }
-            set { _icon = value; Refresh(); }
+            set { _icon = value; UpdateDisplayImage(); }
         }
 
         public Color ForeColor
@@ -320,16 +329,74 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        internal Image DisplayImage => _image ?? (_icon != null ? _icon.ToBitmap() : null);
+        /// <summary>The image drawn for the item: none when it has none or only a blank one.</summary>
+        internal Image DisplayImage => _displayImage;
+
+        /// <summary>True when the item has an image, but a blank one.</summary>
+        private bool BlankImage => _displayImage == null && (_image != null || _icon != null);
+
+        /// <summary>What the item shows when it draws no image.</summary>
+        private string Caption => BlankImage && !String.IsNullOrEmpty(Tooltip) ? Tooltip : Text;
+
+        /// <summary>In place of a blank image the caption takes two lines, as narrow as they allow.</summary>
+        private Size CaptionSize(Graphics g, Bar bar)
+        {
+            if (!BlankImage)
+            {
+                return TextRenderer.MeasureText(g, Caption, bar.Font);
+            }
+            Size size = TextRenderer.MeasureText(g, Caption, bar.Font);
+            int twoLines = 2 * size.Height;
+            int width = bar.ImagePixels;
+            foreach (string word in Caption.Split(' '))
+            {
+                width = Math.Max(width, TextRenderer.MeasureText(g, word, bar.Font).Width);
+            }
+            do
+            {
+                size = TextRenderer.MeasureText(g, Caption, bar.Font, new Size(width, int.MaxValue), CaptionFormat);
+                width += 8;
+            }
+            while (size.Height > twoLines && width < 400);
+            return size;
+        }
+
+        private TextFormatFlags CaptionFormat => TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter
+                                                 | (BlankImage ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
+
+        private void UpdateDisplayImage()
+        {
+            Image image = _image ?? (_icon != null ? _icon.ToBitmap() : null);
+            _displayImage = image != null && !IsBlank(image) ? image : null;
+            Refresh();
+        }
+
+        private static bool IsBlank(Image image)
+        {
+            using (Bitmap bitmap = new Bitmap(image))
+            {
+                for (int y = 0; y < bitmap.Height; y++)
+                {
+                    for (int x = 0; x < bitmap.Width; x++)
+                    {
+                        if (bitmap.GetPixel(x, y).A != 0)
+                        {
+                            return false;
+                        }
+                    }
+                }
+            }
+            return true;
+        }
 
         internal override Size Measure(Graphics g, Bar bar)
         {
             int arrow = SubItems.Count > 0 ? 12 : 0;
-            if (_image != null || _icon != null)
+            if (_displayImage != null)
             {
                 return new Size(bar.ImagePixels + 8 + arrow, bar.ImagePixels + 8);
             }
-            Size text = TextRenderer.MeasureText(g, Text, bar.Font);
+            Size text = CaptionSize(g, bar);
             return new Size(text.Width + 12 + arrow, Math.Max(text.Height + 8, 22));
         }
 
@@ -380,8 +447,7 @@ namespace DevComponents.DotNetBar
             else
             {
                 Color fore = !Enabled ? SystemColors.GrayText : _foreColor.IsEmpty ? bar.ForeColor : _foreColor;
-                TextRenderer.DrawText(g, Text, bar.Font, content, fore,
-                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+                TextRenderer.DrawText(g, Caption, bar.Font, Rectangle.Inflate(content, -6, 0), fore, CaptionFormat);
             }
             if (arrow > 0)
             {

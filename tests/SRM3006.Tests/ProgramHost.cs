@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.Shell;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
@@ -35,6 +38,12 @@ namespace SRM3006.Tests
                 Thread.Sleep(50);
             }
             if (_failure != null) throw new InvalidOperationException("The program did not start.", _failure);
+            // The modules' views load while the window first shows: wait until the UI thread is idle.
+            ManualResetEvent idle = new ManualResetEvent(false);
+            EventHandler onIdle = (s, e) => idle.Set();
+            Invoke(() => Application.Idle += onIdle);
+            idle.WaitOne(60000);
+            Invoke(() => Application.Idle -= onIdle);
         }
 
         public static ProgramHost Start()
@@ -80,6 +89,69 @@ namespace SRM3006.Tests
             Invoke(() => RootWorkItem.EventTopics[topic].Fire(Shell, args, RootWorkItem, PublicationScope.Global));
         }
 
+        /// <summary>
+        /// Runs a user action on the UI thread that may open modal dialogs (file dialogs, message
+        /// boxes, forms): each dialog that shows is handed to answer, on the UI thread, to act on
+        /// it as the user would, until the action has returned.
+        /// </summary>
+        public void Run(Action action, Action<Form> answer)
+        {
+            bool done = false;
+            Exception failure = null;
+            Shell.BeginInvoke(new Action(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { failure = ex; }
+                finally { done = true; }
+            }));
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (!done)
+            {
+                if (DateTime.Now > until) throw new TimeoutException("The action did not end.");
+                Thread.Sleep(100);
+                Invoke(() =>
+                {
+                    List<Form> forms = new List<Form>();
+                    foreach (Form form in Application.OpenForms)
+                        if (form != Shell && form.Visible) forms.Add(form);
+                    forms.ForEach(answer);
+                });
+            }
+            if (failure != null) throw new InvalidOperationException("The action failed.", failure);
+        }
+
+        /// <summary>A control or item that a view or form keeps in a field of its own.</summary>
+        public static T Field<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Clicks a button or toolbar item that a view or form keeps in a field, as the user does.</summary>
+        public static void Click(object owner, string field)
+        {
+            Click(Field<object>(owner, field));
+        }
+
+        /// <summary>Clicks a button or toolbar item as the user does.</summary>
+        public static void Click(object item)
+        {
+            if (item is Button)
+                ((Button)item).PerformClick();
+            else
+                item.GetType().GetMethod("RaiseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+        }
+
+        /// <summary>Types a path into a file dialog and confirms it, as the user does.</summary>
+        public static void AnswerFileDialog(Form dialog, string path)
+        {
+            foreach (Control control in dialog.Controls)
+                if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                    control.Text = path;
+            foreach (Control control in dialog.Controls)
+                if (control is Button && (control.Text == "Save" || control.Text == "Open"))
+                    ((Button)control).PerformClick();
+        }
+
         /// <summary>Lets the UI thread handle what is queued (timers, BeginInvoke, paint).</summary>
         public void Idle(int milliseconds = 300)
         {
@@ -98,6 +170,9 @@ namespace SRM3006.Tests
                 Shell.BeginInvoke(new Action(() => Shell.Close()));
                 _thread.Join(30000);
             }
+            // The next program reads the user settings anew, as a new process does; the views of
+            // this one stay subscribed to the old settings object only.
+            typeof(SRMUserSettings).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         private static WorkItem FindWorkItem(WorkItem workItem, string controllerTypeName)

@@ -28,7 +28,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
         private string _selectedFileReportDirectory;
         private string _selectedConfigurationLibraryDirectory;
         private string _selectedConfigurationLibraryFile;
-        private string _siteDataFileFullPath;
+        private string _siteDataFileFullPath = String.Empty;
         private string _lastUsedMapService = String.Empty;
         private string _lastUsedComPort = String.Empty;
         private int _lastUsedComInterfaceIndex;
@@ -67,7 +67,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
             _selectedFileReportDirectory = Path.Combine(dataFolder, "Report");
             _selectedConfigurationLibraryDirectory = Path.Combine(dataFolder, "Configuration");
             _selectedConfigurationLibraryFile = Path.Combine(_selectedConfigurationLibraryDirectory, "Configuration.srmlib");
-            _siteDataFileFullPath = Path.Combine(_selectedDatabaseDirectory, "sites.csv");
 
             System.Configuration.Configuration userConfiguration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
             _filePath = Path.Combine(Path.GetDirectoryName(userConfiguration.FilePath), FileName);
@@ -131,7 +130,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Miscellaneous
         }
 
         /// <summary>
-        /// The file of known sites.
+        /// The file of known sites; empty until the Database area first sets its default (a
+        /// sites.csv in the database folder).
         /// </summary>
         public string SiteDataFileFullPath
         {
