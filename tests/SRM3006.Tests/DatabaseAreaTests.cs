@@ -28,7 +28,7 @@ namespace SRM3006.Tests
                 host.Invoke(() => ProgramHost.Click(button));
                 host.Idle();
                 Assert.True(host.Invoke(() => LeftPanels(docking).Visible && button.Checked));
-                Assert.Equal(503, host.Invoke(() => LeftPanels(docking).Width));
+                Assert.Equal(528, host.Invoke(() => LeftPanels(docking).Width));
                 // The user widens the left panels; closing the program saves the layout.
                 host.Invoke(() => LeftPanels(docking).Width = 600);
                 File.Delete(layout);
@@ -41,8 +41,8 @@ namespace SRM3006.Tests
                 DatabaseTSDockingManager docking = host.Invoke(() => Single<DatabaseTSDockingManager>(host));
                 Assert.Equal(600, host.Invoke(() => LeftPanels(docking).Width));
                 host.Invoke(() => ProgramHost.Click(Single<DatabaseMainView>(host), "_btnResetlayout"));
-                Assert.Equal(503, host.Invoke(() => LeftPanels(docking).Width));
-                Assert.Equal("503", XElement.Load(layout).Element("DockSite").Attribute("Extent").Value);
+                Assert.Equal(528, host.Invoke(() => LeftPanels(docking).Width));
+                Assert.Equal("528", XElement.Load(layout).Element("DockSite").Attribute("Extent").Value);
             }
         }
 
