@@ -194,7 +194,7 @@ namespace DevComponents.DotNetBar
     /// </summary>
     public class DockSite : Control
     {
-        private const int MinimumSize = 20;
+        private const int MinimumPartSize = 20;
         private readonly List<DockSplitter> _splitters = new List<DockSplitter>();
         private DocumentDockContainer _documentDockContainer;
         private int _extent;
@@ -385,7 +385,7 @@ namespace DevComponents.DotNetBar
             if (_dragEdge)
             {
                 int grow = Dock == DockStyle.Left ? dx : Dock == DockStyle.Right ? -dx : Dock == DockStyle.Top ? dy : -dy;
-                int size = Math.Max(MinimumSize, (IsVerticalEdge ? Width : Height) + grow);
+                int size = Math.Max(MinimumPartSize, (IsVerticalEdge ? Width : Height) + grow);
                 if (IsVerticalEdge)
                 {
                     Width = size;
@@ -402,7 +402,7 @@ namespace DevComponents.DotNetBar
                 int move = horizontal ? dx : dy;
                 int before = horizontal ? _dragSplitter.Before.LayoutWidth : _dragSplitter.Before.LayoutHeight;
                 int after = horizontal ? _dragSplitter.After.LayoutWidth : _dragSplitter.After.LayoutHeight;
-                move = Math.Max(MinimumSize - before, Math.Min(after - MinimumSize, move));
+                move = Math.Max(MinimumPartSize - before, Math.Min(after - MinimumPartSize, move));
                 _dragSplitter.Before.Resize(horizontal, move);
                 _dragSplitter.After.Resize(horizontal, -move);
                 PerformLayout();

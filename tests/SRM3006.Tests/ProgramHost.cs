@@ -92,7 +92,8 @@ namespace SRM3006.Tests
         /// <summary>
         /// Runs a user action on the UI thread that may open modal dialogs (file dialogs, message
         /// boxes, forms): each dialog that shows is handed to answer, on the UI thread, to act on
-        /// it as the user would, until the action has returned.
+        /// it as the user would, until the action has returned. An answer that opens a further
+        /// dialog posts its click (BeginInvoke).
         /// </summary>
         public void Run(Action action, Action<Form> answer)
         {
