@@ -1,8 +1,9 @@
 using System;
-using System.Collections.Concurrent;
-using System.Runtime.ExceptionServices;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.Shell;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
@@ -12,58 +13,37 @@ namespace SRM3006.Tests
     /// <summary>
     /// The program started as Program.Main starts it (ShellApplication.Run: services, shell, the
     /// modules of ProfileCatalog.xml, OnExtendMenu, OnInitialSelect, the main window), on its own
-    /// UI thread (one for the whole test run). Test code runs on that thread through Invoke;
-    /// Dispose closes the main window.
+    /// UI thread. Test code runs on that thread through Invoke; Dispose closes the main window.
     /// </summary>
     internal sealed class ProgramHost : IDisposable
     {
-        /// <summary>
-        /// Every host of the test run runs on this one UI thread: Mono's WinForms posts the work
-        /// of a synchronization context (EventFilter, BeginInvoke after a modal dialog) to the
-        /// thread that used it first, so a program on a later thread would never get it.
-        /// </summary>
-        private static readonly BlockingCollection<Action> s_runs = new BlockingCollection<Action>();
-
-        private readonly ManualResetEvent _ended = new ManualResetEvent(false);
-        private volatile ShellApplication _application;
-        private SynchronizationContext _uiContext;
+        private readonly ShellApplication _application = new ShellApplication();
+        private readonly Thread _thread;
         private Exception _failure;
-
-        static ProgramHost()
-        {
-            Thread thread = new Thread(() =>
-            {
-                foreach (Action run in s_runs.GetConsumingEnumerable()) run();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-        }
 
         private ProgramHost()
         {
-            // The application is built on the UI thread, as Program.Main does, and Invoke sends
-            // through the WinForms synchronization context it sets there: under Mono the shell
-            // form's own Invoke ran the code on the calling thread.
-            s_runs.Add(() =>
+            _thread = new Thread(() =>
             {
-                try
-                {
-                    ShellApplication application = new ShellApplication();
-                    _uiContext = SynchronizationContext.Current;
-                    _application = application;
-                    _application.Run();
-                }
+                try { _application.Run(); }
                 catch (Exception ex) { _failure = ex; }
-                finally { _ended.Set(); }
             });
+            _thread.SetApartmentState(ApartmentState.STA);
+            _thread.IsBackground = true;
+            _thread.Start();
             DateTime until = DateTime.Now.AddSeconds(60);
-            while (_failure == null && (_application == null || Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
+            while (_failure == null && (Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
             {
                 if (DateTime.Now > until) throw new TimeoutException("The main window did not appear.");
                 Thread.Sleep(50);
             }
             if (_failure != null) throw new InvalidOperationException("The program did not start.", _failure);
+            // The modules' views load while the window first shows: wait until the UI thread is idle.
+            ManualResetEvent idle = new ManualResetEvent(false);
+            EventHandler onIdle = (s, e) => idle.Set();
+            Invoke(() => Application.Idle += onIdle);
+            idle.WaitOne(60000);
+            Invoke(() => Application.Idle -= onIdle);
         }
 
         public static ProgramHost Start()
@@ -89,20 +69,12 @@ namespace SRM3006.Tests
 
         public T Invoke<T>(Func<T> code)
         {
-            T result = default(T);
-            Exception error = null;
-            _uiContext.Send(state =>
-            {
-                try { result = code(); }
-                catch (Exception ex) { error = ex; }
-            }, null);
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-            return result;
+            return (T)Shell.Invoke(code);
         }
 
         public void Invoke(Action code)
         {
-            Invoke(() => { code(); return true; });
+            Shell.Invoke(code);
         }
 
         /// <summary>Runs a command as its toolbar button does.</summary>
@@ -115,6 +87,70 @@ namespace SRM3006.Tests
         public void Fire(string topic, EventArgs args)
         {
             Invoke(() => RootWorkItem.EventTopics[topic].Fire(Shell, args, RootWorkItem, PublicationScope.Global));
+        }
+
+        /// <summary>
+        /// Runs a user action on the UI thread that may open modal dialogs (file dialogs, message
+        /// boxes, forms): each dialog that shows is handed to answer, on the UI thread, to act on
+        /// it as the user would, until the action has returned. An answer that opens a further
+        /// dialog posts its click (BeginInvoke).
+        /// </summary>
+        public void Run(Action action, Action<Form> answer)
+        {
+            bool done = false;
+            Exception failure = null;
+            Shell.BeginInvoke(new Action(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { failure = ex; }
+                finally { done = true; }
+            }));
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (!done)
+            {
+                if (DateTime.Now > until) throw new TimeoutException("The action did not end.");
+                Thread.Sleep(100);
+                Invoke(() =>
+                {
+                    List<Form> forms = new List<Form>();
+                    foreach (Form form in Application.OpenForms)
+                        if (form != Shell && form.Visible) forms.Add(form);
+                    forms.ForEach(answer);
+                });
+            }
+            if (failure != null) throw new InvalidOperationException("The action failed.", failure);
+        }
+
+        /// <summary>A control or item that a view or form keeps in a field of its own.</summary>
+        public static T Field<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Clicks a button or toolbar item that a view or form keeps in a field, as the user does.</summary>
+        public static void Click(object owner, string field)
+        {
+            Click(Field<object>(owner, field));
+        }
+
+        /// <summary>Clicks a button or toolbar item as the user does.</summary>
+        public static void Click(object item)
+        {
+            if (item is Button)
+                ((Button)item).PerformClick();
+            else
+                item.GetType().GetMethod("RaiseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+        }
+
+        /// <summary>Types a path into a file dialog and confirms it, as the user does.</summary>
+        public static void AnswerFileDialog(Form dialog, string path)
+        {
+            foreach (Control control in dialog.Controls)
+                if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                    control.Text = path;
+            foreach (Control control in dialog.Controls)
+                if (control is Button && (control.Text == "Save" || control.Text == "Open"))
+                    ((Button)control).PerformClick();
         }
 
         /// <summary>Lets the UI thread handle what is queued (timers, BeginInvoke, paint).</summary>
@@ -130,11 +166,14 @@ namespace SRM3006.Tests
 
         public void Dispose()
         {
-            if (Shell != null && !_ended.WaitOne(0))
+            if (Shell != null && _thread.IsAlive)
             {
-                _uiContext.Post(state => Shell.Close(), null);
-                _ended.WaitOne(30000);
+                Shell.BeginInvoke(new Action(() => Shell.Close()));
+                _thread.Join(30000);
             }
+            // The next program reads the user settings anew, as a new process does; the views of
+            // this one stay subscribed to the old settings object only.
+            typeof(SRMUserSettings).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         private static WorkItem FindWorkItem(WorkItem workItem, string controllerTypeName)
