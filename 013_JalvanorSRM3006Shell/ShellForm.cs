@@ -96,9 +96,14 @@ namespace Jalvanor.SRM3006.Shell
             }
         }
 
+        /// <summary>
+        /// The user settings chosen while the program ran (the device interface) are kept for the
+        /// next start.
+        /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             WorkItem.EventTopics["OnCloseApplication"].Fire(this, EventArgs.Empty, WorkItem, PublicationScope.Global);
+            SRMUserSettings.Instance.SaveSettings();
             base.OnFormClosed(e);
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
@@ -13,26 +14,50 @@ namespace SRM3006.Tests
     /// <summary>
     /// The program started as Program.Main starts it (ShellApplication.Run: services, shell, the
     /// modules of ProfileCatalog.xml, OnExtendMenu, OnInitialSelect, the main window), on its own
-    /// UI thread. Test code runs on that thread through Invoke; Dispose closes the main window.
+    /// UI thread (one for the whole test run). Test code runs on that thread through Invoke;
+    /// Dispose closes the main window.
     /// </summary>
     internal sealed class ProgramHost : IDisposable
     {
-        private readonly ShellApplication _application = new ShellApplication();
-        private readonly Thread _thread;
+        /// <summary>
+        /// Every host of the test run runs on this one UI thread: Mono's WinForms posts the work
+        /// of a synchronization context (a BackgroundWorker's completion, BeginInvoke after a
+        /// modal dialog) to the thread that used it first, so a program on a later thread would
+        /// never get it.
+        /// </summary>
+        private static readonly BlockingCollection<Action> s_runs = new BlockingCollection<Action>();
+
+        private readonly ManualResetEvent _ended = new ManualResetEvent(false);
+        private volatile ShellApplication _application;
         private Exception _failure;
+
+        static ProgramHost()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action run in s_runs.GetConsumingEnumerable()) run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
 
         private ProgramHost()
         {
-            _thread = new Thread(() =>
+            s_runs.Add(() =>
             {
-                try { _application.Run(); }
+                // Built on the UI thread, as Program.Main does: the WinForms synchronization context
+                // that it sets there brings the BackgroundWorkers' completions back to that thread.
+                try
+                {
+                    _application = new ShellApplication();
+                    _application.Run();
+                }
                 catch (Exception ex) { _failure = ex; }
+                finally { _ended.Set(); }
             });
-            _thread.SetApartmentState(ApartmentState.STA);
-            _thread.IsBackground = true;
-            _thread.Start();
             DateTime until = DateTime.Now.AddSeconds(60);
-            while (_failure == null && (Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
+            while (_failure == null && (_application == null || Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
             {
                 if (DateTime.Now > until) throw new TimeoutException("The main window did not appear.");
                 Thread.Sleep(50);
@@ -166,10 +191,10 @@ namespace SRM3006.Tests
 
         public void Dispose()
         {
-            if (Shell != null && _thread.IsAlive)
+            if (Shell != null && !_ended.WaitOne(0))
             {
                 Shell.BeginInvoke(new Action(() => Shell.Close()));
-                _thread.Join(30000);
+                _ended.WaitOne(30000);
             }
             // The next program reads the user settings anew, as a new process does; the views of
             // this one stay subscribed to the old settings object only.
