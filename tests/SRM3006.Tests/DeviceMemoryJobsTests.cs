@@ -1,16 +1,26 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
+using Jalvanor.SRM3006.Database;
 using Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView;
 using Jalvanor.SRM3006.Database.Views.DeviceMemoryView;
+using Jalvanor.SRM3006.Database.Views.GeneralInfoView;
 using Jalvanor.SRM3006.Infrastructure.Interface;
-using System.Linq;
-using System.Windows.Forms;
 using Jalvanor.SRM3006.Infrastructure.Interface.Services;
+using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Spectrum.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Device_Communication;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
+using Jalvanor.SRM3006.ObjectModel.Services.Interfaces;
 using Xunit;
 using MainView = Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView.DatabaseMainView;
 
@@ -28,28 +38,44 @@ namespace SRM3006.Tests
             using (ProgramHost host = ProgramHost.Start())
             {
                 ChooseLan(host);
-                ICommunicationManagerService comm = host.Invoke(() => host.RootWorkItem.Services.Get<ICommunicationManagerService>());
-                Assert.Equal("LAN", host.Invoke(() => comm.CommunicationSelector.SelectedInterface.Name));
-                Assert.Equal(1, SRMUserSettings.Instance.LastUsedComInterfaceIndex);
+                Assert.Equal("LAN", host.Invoke(() => Comm(host).CommunicationSelector.SelectedInterface.Name));
             }
-        }
-
-        [Fact]
-        public void D4_ReadDeviceMemoryListsOneNodePerMeasurementOrScreenshot()
-        {
-            using (DeviceStandIn device = new DeviceStandIn())
+            // The next start takes the saved choice over.
             using (ProgramHost host = ProgramHost.Start())
             {
-                device.UseInProgram();
-                host.Execute("ShowDatabase");
-                ChooseLan(host);
-                List<string> messages = ReadDeviceMemory(host);
-                System.IO.File.WriteAllText("/tmp/jdev/d4.txt", string.Join("\n", messages) + "\n" + host.Invoke(() => string.Join("\n", DeviceMemoryList(host).Nodes.Cast<Node>().Select(n => n.Text + " | " + string.Join(" | ", n.Cells.Cast<Cell>().Select(c => c.Text + (c.Images.Image != null ? "[img]" : "")))))));
+                Assert.Equal("LAN", host.Invoke(() => Comm(host).CommunicationSelector.SelectedInterface.Name));
+                Assert.Equal("LAN", host.Invoke(() => InterfaceCombo(host).Text));
             }
         }
 
         [Fact]
-        public void D5_SelectingANodeReadsAndShowsItsDataset()
+        public void D4_ReadDeviceMemoryListsOneNodePerMeasurementOrScreenshot_WithoutADeviceTheErrorBoxSaysSo()
+        {
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                host.Execute("ShowDatabase");
+                ChooseLan(host);
+                int port = FreePort();
+                SRMUserSettings.Instance.RemoteServerPort = port;
+                Assert.Contains("127.0.0.1:" + port, Assert.Single(ReadDeviceMemory(host)));
+                using (DeviceStandIn device = new DeviceStandIn())
+                {
+                    device.UseInProgram();
+                    Assert.Empty(ReadDeviceMemory(host));
+                }
+                // Index, sub-count, type, mode, speaker, date, comment.
+                Assert.Equal(new[]
+                {
+                    "1|2|Spectrum|COND_ALL||2024-05-02 09:30:00|Roof, north side",
+                    "2|1|Level recorder|MAN|speaker|2024-05-02 10:05:12|Entrance; GSM 900 control channel",
+                    "S.3|1|Spectrum|Image||2024-05-02 10:12:40|"
+                }, host.Invoke(() => DeviceMemoryList(host).Nodes.Cast<Node>().Select(n => string.Join("|",
+                    n.Cells.Cast<Cell>().Select(c => c.Images.Image != null ? "speaker" : c.Text))).ToArray()));
+            }
+        }
+
+        [Fact]
+        public void D5_D20_SelectingANodeReadsAndShowsItsDataset_AVoiceCommentIsPlayed()
         {
             using (DeviceStandIn device = new DeviceStandIn())
             using (ProgramHost host = ProgramHost.Start())
@@ -58,64 +84,75 @@ namespace SRM3006.Tests
                 host.Execute("ShowDatabase");
                 ChooseLan(host);
                 ReadDeviceMemory(host);
-                AppDomain.CurrentDomain.FirstChanceException += (o, e) => System.IO.File.AppendAllText("/tmp/jdev/fce.txt", "----\n" + e.Exception + "\n" + Environment.StackTrace + "\n");
-                List<string> messages = Select(host, 0, 0);
-                host.Idle(1000);
-                System.Diagnostics.Process.Start("import", "-window root /tmp/jdev/d5a.png").WaitForExit();
-                messages.Add(host.Invoke(() => string.Join("\n", FindControls<Control>(host.Shell).Where(c => c.Visible && !(c is ComboBox) && !string.IsNullOrEmpty(c.Text)).Select(c => c.GetType().Name + ": " + c.Text))));
-                messages.Add(host.Invoke(() => string.Join("\n", FindControls<Jalvanor.SRM3006.Database.Views.GeneralInfoView.GeneralInfoView>(host.Shell).SelectMany(v => FindControls<AdvTree>(v)).SelectMany(t => t.Nodes.Cast<Node>()).Select(n => string.Join(" | ", n.Cells.Cast<Cell>().Select(c => c.Text))))));
-                messages.Add(host.Invoke(() => string.Join("\n", FindControls<Control>(host.Shell).Where(c => c.GetType().Name == "TChart").Select(c => c.Visible + " " + c.Bounds + " " + c.Parent.GetType().Name))));
-                messages.AddRange(Select(host, 2, -1));
-                host.Idle(1000);
-                System.Diagnostics.Process.Start("import", "-window root /tmp/jdev/d5b.png").WaitForExit();
-                System.IO.File.WriteAllText("/tmp/jdev/d5.txt", string.Join("\n", messages));
+                // Sub-measurement 1 of the spectrum: page header and general info (the parameter
+                // footer shows the same values).
+                Assert.Empty(Select(host, 0, 0));
+                Assert.Contains("Device memory1.1", host.Invoke(() => Texts(host.Shell)));
+                string info = host.Invoke(() => GeneralInfo(host));
+                Assert.Contains("F min|700 MHz", info);
+                Assert.Contains("Antenna name|3AX 75M-3G", info);
+                // The screenshot shows its image, stored when the screenshot was.
+                Assert.Empty(Select(host, 2, -1));
+                Assert.Contains("10:12:40", host.Invoke(() => Texts(host.Shell)));
+                Assert.Equal(new Size(80, 60), host.Invoke(() => Oms(host).Screenshot.ScreenshotImage.Size));
+                Assert.True(host.Invoke(() => FindControls<ScreenshotView>(host.Shell).Single().Visible));
+                // The level measurement has a voice comment: Play is enabled and plays it, or,
+                // where the machine has no sound device, says that it could not.
+                Assert.Empty(Select(host, 1, -1));
+                Assert.Equal("RIFF", host.Invoke(() => Encoding.ASCII.GetString(((MemoryStream)Oms(host).VoiceComment).ToArray(), 0, 4)));
+                Assert.True(host.Invoke(() => ProgramHost.Field<ButtonItem>(DeviceMemoryView(host), "_button1").Enabled));
+                List<string> messages = Act(host, () => ProgramHost.Click(DeviceMemoryView(host), "_button1"));
+                if (messages.Count == 0)
+                    Assert.True(host.Invoke(() => ProgramHost.Field<ButtonItem>(DeviceMemoryView(host), "_button2").Enabled));
+                else
+                    Assert.StartsWith(LanguagePicker.Instance.GetValueForID("ID_CouldNotPlayVoiceCommentCaption"), Assert.Single(messages));
             }
         }
 
         /// <summary>
-        /// Selects a node of the device-memory list with the keyboard (sub-node -1: the node
-        /// itself); returns the texts of the message boxes it showed.
+        /// The device's reply for a spectrum with two traces is parsed into its sub-measurement;
+        /// a reply with a field too few is refused.
         /// </summary>
-        internal static List<string> Select(ProgramHost host, int node, int subNode)
+        [Fact]
+        public void SpectrumReplyIsParsedIntoItsSubMeasurement_AReplyWithAWrongFieldCountIsRefused()
         {
-            using (DialogCloser closer = new DialogCloser(host))
+            List<string> lines = new List<string> { "[device]", "serial = T-1" };
+            for (int index = 1; index <= 2; index++)
             {
-                host.Invoke(() =>
+                lines.AddRange(new[]
                 {
-                    AdvTree list = DeviceMemoryList(host);
-                    if (subNode >= 0) list.Nodes[node].Expanded = true;
-                    list.Focus();
-                    Node target = subNode < 0 ? list.Nodes[node] : list.Nodes[node].Nodes[subNode];
-                    list.SelectNode(target, eTreeAction.Keyboard);
+                    "[measurement " + index + "]", "storing = MAN", "date = 2024-06-10", "time = 14:02:31",
+                    "[dataset " + index + ".1]", "mode = SPECTRUM", "unit = DBM",
+                    // the second lacks the y range
+                    "setup = 900000000,1000000000,1000000,OFF,0,NUMBER,0,5,-20" + (index == 1 ? ",80" : ""),
+                    "tracecommon = 12,80,5,1,50000000",
+                    "trace = ACT,NO : -81.5 -60.25 -79",
+                    "trace = MAX,NO : -78 -55.5 -77.75"
                 });
-                host.Idle(500);
-                return closer.Messages;
             }
-        }
-
-        /// <summary>
-        /// Presses Read Device Memory in the Database toolbar; returns the texts of the message
-        /// boxes it showed (each closed with its first button).
-        /// </summary>
-        internal static List<string> ReadDeviceMemory(ProgramHost host)
-        {
-            using (DialogCloser closer = new DialogCloser(host))
+            string file = Path.Combine(TestFolders.Create(), "device.txt");
+            File.WriteAllLines(file, lines);
+            using (DeviceStandIn device = new DeviceStandIn(file))
+            using (ProgramHost host = ProgramHost.Start())
             {
-                host.Invoke(() => Click(host.DatabaseWorkItem.SmartParts.FindByType<MainView>().Single(), "_btnReadFromDeviceToDatabase"));
-                return closer.Messages;
+                device.UseInProgram();
+                ChooseLan(host);
+                ICommunicationManagerService comm = host.Invoke(() => Comm(host));
+                CommunicationResult result = new CommunicationResult();
+                List<IMeasurementNewAlritra> measurements = comm.ReadInfoMeasurements(ref result).Measurements.ToList();
+                Assert.True(result.Result);
+                List<IMeasurementNewAlritra> failed;
+                Assert.True(comm.ReadMeasurementsComplete(measurements, out failed).Result);
+                Assert.Same(measurements[1], Assert.Single(failed));
+                Assert.False(measurements[1].GetSubmeasurement(1).IsSubDataValid);
+
+                ISubMeasurementSpectrumAlritra spectrum = (ISubMeasurementSpectrumAlritra)measurements[0].GetSubmeasurement(1);
+                Assert.True(spectrum.IsSubDataValid);
+                Assert.Equal(900000000.0, spectrum.FrequencyMin);
+                Assert.Equal(1000000000.0, spectrum.FrequencyMax);
+                Assert.Equal(new[] { -81.5f, -60.25f, -79f }, spectrum.TraceCollection.GetTrace(TraceType.Act).TraceValues.Select(v => v.TraceBaseValue));
+                Assert.Equal(new[] { -78f, -55.5f, -77.75f }, spectrum.TraceCollection.GetTrace(TraceType.Max).TraceValues.Select(v => v.TraceBaseValue));
             }
-        }
-
-        internal static AdvTree DeviceMemoryList(ProgramHost host)
-        {
-            return ((DatabaseListBaseControl)host.DatabaseWorkItem.Items.FindByType<DeviceMemoryViewPresenter>().Single().View).ItemList;
-        }
-
-        /// <summary>Clicks a toolbar button of a view, as the mouse does.</summary>
-        internal static void Click(object view, string buttonField)
-        {
-            object button = view.GetType().GetField(buttonField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
-            typeof(BaseItem).GetMethod("RaiseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, null);
         }
 
         /// <summary>
@@ -125,8 +162,7 @@ namespace SRM3006.Tests
         {
             host.Invoke(() =>
             {
-                MainView view = host.DatabaseWorkItem.SmartParts.FindByType<MainView>().Single();
-                ComboBox combo = FindControls<ComboBox>(view).Single(c => c.Parent.Name == "_databaseToolbar");
+                ComboBox combo = InterfaceCombo(host);
                 List<string> entries = combo.Items.Cast<object>().Select(o => o.ToString()).ToList();
                 Assert.Contains("LAN", entries);
                 combo.SelectedIndex = entries.IndexOf("LAN");
@@ -134,48 +170,108 @@ namespace SRM3006.Tests
         }
 
         /// <summary>
-        /// Closes the program's message boxes as a user does (first button) while it lives, and
-        /// keeps their texts.
+        /// Presses Read Device Memory in the Database toolbar; returns the message boxes it showed.
         /// </summary>
-        internal sealed class DialogCloser : IDisposable
+        internal static List<string> ReadDeviceMemory(ProgramHost host)
         {
-            private readonly ProgramHost _host;
-            private readonly Thread _thread;
-            private volatile bool _stop;
-
-            public DialogCloser(ProgramHost host)
-            {
-                _host = host;
-                _thread = new Thread(() =>
-                {
-                    while (!_stop)
-                    {
-                        _host.Invoke(() =>
-                        {
-                            foreach (MessageBoxView box in Application.OpenForms.OfType<MessageBoxView>().ToList())
-                            {
-                                if (!box.Visible) continue;
-                                Messages.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
-                                box.Controls.OfType<Button>().First().PerformClick();
-                            }
-                        });
-                        Thread.Sleep(50);
-                    }
-                });
-                _thread.IsBackground = true;
-                _thread.Start();
-            }
-
-            public List<string> Messages { get; } = new List<string>();
-
-            public void Dispose()
-            {
-                _stop = true;
-                _thread.Join();
-            }
+            return Act(host, () => ProgramHost.Click(MainView(host), "_btnReadFromDeviceToDatabase"));
         }
 
-        internal static IEnumerable<T> FindControls<T>(Control parent) where T : Control
+        internal static AdvTree DeviceMemoryList(ProgramHost host)
+        {
+            return DeviceMemoryView(host).ItemList;
+        }
+
+        /// <summary>
+        /// Selects a node of the device-memory list with the keyboard (sub-node -1: the node
+        /// itself, else the parent is expanded first); returns the message boxes it showed.
+        /// </summary>
+        private static List<string> Select(ProgramHost host, int node, int subNode)
+        {
+            return Act(host, () =>
+            {
+                AdvTree list = DeviceMemoryList(host);
+                if (subNode >= 0) list.Nodes[node].Expanded = true;
+                list.Focus();
+                list.SelectNode(subNode < 0 ? list.Nodes[node] : list.Nodes[node].Nodes[subNode], eTreeAction.Keyboard);
+            });
+        }
+
+        /// <summary>
+        /// Runs a user action on the UI thread and lets what it starts run (a keyboard selection
+        /// acts after 500 ms); the program's message boxes are answered with their first button
+        /// and returned as "caption: text".
+        /// </summary>
+        private static List<string> Act(ProgramHost host, Action action)
+        {
+            List<string> messages = new List<string>();
+            host.Run(() =>
+            {
+                action();
+                DateTime until = DateTime.Now.AddMilliseconds(800);
+                while (DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }, form =>
+            {
+                MessageBoxView box = form as MessageBoxView;
+                if (box == null) return;
+                messages.Add(box.Text + ": " + string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
+                box.Controls.OfType<Button>().First().PerformClick();
+            });
+            return messages;
+        }
+
+        /// <summary>A loopback port that nothing listens on.</summary>
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static ICommunicationManagerService Comm(ProgramHost host)
+        {
+            return host.RootWorkItem.Services.Get<ICommunicationManagerService>();
+        }
+
+        private static IObjectModelService Oms(ProgramHost host)
+        {
+            return host.DatabaseWorkItem.Services.Get<IObjectModelService>();
+        }
+
+        private static ComboBox InterfaceCombo(ProgramHost host)
+        {
+            return FindControls<ComboBox>(MainView(host)).Single(c => c.Parent.Name == "_databaseToolbar");
+        }
+
+        private static MainView MainView(ProgramHost host)
+        {
+            return host.DatabaseWorkItem.SmartParts.FindByType<MainView>().Single();
+        }
+
+        private static DatabaseListBaseControl DeviceMemoryView(ProgramHost host)
+        {
+            return (DatabaseListBaseControl)host.DatabaseWorkItem.Items.FindByType<DeviceMemoryViewPresenter>().Single().View;
+        }
+
+        /// <summary>The lines of the General info panel, "parameter|value".</summary>
+        private static string GeneralInfo(ProgramHost host)
+        {
+            AdvTree info = FindControls<AdvTree>(FindControls<GeneralInfoView>(host.Shell).Single()).Single();
+            return string.Join("\n", info.Nodes.Cast<Node>().Select(n => string.Join("|", n.Cells.Cast<Cell>().Select(c => c.Text))));
+        }
+
+        private static string Texts(Control parent)
+        {
+            return string.Join("\n", FindControls<Control>(parent).Where(c => c.Visible).Select(c => c.Text));
+        }
+
+        private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
         {
             foreach (Control child in parent.Controls)
             {
