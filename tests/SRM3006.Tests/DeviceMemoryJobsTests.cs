@@ -109,6 +109,38 @@ namespace SRM3006.Tests
             }
         }
 
+        [Fact]
+        public void D7_SaveWritesTheCheckedDatasetsIntoTheOpenDatabase()
+        {
+            string database = Path.Combine(TestFolders.Create(), "Saved.srmdb");
+            using (DeviceStandIn device = new DeviceStandIn())
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                device.UseInProgram();
+                host.Execute("ShowDatabase");
+                ChooseLan(host);
+                host.Run(() => host.RootWorkItem.Commands["NewDatabase"].Execute(), dialog => ProgramHost.AnswerFileDialog(dialog, database));
+                ReadDeviceMemory(host);
+                // The user turns to the device-memory list (selects an entry) and selects all its entries.
+                Assert.Empty(Select(host, 1, -1));
+                host.Invoke(() => ProgramHost.Click(MainView(host), "_btnSelectAll"));
+                Assert.Empty(Act(host, () => ProgramHost.Click(MainView(host), "_btnSaveToDatabase")));
+                // Index, sub-count, type and date of the rows, and the rows of the spectrum's two datasets.
+                Assert.Equal(new[]
+                {
+                    "1|2|Spectrum|2024-05-02 09:30:00|2",
+                    "2|1|Level recorder|2024-05-02 10:05:12|0",
+                    "3'|1|Spectrum|2024-05-02 10:12:40|0"
+                }, host.Invoke(() => DatabaseList(host).Nodes.Cast<Node>().Select(n => string.Join("|",
+                    n.Cells[0].Text, n.Cells[1].Text, n.Cells[2].Text, n.Cells[5].Text, n.Nodes.Count)).ToArray()));
+            }
+        }
+
+        private static AdvTree DatabaseList(ProgramHost host)
+        {
+            return ((DatabaseListBaseControl)host.DatabaseWorkItem.SmartParts["ViewDatabase"]).ItemList;
+        }
+
         /// <summary>
         /// The device's reply for a spectrum with two traces is parsed into its sub-measurement;
         /// a reply with a field too few is refused.

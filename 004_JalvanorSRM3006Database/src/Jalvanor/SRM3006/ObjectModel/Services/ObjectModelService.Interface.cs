@@ -913,6 +913,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                                                              break;
                                     case DatasetOutputProcess.DeviceMemorySave:
                                                             _deviceMemoryHasChanged = true;
+                                                            _databaseHasChanged = true;
                                                             break;
                                     case DatasetOutputProcess.DatabaseExport:
                                     case DatasetOutputProcess.ZipArchiveSrc:
