@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using ICSharpCode.SharpZipLib.Zip;
@@ -30,13 +29,13 @@ namespace SRM3006.Tests
         public void D8_CopyPasteAndDragAddMeasurementsToTheOpenDatabase()
         {
             string dir = TestFolders.Create();
-            using (DeviceStandIn device = Device())
+            using (DeviceStandIn device = new DeviceStandIn())
             using (ProgramHost host = ProgramHost.Start())
             {
-                SaveDeviceDatasets(host, Path.Combine(dir, "A.srmdb"));
+                SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
                 host.Invoke(() => { DatabaseListBaseView list = List(host, "ViewDatabase"); list.ItemList.SelectNode(list.ItemList.Nodes[0], eTreeAction.Mouse); list.SetFocus(true); });
                 Assert.Empty(Run(host, () => Click(host, "_btnCopyMarkedDatasets")));
-                Assert.Empty(Run(host, () => MainView(host).OnNewDatabase(Path.Combine(dir, "B.srmdb"))));
+                NewDatabase(host, Path.Combine(dir, "B.srmdb"));
                 Assert.Empty(Run(host, () => Click(host, "_btnPasteToDatabase")));
                 Assert.Equal(new[] { "1.1 Spectrum", "1.2 Spectrum" }, Datasets(host).Select(d => d.Substring(0, 12)));
 
@@ -59,10 +58,10 @@ namespace SRM3006.Tests
         {
             string dir = TestFolders.Create();
             List<string> saved;
-            using (DeviceStandIn device = Device())
+            using (DeviceStandIn device = new DeviceStandIn())
             using (ProgramHost host = ProgramHost.Start())
             {
-                SaveDeviceDatasets(host, Path.Combine(dir, "A.srmdb"));
+                SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
                 saved = Datasets(host);
                 Assert.Equal(4, saved.Count);
                 host.Invoke(() => List(host, "ViewDatabase").CheckInPanel(List(host, "ViewDatabase").ItemList.Nodes[0]));
@@ -84,10 +83,10 @@ namespace SRM3006.Tests
         {
             string dir = TestFolders.Create();
             string folder = Directory.CreateDirectory(Path.Combine(dir, "Export")).FullName;
-            using (DeviceStandIn device = Device())
+            using (DeviceStandIn device = new DeviceStandIn())
             using (ProgramHost host = ProgramHost.Start())
             {
-                SaveDeviceDatasets(host, Path.Combine(dir, "A.srmdb"));
+                SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
                 List<string> saved = Datasets(host);
                 host.Invoke(() => { DatabaseListBaseView list = List(host, "ViewDatabase"); list.CheckAllItems(); list.SetFocus(true); });
                 Assert.Equal(Text("ID_ExportFinishSuccess"), Run(host, () => Click(host, "_btnExportToFile"), Wizard("ExportDbToCsvView",
@@ -100,7 +99,7 @@ namespace SRM3006.Tests
                     })).Single().TrimEnd());
                 Assert.Equal(8, Directory.GetFiles(folder).Length);   // 3 headers, 3 datasets, the voice comment, the screenshot
 
-                Assert.Empty(Run(host, () => MainView(host).OnNewDatabase(Path.Combine(dir, "B.srmdb"))));
+                NewDatabase(host, Path.Combine(dir, "B.srmdb"));
                 Assert.Empty(Run(host, () => Click(host, "_btnImportFromFile"), Wizard("ImportCsvToDbView",
                     form => Press(form, "ID_ButtonNext"),
                     form =>
@@ -125,10 +124,10 @@ namespace SRM3006.Tests
                 Field<Label>(form, "_lblSelectedFileName").Text = zip;   // as the save dialog sets it
                 Press(form, "ID_ButtonSave");
             });
-            using (DeviceStandIn device = Device())
+            using (DeviceStandIn device = new DeviceStandIn())
             using (ProgramHost host = ProgramHost.Start())
             {
-                SaveDeviceDatasets(host, Path.Combine(dir, "A.srmdb"));
+                SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
                 List<string> saved = Datasets(host);
                 Assert.StartsWith(Text("ID_msgNoDatasetSelected1a"), Run(host, () => host.Execute("ZipExportDb"), backup()).Single());
                 Assert.False(File.Exists(zip));
@@ -141,7 +140,7 @@ namespace SRM3006.Tests
                                  file.Cast<ZipEntry>().Select(e => e.Name.Replace('\\', '/')).OrderBy(n => n, StringComparer.Ordinal));
                 }
 
-                Assert.Empty(Run(host, () => MainView(host).OnNewDatabase(Path.Combine(dir, "B.srmdb"))));
+                NewDatabase(host, Path.Combine(dir, "B.srmdb"));
                 string unpacked = null;
                 Assert.Empty(Run(host, () => host.Execute("ZipImportDb"), Wizard("ImportZipToDbView",
                     form =>
@@ -164,28 +163,23 @@ namespace SRM3006.Tests
         // ----- helpers -----
 
         /// <summary>
-        /// The stand-in device, reached over the LAN interface that was chosen in an earlier session.
+        /// A new database holding what the stand-in device holds: New, Read Device Memory over
+        /// LAN, every node checked, Save.
         /// </summary>
-        private static DeviceStandIn Device()
+        private static void SaveDeviceDatasets(ProgramHost host, DeviceStandIn device, string database)
         {
-            DeviceStandIn device = new DeviceStandIn();
             device.UseInProgram();
-            SRMUserSettings.Instance.LastUsedComInterfaceIndex = 1;
-            return device;
-        }
-
-        /// <summary>
-        /// A new database holding what the device holds: New, Read Device Memory, every node
-        /// checked, Save; then opened again, so that its list shows the rows.
-        /// </summary>
-        private static void SaveDeviceDatasets(ProgramHost host, string database)
-        {
             host.Execute("ShowDatabase");
-            Assert.Empty(Run(host, () => MainView(host).OnNewDatabase(database)));
-            Assert.Empty(Run(host, () => Click(host, "_btnReadFromDeviceToDatabase")));
+            DeviceMemoryJobsTests.ChooseLan(host);
+            NewDatabase(host, database);
+            Assert.Empty(DeviceMemoryJobsTests.ReadDeviceMemory(host));
             host.Invoke(() => List(host, "ViewDeviceMemory").CheckAllItems());
             Assert.Empty(Run(host, () => Click(host, "_btnSaveToDatabase")));
-            Assert.Empty(Run(host, () => MainView(host).OnOpenDatabase(database)));
+        }
+
+        private static void NewDatabase(ProgramHost host, string database)
+        {
+            host.Run(() => host.Execute("NewDatabase"), dialog => ProgramHost.AnswerFileDialog(dialog, database));
         }
 
         /// <summary>
@@ -227,14 +221,13 @@ namespace SRM3006.Tests
 
         private static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            return ProgramHost.Field<T>(owner, name);
         }
 
         /// <summary>A toolbar button of the Database area clicked.</summary>
         private static void Click(ProgramHost host, string button)
         {
-            object item = Field<object>(MainView(host), button);
-            item.GetType().GetMethod("RaiseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+            ProgramHost.Click(MainView(host), button);
         }
 
         /// <summary>The button with the text of the given id pressed, if a dialog shows it.</summary>
@@ -266,42 +259,24 @@ namespace SRM3006.Tests
         }
 
         /// <summary>
-        /// Runs a user action on the UI thread, answers the message boxes it opens with their
-        /// first button and hands other dialogs to aDialog. Returns the texts of the message boxes.
+        /// Runs a user action, answers the message boxes it opens with their first button and
+        /// hands other dialogs to aDialog. Returns the texts of the message boxes.
         /// </summary>
         private static List<string> Run(ProgramHost host, Action action, Func<Form, bool> aDialog = null)
         {
             List<string> messages = new List<string>();
-            Exception failure = null;
-            bool done = false;
-            host.Invoke(() => host.Shell.BeginInvoke(new Action(() =>
+            host.Run(action, form =>
             {
-                try { action(); }
-                catch (Exception ex) { failure = ex; }
-                finally { done = true; }
-            })));
-            DateTime until = DateTime.Now.AddSeconds(60);
-            while (!done)
-            {
-                if (DateTime.Now > until) throw new TimeoutException(string.Join("|", messages));
-                Thread.Sleep(100);
-                host.Invoke(() =>
+                if (form is MessageBoxView)
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != host.Shell).ToList())
-                    {
-                        if (form is MessageBoxView)
-                        {
-                            messages.Add(form.Controls.OfType<Label>().Single().Text);
-                            ((Button)form.AcceptButton).PerformClick();
-                        }
-                        else if (aDialog != null)
-                        {
-                            aDialog(form);
-                        }
-                    }
-                });
-            }
-            if (failure != null) throw new InvalidOperationException("The action failed.", failure);
+                    messages.Add(form.Controls.OfType<Label>().Single().Text);
+                    ((Button)form.AcceptButton).PerformClick();
+                }
+                else if (aDialog != null)
+                {
+                    aDialog(form);
+                }
+            });
             host.Idle();
             return messages;
         }

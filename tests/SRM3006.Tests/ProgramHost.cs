@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Concurrent;
-using System.Runtime.ExceptionServices;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.Shell;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
@@ -19,14 +21,14 @@ namespace SRM3006.Tests
     {
         /// <summary>
         /// Every host of the test run runs on this one UI thread: Mono's WinForms posts the work
-        /// of a synchronization context (EventFilter, BeginInvoke after a modal dialog) to the
-        /// thread that used it first, so a program on a later thread would never get it.
+        /// of a synchronization context (a BackgroundWorker's completion, BeginInvoke after a
+        /// modal dialog) to the thread that used it first, so a program on a later thread would
+        /// never get it.
         /// </summary>
         private static readonly BlockingCollection<Action> s_runs = new BlockingCollection<Action>();
 
-        private volatile ShellApplication _application;
-        private SynchronizationContext _uiContext;
         private readonly ManualResetEvent _ended = new ManualResetEvent(false);
+        private volatile ShellApplication _application;
         private Exception _failure;
 
         static ProgramHost()
@@ -44,13 +46,11 @@ namespace SRM3006.Tests
         {
             s_runs.Add(() =>
             {
-                // Built on the UI thread, as Program.Main does. Invoke sends through the WinForms
-                // synchronization context it sets there.
+                // Built on the UI thread, as Program.Main does: the WinForms synchronization context
+                // that it sets there brings the BackgroundWorkers' completions back to that thread.
                 try
                 {
-                    ShellApplication application = new ShellApplication();
-                    _uiContext = SynchronizationContext.Current;
-                    _application = application;
+                    _application = new ShellApplication();
                     _application.Run();
                 }
                 catch (Exception ex) { _failure = ex; }
@@ -63,13 +63,18 @@ namespace SRM3006.Tests
                 Thread.Sleep(50);
             }
             if (_failure != null) throw new InvalidOperationException("The program did not start.", _failure);
+            // The modules' views load while the window first shows: wait until the UI thread is idle.
+            ManualResetEvent idle = new ManualResetEvent(false);
+            EventHandler onIdle = (s, e) => idle.Set();
+            Invoke(() => Application.Idle += onIdle);
+            idle.WaitOne(60000);
+            Invoke(() => Application.Idle -= onIdle);
         }
 
         public static ProgramHost Start()
         {
             return new ProgramHost();
         }
-
 
         public ShellForm Shell
         {
@@ -89,20 +94,12 @@ namespace SRM3006.Tests
 
         public T Invoke<T>(Func<T> code)
         {
-            T result = default(T);
-            Exception error = null;
-            _uiContext.Send(state =>
-            {
-                try { result = code(); }
-                catch (Exception ex) { error = ex; }
-            }, null);
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-            return result;
+            return (T)Shell.Invoke(code);
         }
 
         public void Invoke(Action code)
         {
-            Invoke(() => { code(); return true; });
+            Shell.Invoke(code);
         }
 
         /// <summary>Runs a command as its toolbar button does.</summary>
@@ -115,6 +112,70 @@ namespace SRM3006.Tests
         public void Fire(string topic, EventArgs args)
         {
             Invoke(() => RootWorkItem.EventTopics[topic].Fire(Shell, args, RootWorkItem, PublicationScope.Global));
+        }
+
+        /// <summary>
+        /// Runs a user action on the UI thread that may open modal dialogs (file dialogs, message
+        /// boxes, forms): each dialog that shows is handed to answer, on the UI thread, to act on
+        /// it as the user would, until the action has returned. An answer that opens a further
+        /// dialog posts its click (BeginInvoke).
+        /// </summary>
+        public void Run(Action action, Action<Form> answer)
+        {
+            bool done = false;
+            Exception failure = null;
+            Shell.BeginInvoke(new Action(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { failure = ex; }
+                finally { done = true; }
+            }));
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (!done)
+            {
+                if (DateTime.Now > until) throw new TimeoutException("The action did not end.");
+                Thread.Sleep(100);
+                Invoke(() =>
+                {
+                    List<Form> forms = new List<Form>();
+                    foreach (Form form in Application.OpenForms)
+                        if (form != Shell && form.Visible) forms.Add(form);
+                    forms.ForEach(answer);
+                });
+            }
+            if (failure != null) throw new InvalidOperationException("The action failed.", failure);
+        }
+
+        /// <summary>A control or item that a view or form keeps in a field of its own.</summary>
+        public static T Field<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Clicks a button or toolbar item that a view or form keeps in a field, as the user does.</summary>
+        public static void Click(object owner, string field)
+        {
+            Click(Field<object>(owner, field));
+        }
+
+        /// <summary>Clicks a button or toolbar item as the user does.</summary>
+        public static void Click(object item)
+        {
+            if (item is Button)
+                ((Button)item).PerformClick();
+            else
+                item.GetType().GetMethod("RaiseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+        }
+
+        /// <summary>Types a path into a file dialog and confirms it, as the user does.</summary>
+        public static void AnswerFileDialog(Form dialog, string path)
+        {
+            foreach (Control control in dialog.Controls)
+                if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                    control.Text = path;
+            foreach (Control control in dialog.Controls)
+                if (control is Button && (control.Text == "Save" || control.Text == "Open"))
+                    ((Button)control).PerformClick();
         }
 
         /// <summary>Lets the UI thread handle what is queued (timers, BeginInvoke, paint).</summary>
@@ -132,9 +193,12 @@ namespace SRM3006.Tests
         {
             if (Shell != null && !_ended.WaitOne(0))
             {
-                _uiContext.Post(state => Shell.Close(), null);
+                Shell.BeginInvoke(new Action(() => Shell.Close()));
                 _ended.WaitOne(30000);
             }
+            // The next program reads the user settings anew, as a new process does; the views of
+            // this one stay subscribed to the old settings object only.
+            typeof(SRMUserSettings).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         private static WorkItem FindWorkItem(WorkItem workItem, string controllerTypeName)
