@@ -647,12 +647,19 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                         throw new SerializationException();
                     }
                 }
+                else if (aExceptionOccurred && aDatabaseTypeDst == DatabaseType.Database)
+                {
+                    // The dataset file could not be read: the panels are cleared and the database list marks the row.
+                    _thisWorkItem.EventTopics["ObjectModelNotification"].Fire(this, new EventArgsObjectModel(Notifications.MeasurementSetMarkedInPanel, @"Panel = Database"), _thisWorkItem, PublicationScope.Global);
+                    _objectModelServiceState = ServiceState.idle;
+                    throw new SerializationException();
+                }
 
                 _databaseTypeLast = aDatabaseTypeDst;
                 _objectModelServiceState = ServiceState.idle;
 
             }
-            catch(Exception )
+            catch(Exception exception) when (!(exception is SerializationException))
             {
                 _objectModelServiceState = ServiceState.idle;
             }
