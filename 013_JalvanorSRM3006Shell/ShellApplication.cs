@@ -1,9 +1,11 @@
 using System;
+using System.IO;
 using Jalvanor.SRM3006.Infrastructure.Interface;
 using Jalvanor.SRM3006.Infrastructure.Interface.Services;
 using Jalvanor.SRM3006.Infrastructure.Library;
 using Jalvanor.SRM3006.Infrastructure.Library.Services;
 using Jalvanor.SRM3006.ObjectModel.Device_Communication;
+using Jalvanor.SRM3006.ObjectModel.Services.GeoService;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Services;
@@ -26,6 +28,8 @@ namespace Jalvanor.SRM3006.Shell
             RootWorkItem.Services.AddNew<ProjectManagerService, IProjectManagerService>();
             RootWorkItem.Services.AddNew<CommunicationManagerService, ICommunicationManagerService>();
             RootWorkItem.Services.Get<IUIElementAdapterFactoryCatalog>().RegisterFactory(new DevComponentsUIElementAdapterFactory());
+            // The map services offered for a dataset's location, shipped beside the program.
+            GeoService.PathToMapServiceFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MapServices.txt");
         }
 
         protected override void AfterShellCreated()

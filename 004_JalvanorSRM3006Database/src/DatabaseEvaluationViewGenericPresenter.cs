@@ -539,13 +539,13 @@ namespace Jalvanor.SRM3006.Database
         public PeakTableData GetPeakTableData()
         {
             // This comparison is against the enum's zero value. The table is returned only for a
-            // loaded, non-DatasetViewFrameData frequency scan shown in tabular mode; in every other case the
-            // result is null and callers must check for it.
+            // loaded, non-DatasetViewFrameData frequency scan (spectrum, whose table is the peak table)
+            // shown in tabular mode; in every other case the result is null and callers must check for it.
             if ((this._objectModelInstance.ObjectModelState != 0) &&
                 (this._objectModelInstance.ObjectModelState != ModelState.databaseBaseObsolete) &&
                 (this._objectModelInstance.MeasurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetViewFrameData))
             {
-                if ((this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.SafetyCon)
+                if ((this._objectModelInstance.DisplayViewFrameInfo.Type == MeasurementType.Spectrum)
                     && (this._objectModelInstance.ViewOptions.DataDisplayMode == DisplayMode.Tabular))
                 {
                     return new PeakTableData(this._objectModelInstance);

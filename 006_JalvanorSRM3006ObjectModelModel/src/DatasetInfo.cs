@@ -45,7 +45,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
                            aSubMeasurementAlritra.GpsAltitude,
                            aSubMeasurementAlritra.GpsLatitude,
                            aSubMeasurementAlritra.GpsLongitude);
-            _gpsDataAvailable = aSubMeasurementAlritra.GpsDataAvailable;
+            // The device had a position when its GPS flag is set (the dataset reply carries no other sign of it).
+            _gpsDataAvailable = aSubMeasurementAlritra.GpsDataAvailable || aSubMeasurementAlritra.GpsFlag != GPSFlag.No;
         }
 
         #endregion constructors

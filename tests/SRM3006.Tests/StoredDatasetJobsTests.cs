@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -8,11 +9,16 @@ using System.Threading;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using Jalvanor.SRM3006.Database;
+using Jalvanor.SRM3006.Database.Services;
+using Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess;
 using Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView;
 using Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView;
 using Jalvanor.SRM3006.Infrastructure.Interface;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
+using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Model.Persistency.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.ModelAccess.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.ModelAccess.MeasurementMode.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Services.Interfaces;
 using Microsoft.Practices.CompositeUI;
 using Steema.TeeChart;
@@ -106,9 +112,220 @@ namespace SRM3006.Tests
                     DevComponents.DotNetBar.ComboBoxItem filter = ProgramHost.Field<DevComponents.DotNetBar.ComboBoxItem>(List(wi, "ViewDatabase"), "comboBoxDeviceFilter");
                     filter.SelectedIndex = filter.Items.IndexOf("B-1234");
                 });
+                host.Idle(1000);   // the list's delayed selection after filtering
                 Assert.Equal(new[] { "B-1234" }, host.Invoke(() => List(wi, "ViewDatabase").ItemList.Nodes.Cast<Node>()
                     .Where(n => n.Visible).Select(n => ((IDatabaseIdxRow)n.Tag).DevSerialNumber).Distinct().ToArray()));
             }
+        }
+
+        [Fact]
+        public void D15_CopyPutsTheGraphTheTableTheGeneralInfoAndTheScreenshotOnTheClipboard()
+        {
+            using (ProgramHost host = Open(CopyOfStored()))
+            {
+                WorkItem wi = host.DatabaseWorkItem;
+                DatabaseMainView main = host.Invoke(() => MainView(wi));
+                Select(host, "A-0042", 1, 1);
+                // Entering the graph makes it the copy source and enables the toolbar button.
+                TChart chart = Shown<TChart>(host);
+                host.Invoke(() => chart.Focus());
+                host.Idle();
+                Assert.True(host.Invoke(() => ProgramHost.Field<DevComponents.DotNetBar.ButtonItem>(main, "_btnCopyToClipboardTS").Enabled));
+                Assert.Empty(Run(host, () => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
+                Assert.True(host.Invoke(() => Clipboard.ContainsImage()));
+
+                // The peak table of the spectrum: tab-separated rows.
+                host.Invoke(() => Find<DevComponents.DotNetBar.TabControl>(host.Shell, "_tabControlDatabase").SelectedTabIndex = 3);
+                host.Idle();
+                DataGridView table = Shown<DataGridView>(host);
+                host.Invoke(() => table.Focus());
+                Assert.Empty(Run(host, () => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
+                Assert.Contains("\r\n1\t 946.000 000 MHz\t-45.00\tdBm\t-41.00\tdBm\t\r\n", host.Invoke(() => Clipboard.GetText()));
+
+                host.Invoke(() => Find<Control>(host.Shell, "_generalInfo").Focus());
+                Assert.Empty(Run(host, () => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
+                Assert.Contains("F min\t700 MHz\r\nF max\t1 GHz\r\n", host.Invoke(() => Clipboard.GetText()));
+
+                // A screenshot is copied as its image: the text is gone (Mono's clipboard keeps no
+                // image data to read back).
+                Select(host, "A-0042", 3, 0);
+                host.Invoke(() => Find<Control>(host.Shell, "DataSetDisplayWorkspace").Parent.Focus());
+                Assert.Empty(Run(host, () => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
+                Assert.False(host.Invoke(() => Clipboard.ContainsText()));
+            }
+        }
+
+        [Fact]
+        public void D16_UnitStyleAndZoomChangeTheGraphStayWithTheDatasetAndReset()
+        {
+            using (ProgramHost host = Open(CopyOfStored()))
+            {
+                Select(host, "A-0042", 1, 1);
+                TChart chart = Shown<TChart>(host);
+                host.Invoke(() => Find<ComboBox>(host.Shell, "_comboBoxUnitValue").SelectedItem = "dBµV");
+                Assert.True(host.Invoke(() => Shows(chart.Axes.Left, 7.0, 87.0)));
+                host.Invoke(() => Find<CheckBox>(Find<Control>(host.Shell, "_databaseStyleView"), "checkBoxX2").Checked = false);
+                Assert.Equal(new[] { "Act" }, host.Invoke(() => ShownTraces(chart)));
+
+                // Zoom with the mouse (dragged right and down), then out again with the panel.
+                host.Invoke(() => Drag(chart, Point(chart, 750, 80), Point(chart, 850, 20)));
+                Assert.True(host.Invoke(() => Shows(chart.Axes.Bottom, 750.0, 850.0)));
+                host.Invoke(() => Find<Button>(host.Shell, "_btnZoomOut").PerformClick());
+                Assert.True(host.Invoke(() => Shows(chart.Axes.Bottom, 700.0, 1000.0)));
+                host.Invoke(() => Drag(chart, Point(chart, 750, 80), Point(chart, 850, 20)));
+
+                Select(host, "A-0042", 1, 2);
+                Assert.True(host.Invoke(() => Shows(chart.Axes.Left, -100.0, -20.0)));
+                Select(host, "A-0042", 1, 1);
+                Assert.Equal("dBµV", host.Invoke(() => Find<ComboBox>(host.Shell, "_comboBoxUnitValue").Text));
+                Assert.True(host.Invoke(() => Shows(chart.Axes.Bottom, 750.0, 850.0)));
+                Assert.Equal(new[] { "Act" }, host.Invoke(() => ShownTraces(chart)));
+
+                host.Invoke(() => Find<Button>(host.Shell, "_btnResetSettings").PerformClick());
+                Assert.True(host.Invoke(() => Shows(chart.Axes.Left, -100.0, -20.0)));
+                Assert.True(host.Invoke(() => Shows(chart.Axes.Bottom, 700.0, 1000.0)));
+                Assert.Equal(new[] { "Act", "Max" }, host.Invoke(() => ShownTraces(chart)));
+            }
+        }
+
+        [Fact]
+        public void D17_PeakButtonsAndDraggingMoveMarkerAAndItsTextShowsFrequencyAndLevel()
+        {
+            using (ProgramHost host = Open(CopyOfStored()))
+            {
+                Select(host, "A-0042", 1, 1);
+                Control markers = host.Invoke(() => Find<Control>(host.Shell, "_databaseMarkerView"));
+                host.Invoke(() => Find<Button>(markers, "button1").PerformClick());   // A: highest peak
+                Assert.Equal(new[] { " 946.00 MHz", "- 45.00 dBm" }, host.Invoke(() => MarkerTexts(host)));
+                host.Invoke(() => Find<Button>(markers, "button2").PerformClick());   // A: next lower peak
+                Assert.Equal(new[] { " 781.00 MHz", "- 52.00 dBm" }, host.Invoke(() => MarkerTexts(host)));
+
+                TChart chart = Shown<TChart>(host);
+                host.Invoke(() => Drag(chart, Point(chart, 781, -70), Point(chart, 950, -70)));
+                string[] dragged = host.Invoke(() => MarkerTexts(host));
+                Assert.InRange(Number(dragged[0]), 949, 951);
+                Assert.InRange(Number(dragged[1]), -46.5, -45);
+            }
+        }
+
+        [Fact]
+        public void D18_IntegrationAdditionalResultPostProcessingAndPeakTable()
+        {
+            using (ProgramHost host = Open(CopyOfStored()))
+            {
+                WorkItem wi = host.DatabaseWorkItem;
+                DatabaseEvaluationViewGenericPresenter evaluation = host.Invoke(() => wi.Items.FindByType<DatabaseEvaluationViewGenericPresenter>().Single());
+                Select(host, "A-0042", 1, 1);
+                host.Invoke(() => Find<CheckBox>(Find<Control>(host.Shell, "_databaseIntegrationView"), "_checkBoxXOnOff").Checked = true);
+                // The limits as the panel's dialogs set them, one at a time.
+                host.Invoke(() => evaluation.SetIntegration(new IntegrationExtendedModel(true, TraceTypes.Act, 900e6, 1000e6, 0, 0)));
+                host.Invoke(() => evaluation.SetIntegration(new IntegrationExtendedModel(true, TraceTypes.Act, 900e6, 960e6, 0, 0)));
+                Assert.Equal(new[] { " 900.000 000 MHz", " 960.000 000 MHz", "- 32.90 dBm" }, host.Invoke(() => Result(host)));
+
+                // The upper limit dragged in the graph.
+                TChart chart = Shown<TChart>(host);
+                host.Invoke(() => Drag(chart, Point(chart, 960, -70), Point(chart, 990, -70)));
+                string[] dragged = host.Invoke(() => Result(host));
+                Assert.InRange(Number(dragged[1]), 988, 992);
+                Assert.NotEqual("- 32.90 dBm", dragged[2]);
+
+                // Post-processing: the extrapolation factor is shown in the graph.
+                host.Invoke(() => Find<CheckBox>(Find<Control>(host.Shell, "_databasePostProcessingView"), "checkBoxX1").Checked = true);
+                Assert.True(host.Invoke(() => wi.Services.Get<IObjectModelService>().EvaluationSet.PostprocessingDescriptor.IsOnExptrapolation));
+
+                // With the integration off, the additional result (duty cycle) takes the result box.
+                host.Invoke(() => Find<CheckBox>(Find<Control>(host.Shell, "_databaseIntegrationView"), "_checkBoxXOnOff").Checked = false);
+                host.Invoke(() => Find<CheckBox>(Find<Control>(host.Shell, "_databaseAdditionalResultsView"), "checkBoxX1").Checked = true);
+                Assert.Equal(LanguagePicker.Instance.GetValueForID("ID_DutyCycleText"), host.Invoke(() => Find<Control>(host.Shell, "_labelXTitle").Text));
+
+                // The peak table of the spectrum's table: as many peaks as chosen.
+                host.Invoke(() => Find<DevComponents.DotNetBar.TabControl>(host.Shell, "_tabControlDatabase").SelectedTabIndex = 3);
+                host.Idle();
+                host.Invoke(() => Find<ComboBox>(Find<Control>(host.Shell, "_databasePeakTableView"), "comboBoxEx2").SelectedItem = "3");
+                DataGridView table = Shown<DataGridView>(host);
+                Assert.Equal(3, host.Invoke(() => table.Rows.Count));
+            }
+        }
+
+        [Fact]
+        public void D19_NoteLocationAndImageStayWithTheDatasetTheSiteIsLearntAndTheMapOpens()
+        {
+            string db = CopyOfStored();
+            string folder = Path.GetDirectoryName(db);
+            // The site file chosen in the settings.
+            System.IO.File.WriteAllText(Path.Combine(folder, "sites.csv"), "");
+            SRMUserSettings.Instance.SiteDataFileFullPath = Path.Combine(folder, "sites.csv");
+            // The system's browser command, standing in for the desktop's.
+            string opened = Path.Combine(folder, "opened.txt");
+            System.IO.File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            string picture = Path.Combine(folder, "mast.png");
+            using (Bitmap bitmap = new Bitmap(40, 30)) bitmap.Save(picture);
+            try
+            {
+                using (ProgramHost host = Open(db))
+                {
+                    WorkItem wi = host.DatabaseWorkItem;
+                    Select(host, "B-1234", 1, 0);
+                    Control info = host.Invoke(() => Find<Control>(host.Shell, "_infoNote").Parent);
+                    host.Invoke(() =>
+                    {
+                        Find<TextBox>(info, "textBoxX1").Text = "Roof, north side";
+                        Find<Button>(info, "buttonX2").PerformClick();   // save the note
+                        Find<TextBox>(info, "_textBoxXName").Text = "Office";
+                        Find<TextBox>(info, "_textBoxXDescription").Text = "2nd floor";
+                        Find<Button>(info, "_buttonLearn").PerformClick();
+                    });
+                    Assert.Contains("48.15\t11.58\tOffice", System.IO.File.ReadAllText(Path.Combine(folder, "sites.csv")));
+
+                    DatabaseInfoViewPresenter presenter = host.Invoke(() => wi.Items.FindByType<DatabaseInfoViewPresenter>().Single());
+                    Assert.Empty(Run(host, () => presenter.ShowMap(0)));
+                    Thread.Sleep(500);
+                    Assert.Equal("https://www.openstreetmap.org/?mlat=48.15&mlon=11.58#map=18/48.15/11.58", System.IO.File.ReadAllText(opened).Trim());
+
+                    Control image = host.Invoke(() => Find<Control>(info, "_image1"));
+                    host.Run(() => ProgramHost.Click(image, "buttonItem1"), dialog => ProgramHost.AnswerFileDialog(dialog, picture));
+                    host.Invoke(() => All<TextBox>(image).Single().Text = "Mast");
+
+                    Select(host, "A-0042", 2, 0);
+                    Select(host, "B-1234", 1, 0);
+                    Assert.Equal(new[] { "Roof, north side", "Office", "2nd floor", "Mast", "{Width=40, Height=30}" }, host.Invoke(() => new[] {
+                        Find<TextBox>(info, "textBoxX1").Text, Find<TextBox>(info, "_textBoxXName").Text, Find<TextBox>(info, "_textBoxXDescription").Text,
+                        All<TextBox>(image).Single().Text, Convert.ToString(((Jalvanor.SRM3006.Database.Views.DatabaseInfoView.Controls.SingleImageControl)image).Image.Size) }));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        [Fact]
+        public void EvaluationFindsPeaksAndIntegratesAKnownTrace()
+        {
+            float[] trace = { -80, -60, -80, -40, -80, -50, -80 };
+            IList<ItsEVAL_MEAS_POINT> peaks = (IList<ItsEVAL_MEAS_POINT>)Evaluation("EVAL_GetPeaks", 100.0, 10.0, 1, trace.Length, trace, -55f, 2, new List<ItsEVAL_MEAS_POINT>());
+            Assert.Equal(new[] { "130:-40", "150:-50" }, peaks.Select(p => p.rdX + ":" + p.rfY));
+
+            // A flat -30 dBm over 1 MHz bins, integrated from 2 to 8 MHz with 1 MHz RBW: half of
+            // each edge bin and five whole bins, over the 1.0552 noise bandwidth.
+            float[] flat = Enumerable.Repeat(-30f, 11).ToArray();
+            object[] call = { 0.0, 1e6, 1e6, flat.Length, flat, 2e6, 8e6, 0f, SRMUnit.dBm, SRMUnit.dBm };
+            Assert.Equal(teRETURN_CODE.ReturnOkay, Evaluation("EVAL_IntegrationOverFB", call));
+            Assert.Equal(-30 + 10 * Math.Log10(6 / 1.0552), (float)call[7], 3);
+            // A band narrower than four RBW is refused.
+            call[6] = 5e6;
+            Assert.Equal(teRETURN_CODE.ReturnError, Evaluation("EVAL_IntegrationOverFB", call));
+        }
+
+        [Fact]
+        public void ShownLevelsAreConvertedIntoTheDisplayUnit()
+        {
+            Assert.Equal(26.25, JalvanorConverter.ToFloat(-80.74f, 1f, SRMUnit.dBm, SRMUnit.dBµV), 2);
+            Assert.Equal(1.0, JalvanorConverter.ToFloat(120f, 1f, SRMUnit.dBµV_per_m, SRMUnit.V_per_m), 4);
+            Assert.Equal(46.99, JalvanorConverter.ToFloat(0f, 1f, SRMUnit.dBm, SRMUnit.dBmV), 2);
         }
 
         // ----- the program, the database and the rows -----
@@ -165,6 +382,53 @@ namespace SRM3006.Tests
 
         // ----- what the views show -----
 
+        /// <summary>The number of a shown value with its unit, e.g. "- 45.40 dBm".</summary>
+        private static double Number(string text)
+        {
+            return double.Parse(new string(text.Where(c => char.IsDigit(c) || c == '.' || c == '-').ToArray()), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The axis shows about this range (within a pixel or a grid step).</summary>
+        private static bool Shows(Steema.TeeChart.Axis axis, double minimum, double maximum)
+        {
+            double tolerance = (maximum - minimum) / 100;
+            return Math.Abs(axis.Minimum - minimum) < tolerance && Math.Abs(axis.Maximum - maximum) < tolerance;
+        }
+
+        private static string[] ShownTraces(TChart chart)
+        {
+            return chart.Series.Cast<Steema.TeeChart.Styles.Series>().Where(s => s.Visible && Values(s).Count > 0).Select(s => s.Title).ToArray();
+        }
+
+        /// <summary>Marker A's frequency and level in the marker text field.</summary>
+        private static string[] MarkerTexts(ProgramHost host)
+        {
+            Control field = Find<Control>(host.Shell, "_markerTextField");
+            return new[] { Find<Control>(field, "labelX11").Text, Find<Control>(field, "labelX17").Text };
+        }
+
+        /// <summary>The integration limits and result in the result box.</summary>
+        private static string[] Result(ProgramHost host)
+        {
+            return new[] { Find<Control>(host.Shell, "_labelXValue1").Text, Find<Control>(host.Shell, "_labelXValue2").Text, Find<Control>(host.Shell, "_labelXResult").Text };
+        }
+
+        private static Point Point(TChart chart, double x, double y)
+        {
+            return new Point(chart.Axes.Bottom.CalcXPosValue(x), chart.Axes.Left.CalcYPosValue(y));
+        }
+
+        /// <summary>Drags the mouse over the chart as the user does.</summary>
+        private static void Drag(TChart chart, Point from, Point to)
+        {
+            foreach (object[] step in new[] { new object[] { "OnMouseDown", from }, new object[] { "OnMouseMove", to }, new object[] { "OnMouseUp", to } })
+            {
+                Point p = (Point)step[1];
+                typeof(Control).GetMethod((string)step[0], BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+            }
+            Application.DoEvents();
+        }
+
         /// <summary>The visible control of a type in the data set display.</summary>
         private static T Shown<T>(ProgramHost host) where T : Control
         {
@@ -203,6 +467,13 @@ namespace SRM3006.Tests
         }
 
         // ----- controls -----
+
+        /// <summary>A function of the module's (internal) evaluation functions.</summary>
+        private static object Evaluation(string function, params object[] arguments)
+        {
+            return typeof(DatabaseEvaluationViewGenericPresenter).Assembly.GetType("Jalvanor.SRM3006.Database.Services.EvaluationFunctions")
+                .GetMethod(function).Invoke(null, arguments);
+        }
 
         private static DatabaseMainView MainView(WorkItem wi)
         {

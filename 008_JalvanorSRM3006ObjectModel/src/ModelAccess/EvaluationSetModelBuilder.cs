@@ -12,8 +12,8 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
     {
         /// <summary>
         /// The evaluation settings of a dataset shown for the first time: everything off, markers
-        /// and peak table on its first trace, markers at the start of its x axis and the
-        /// integration range over the whole axis.
+        /// and peak table on its first trace, markers at the start of its x axis, the
+        /// integration range over the whole axis and the additional result of its type.
         /// </summary>
         /// <param name="aSubMeasurement">the dataset</param>
         public static IEvaluationSetModel GetInitializedEvaluationSetModel(ISubMeasurement aSubMeasurement)
@@ -25,7 +25,29 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
                 traceList.Add(trace.TraceParams.Tracetype);
             }
 
-            return new EvaluationSetModel(traceList, displayViewFrameInfo.StartX, displayViewFrameInfo.StopX);
+            IEvaluationSetModel evaluationSetModel = new EvaluationSetModel(traceList, displayViewFrameInfo.StartX, displayViewFrameInfo.StopX);
+            evaluationSetModel.AdditionalResultSet = new AdditionalResultSetModel(GetAdditionalResult(aSubMeasurement.DatasetHeader.MeasurementType), false);
+            evaluationSetModel.AdditionalResultSet.TraceType = traceList.Count > 0 ? traceList[0] : TraceTypes.Act;
+            return evaluationSetModel;
+        }
+
+        /// <summary>
+        /// The additional result a measurement type offers (as the evaluation panel sets it)
+        /// </summary>
+        private static AdditionalResult GetAdditionalResult(MeasurementType aMeasurementType)
+        {
+            switch (aMeasurementType)
+            {
+                case MeasurementType.Spectrum:
+                case MeasurementType.LevelRecorder:
+                    return AdditionalResult.DutyCycle;
+                case MeasurementType.Safety:
+                    return AdditionalResult.Distribution;
+                case MeasurementType.Umts:
+                    return AdditionalResult.UmtsRatio;
+                default:
+                    return AdditionalResult.Off;
+            }
         }
     }
 }

@@ -43,15 +43,17 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
             foreach (ITraceAsValues trace in aSubMeasurement.TraceCollection)
             {
                 TraceTypes traceType = trace.TraceParams.Tracetype;
-                viewOptionsModel.TraceAttributes[traceType] = new TraceAttributesModel(traceType);
-
                 TraceTypes seriesType = traceType.GetTraceSeriesType();
+                SignalTypes signalType = SignalTypeAccess.GetSignalType(traceType);
                 if (!viewOptionsModel.ResultTypeAttributes.ContainsKey(seriesType))
                 {
                     viewOptionsModel.ResultTypeAttributes[seriesType] = new TraceAttributesModel(seriesType);
                 }
+                // A trace of no signal is shown with the attributes of its statistic, as the style
+                // panel sets them.
+                viewOptionsModel.TraceAttributes[traceType] = signalType == SignalTypes.Basic
+                    ? viewOptionsModel.ResultTypeAttributes[seriesType] : new TraceAttributesModel(traceType);
 
-                SignalTypes signalType = SignalTypeAccess.GetSignalType(traceType);
                 if (signalsSelected != null && signalType != SignalTypes.Basic && !viewOptionsModel.SignalAttributes.ContainsKey(signalType))
                 {
                     ITraceAttributesModel signalAttributes = new TraceAttributesModel(traceType);

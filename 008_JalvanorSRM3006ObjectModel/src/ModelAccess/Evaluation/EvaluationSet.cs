@@ -7,7 +7,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation
     /// <summary>
     /// The evaluation of the shown dataset: markers, integration, additional result, peak table
     /// and post-processing. Every change is written to the evaluation model and told by Changed
-    /// with "EvaluationSet." and the part changed.
+    /// with the part changed, the markers' as "EvaluationSet.MarkerSet..." (as the graph reads them).
     /// </summary>
     public class EvaluationSet : IEvaluationSet
     {
@@ -33,13 +33,13 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation
             _markerSet = new MarkerSet(aEvaluationSetModel.MarkerSet);
             _markerSet.Changed += OnPartChanged;
             _integration = new Integration(aEvaluationSetModel.Integration);
-            _integration.Changed += OnPartChanged;
+            _integration.Changed += OnChanged;
             _additionalResultSet = new AdditionalResultSet(aEvaluationSetModel);
-            _additionalResultSet.Changed += OnPartChanged;
+            _additionalResultSet.Changed += OnChanged;
             _peakTableDescriptor = new PeakTableDescriptor(aEvaluationSetModel.PeakTableDescriptor);
-            _peakTableDescriptor.Changed += OnPartChanged;
+            _peakTableDescriptor.Changed += OnChanged;
             _postprocessingDescriptor = new PostprocessingDescriptor(aEvaluationSetModel.PostprocessingDescriptor);
-            _postprocessingDescriptor.Changed += OnPartChanged;
+            _postprocessingDescriptor.Changed += OnChanged;
         }
 
         /// <summary>
@@ -88,6 +88,11 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation
         private void OnPartChanged(string aChange)
         {
             Changed?.Invoke(Prefix + aChange);
+        }
+
+        private void OnChanged(string aChange)
+        {
+            Changed?.Invoke(aChange);
         }
     }
 }
