@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Threading;
 using System.Windows.Forms;
 using Jalvanor.SRM3006.Shell;
@@ -10,24 +11,36 @@ namespace SRM3006.Tests
     /// <summary>
     /// The program started as Program.Main starts it (ShellApplication.Run: services, shell, the
     /// modules of ProfileCatalog.xml, OnExtendMenu, OnInitialSelect, the main window), on its own
-    /// UI thread. Test code runs on that thread through Invoke; Dispose closes the main window.
+    /// UI thread (one for the whole test run). Test code runs on that thread through Invoke;
+    /// Dispose closes the main window.
     /// </summary>
     internal sealed class ProgramHost : IDisposable
     {
+        /// <summary>
+        /// Every host of the test run runs on this one UI thread: Mono's WinForms posts the work
+        /// of its synchronization context (EventFilter) through one static control, made on the
+        /// thread that used it first, so a program on a later thread would never get it.
+        /// </summary>
+        private static readonly BlockingCollection<Action> s_runs = new BlockingCollection<Action>();
+
+        /// <summary>
+        /// A control made on the UI thread, through which Invoke runs code there (Mono does not
+        /// marshal calls through the shell form itself).
+        /// </summary>
+        private static Control s_uiControl;
+
         private readonly ShellApplication _application = new ShellApplication();
-        private readonly Thread _thread;
+        private readonly ManualResetEvent _ended = new ManualResetEvent(false);
         private Exception _failure;
 
         private ProgramHost()
         {
-            _thread = new Thread(() =>
+            s_runs.Add(() =>
             {
                 try { _application.Run(); }
                 catch (Exception ex) { _failure = ex; }
+                finally { _ended.Set(); }
             });
-            _thread.SetApartmentState(ApartmentState.STA);
-            _thread.IsBackground = true;
-            _thread.Start();
             DateTime until = DateTime.Now.AddSeconds(60);
             while (_failure == null && (Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
             {
@@ -39,6 +52,24 @@ namespace SRM3006.Tests
 
         public static ProgramHost Start()
         {
+            lock (s_runs)
+            {
+                if (s_uiControl == null)
+                {
+                    ManualResetEvent ready = new ManualResetEvent(false);
+                    Thread thread = new Thread(() =>
+                    {
+                        s_uiControl = new Control();
+                        s_uiControl.CreateControl();
+                        ready.Set();
+                        foreach (Action run in s_runs.GetConsumingEnumerable()) run();
+                    });
+                    thread.SetApartmentState(ApartmentState.STA);
+                    thread.IsBackground = true;
+                    thread.Start();
+                    ready.WaitOne();
+                }
+            }
             return new ProgramHost();
         }
 
@@ -60,12 +91,12 @@ namespace SRM3006.Tests
 
         public T Invoke<T>(Func<T> code)
         {
-            return (T)Shell.Invoke(code);
+            return (T)s_uiControl.Invoke(code);
         }
 
         public void Invoke(Action code)
         {
-            Shell.Invoke(code);
+            s_uiControl.Invoke(code);
         }
 
         /// <summary>Runs a command as its toolbar button does.</summary>
@@ -93,10 +124,10 @@ namespace SRM3006.Tests
 
         public void Dispose()
         {
-            if (Shell != null && _thread.IsAlive)
+            if (Shell != null && !_ended.WaitOne(0))
             {
-                Shell.BeginInvoke(new Action(() => Shell.Close()));
-                _thread.Join(30000);
+                s_uiControl.BeginInvoke(new Action(() => Shell.Close()));
+                _ended.WaitOne(30000);
             }
         }
 

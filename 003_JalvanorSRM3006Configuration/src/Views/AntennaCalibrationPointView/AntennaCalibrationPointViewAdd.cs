@@ -135,7 +135,7 @@ namespace Jalvanor.SRM3006.Configuration.Views.AntennaCalibrationPointView
             // lookup compares cbInputType.SelectedIndex with them. In this branch only two items
             // are added: gain at 0 and transfer impedance at 1. Electric antenna factor gets index
             // 2, which has no item in the list.
-            if (aProperty == FieldType.ElectricAntennaFactor)
+            if (aProperty == FieldType.TE400_Shutdown)
             {
                 //show ef and tf only for very limited unit composition
                 cbInputType.Items.Add(LanguagePicker.Instance.GetValueForID("ID_AntennaTableGainFactor"));
