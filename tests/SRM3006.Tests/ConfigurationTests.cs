@@ -74,7 +74,7 @@ namespace SRM3006.Tests
                     host.Invoke(() => list.Columns.Cast<DevComponents.AdvTree.ColumnHeader>().Select(c => c.Text).ToArray()));
 
                 // the type column sorts by type (RG58 has the smaller type number)
-                host.Invoke(() => Call(list.Columns[1], "RaiseClick"));
+                host.Invoke(() => ProgramHost.Click(list.Columns[1]));
                 Assert.Equal(new[] { "RG58", "Aircell" }, host.Invoke(() => NodeTexts(list)));
                 Assert.Single(host.Invoke(() => NodeTexts(Find<AdvTree>(host, workItem, "StandardListView", "_itemList"))));
             }
