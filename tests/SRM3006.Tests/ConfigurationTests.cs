@@ -407,6 +407,8 @@ namespace SRM3006.Tests
             view.Dock = DockStyle.Fill;
             form.Controls.Add(view);
             form.Show(host.Shell);
+            // Mono leaves an owned form open when its owner closes; the view stays the program's
+            host.Shell.FormClosed += (s, e) => { form.Controls.Clear(); form.Close(); };
         }
 
         /// <summary>
@@ -432,7 +434,7 @@ namespace SRM3006.Tests
 
         /// <summary>
         /// Answers the modal dialogs that open from now on, in their order, as the user would; a
-        /// dialog beyond them is cancelled, so no test waits for ever.
+        /// dialog beyond them is cancelled (until the program closes), so no test waits for ever.
         /// </summary>
         private static void AnswerDialogs(ProgramHost host, params Action<Form>[] steps)
         {
@@ -444,6 +446,8 @@ namespace SRM3006.Tests
                     s_answering.Dispose();
                 }
                 Timer timer = s_answering = new Timer { Interval = 100 };
+                // the program's UI thread outlives this program: the answers end with it
+                host.Shell.FormClosed += (s, e) => timer.Dispose();
                 Form last = null;
                 timer.Tick += (s, e) =>
                 {

@@ -21,31 +21,43 @@ namespace SRM3006.Tests
     {
         /// <summary>
         /// Every host of the test run runs on this one UI thread: Mono's WinForms posts the work
-        /// of its synchronization context (EventFilter) through one static control, made on the
-        /// thread that used it first, so a program on a later thread would never get it.
+        /// of a synchronization context (a BackgroundWorker's completion, BeginInvoke after a
+        /// modal dialog) to the thread that used it first, so a program on a later thread would
+        /// never get it.
         /// </summary>
         private static readonly BlockingCollection<Action> s_runs = new BlockingCollection<Action>();
 
-        /// <summary>
-        /// A control made on the UI thread, through which Invoke runs code there (Mono does not
-        /// marshal calls through the shell form itself).
-        /// </summary>
-        private static Control s_uiControl;
-
-        private readonly ShellApplication _application = new ShellApplication();
         private readonly ManualResetEvent _ended = new ManualResetEvent(false);
+        private volatile ShellApplication _application;
         private Exception _failure;
+
+        static ProgramHost()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action run in s_runs.GetConsumingEnumerable()) run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
 
         private ProgramHost()
         {
             s_runs.Add(() =>
             {
-                try { _application.Run(); }
+                // Built on the UI thread, as Program.Main does: the WinForms synchronization context
+                // that it sets there brings the BackgroundWorkers' completions back to that thread.
+                try
+                {
+                    _application = new ShellApplication();
+                    _application.Run();
+                }
                 catch (Exception ex) { _failure = ex; }
                 finally { _ended.Set(); }
             });
             DateTime until = DateTime.Now.AddSeconds(60);
-            while (_failure == null && (Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
+            while (_failure == null && (_application == null || Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
             {
                 if (DateTime.Now > until) throw new TimeoutException("The main window did not appear.");
                 Thread.Sleep(50);
@@ -61,24 +73,6 @@ namespace SRM3006.Tests
 
         public static ProgramHost Start()
         {
-            lock (s_runs)
-            {
-                if (s_uiControl == null)
-                {
-                    ManualResetEvent ready = new ManualResetEvent(false);
-                    Thread thread = new Thread(() =>
-                    {
-                        s_uiControl = new Control();
-                        s_uiControl.CreateControl();
-                        ready.Set();
-                        foreach (Action run in s_runs.GetConsumingEnumerable()) run();
-                    });
-                    thread.SetApartmentState(ApartmentState.STA);
-                    thread.IsBackground = true;
-                    thread.Start();
-                    ready.WaitOne();
-                }
-            }
             return new ProgramHost();
         }
 
@@ -100,12 +94,12 @@ namespace SRM3006.Tests
 
         public T Invoke<T>(Func<T> code)
         {
-            return (T)s_uiControl.Invoke(code);
+            return (T)Shell.Invoke(code);
         }
 
         public void Invoke(Action code)
         {
-            s_uiControl.Invoke(code);
+            Shell.Invoke(code);
         }
 
         /// <summary>Runs a command as its toolbar button does.</summary>
@@ -199,7 +193,7 @@ namespace SRM3006.Tests
         {
             if (Shell != null && !_ended.WaitOne(0))
             {
-                s_uiControl.BeginInvoke(new Action(() => Shell.Close()));
+                Shell.BeginInvoke(new Action(() => Shell.Close()));
                 _ended.WaitOne(30000);
             }
             // The next program reads the user settings anew, as a new process does; the views of
