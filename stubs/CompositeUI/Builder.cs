@@ -63,7 +63,9 @@ namespace Microsoft.Practices.CompositeUI
             WorkItem scope = item as WorkItem ?? workItem;
             foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.Instance))
             {
-                foreach (EventSubscriptionAttribute attribute in Attribute.GetCustomAttributes(method, typeof(EventSubscriptionAttribute), true))
+                // Mono gives the attribute of an inherited virtual method that is not overridden
+                // twice; equal attributes subscribe once.
+                foreach (EventSubscriptionAttribute attribute in Attribute.GetCustomAttributes(method, typeof(EventSubscriptionAttribute), true).Distinct())
                 {
                     EventTopic topic = workItem.EventTopics[attribute.Topic];
                     object subscription = topic.AddSubscription(item, method, attribute.ThreadOption, scope);

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Jalvanor.SRM3006.Shell;
@@ -14,7 +15,8 @@ namespace SRM3006.Tests
     /// </summary>
     internal sealed class ProgramHost : IDisposable
     {
-        private readonly ShellApplication _application = new ShellApplication();
+        private volatile ShellApplication _application;
+        private SynchronizationContext _uiContext;
         private readonly Thread _thread;
         private Exception _failure;
 
@@ -22,14 +24,23 @@ namespace SRM3006.Tests
         {
             _thread = new Thread(() =>
             {
-                try { _application.Run(); }
+                // Built on the UI thread, as Program.Main does. Invoke sends through the WinForms
+                // synchronization context it sets there (under Mono the shell form's own Invoke
+                // runs the code on the calling thread).
+                try
+                {
+                    ShellApplication application = new ShellApplication();
+                    _uiContext = SynchronizationContext.Current;
+                    _application = application;
+                    _application.Run();
+                }
                 catch (Exception ex) { _failure = ex; }
             });
             _thread.SetApartmentState(ApartmentState.STA);
             _thread.IsBackground = true;
             _thread.Start();
             DateTime until = DateTime.Now.AddSeconds(60);
-            while (_failure == null && (Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
+            while (_failure == null && (_application == null || Shell == null || !Shell.IsHandleCreated || !Shell.Visible))
             {
                 if (DateTime.Now > until) throw new TimeoutException("The main window did not appear.");
                 Thread.Sleep(50);
@@ -60,12 +71,20 @@ namespace SRM3006.Tests
 
         public T Invoke<T>(Func<T> code)
         {
-            return (T)Shell.Invoke(code);
+            T result = default(T);
+            Exception error = null;
+            _uiContext.Send(state =>
+            {
+                try { result = code(); }
+                catch (Exception ex) { error = ex; }
+            }, null);
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            return result;
         }
 
         public void Invoke(Action code)
         {
-            Shell.Invoke(code);
+            Invoke(() => { code(); return true; });
         }
 
         /// <summary>Runs a command as its toolbar button does.</summary>
@@ -95,7 +114,7 @@ namespace SRM3006.Tests
         {
             if (Shell != null && _thread.IsAlive)
             {
-                Shell.BeginInvoke(new Action(() => Shell.Close()));
+                _uiContext.Post(state => Shell.Close(), null);
                 _thread.Join(30000);
             }
         }

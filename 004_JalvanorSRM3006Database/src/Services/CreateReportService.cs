@@ -181,7 +181,7 @@ namespace Jalvanor.SRM3006.Database.Services
                                     if (!File.Exists(_pathlogo))
                                     {                   
                                         System.Drawing.Image img = Resources.JalvanorLogo;
-                                        img.Save(_path + "\\logo.png", ImageFormat.Png);
+                                        img.Save(Path.Combine(_path, "logo.png"), ImageFormat.Png);
                                         _pathlogo =_path +"\\logo.png"; 
                                     }
                                     else
@@ -195,7 +195,7 @@ namespace Jalvanor.SRM3006.Database.Services
                                         // is placed in the report; the 400 x 400 bitmap drawn
                                         // above is not used afterwards.
                                         System.Drawing.Bitmap background = new System.Drawing.Bitmap(img, new Size(140, 50));
-                                        background.Save(SRMUserSettings.Instance.SelectedConfigurationLibraryDirectory + "\\Customlogo.png");
+                                        background.Save(Path.Combine(SRMUserSettings.Instance.SelectedConfigurationLibraryDirectory, "Customlogo.png"));
                                         _pathlogo = SRMUserSettings.Instance.SelectedConfigurationLibraryDirectory + "\\Customlogo.png";
                                     }
 
@@ -399,7 +399,7 @@ namespace Jalvanor.SRM3006.Database.Services
             }
 
             // The name matches the tart<i>.sys pattern that FinishReportAsRtf deletes.
-            _chartpath = _path + "\\tart" + _counter+".sys";
+            _chartpath = Path.Combine(_path, "tart" + _counter + ".sys");
             myControl.SaveAsPngFile(_chartpath, false);
 
         }
@@ -415,7 +415,7 @@ namespace Jalvanor.SRM3006.Database.Services
             IScreenshot _screenshotmodel = _objectModelService.Screenshot;
 
 
-            _chartpath = this._path + "\\screen" + _counter +".sys";
+            _chartpath = Path.Combine(this._path, "screen" + _counter + ".sys");
             _screenshotmodel.ScreenshotImage.Save(_chartpath);
             rtf.printScreenshot(_counter);
         }

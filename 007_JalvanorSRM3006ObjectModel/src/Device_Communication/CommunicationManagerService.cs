@@ -286,6 +286,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
                     if (subMeasurement.IsSubDataReadAlritra)
                     {
                         screenshot.IsInfoSubMeasurementsRead = true;
+                        if (_deviceMemory != null)
+                        {
+                            _deviceMemory.NotifySubDataRead(screenshot, subMeasurement);
+                        }
                         continue;
                     }
                     failedScreenshots.Add(screenshot);
@@ -391,6 +395,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
             {
                 ISubMeasurementAlritra subMeasurement = measurement.GetSubmeasurement(subindex);
                 ok = ok && subMeasurement != null && subMeasurement.IsSubDataReadAlritra;
+                if (subMeasurement != null && subMeasurement.IsSubDataReadAlritra && _deviceMemory != null)
+                {
+                    _deviceMemory.NotifySubDataRead(measurement, subMeasurement);
+                }
             }
             return ok;
         }

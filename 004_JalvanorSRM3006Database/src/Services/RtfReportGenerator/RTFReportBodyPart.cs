@@ -1378,7 +1378,7 @@ namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
                         }
                         // The file name joins the dataset index and the running image number with
                         // no separator. Example: index 12 and image 3 give "attach123.jpg".
-                        bitmap.Save(testname + "\\TempImages\\attach" + x + innercount.ToString() + ".jpg", System.Drawing.Imaging.ImageFormat.Png);
+                        bitmap.Save(Path.Combine(testname, "TempImages", "attach" + x + innercount.ToString() + ".jpg"), System.Drawing.Imaging.ImageFormat.Png);
                         gioswordtable.Rows[innercount][0].PutImage(testname + "\\TempImages\\attach" + x + innercount.ToString() + ".jpg", 160);
                         gioswordtable.Rows[innercount][0].WriteLine();
                         gioswordtable.Rows[innercount][0].WriteLine(attachedInfo.Images.Image(i).Legend);

@@ -59,6 +59,9 @@ namespace Jalvanor.SRM3006.Database.Views.ReportWizard
             LocalizeForm();
 
             string folder = string.IsNullOrEmpty(reportDirectory) ? _pm.GetDefaultPath(OpenSaveType.MeasurementData) : reportDirectory;
+            // The report service writes the logo and the chart images into the report directory,
+            // so it is made here when missing, as GetDefaultPath makes its folders.
+            Directory.CreateDirectory(folder);
             _lblSelectedFileName.Text = Path.Combine(folder, DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".rtf");
             CheckFinishButton();
 
