@@ -63,8 +63,8 @@ namespace Microsoft.Practices.CompositeUI
             WorkItem scope = item as WorkItem ?? workItem;
             foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.Instance))
             {
-                // Mono gives the attribute of an inherited virtual method that is not overridden
-                // twice; equal attributes subscribe once.
+                // Distinct: Mono lists the attribute of an inherited virtual method once per base
+                // definition it walks, which would subscribe the method twice.
                 foreach (EventSubscriptionAttribute attribute in Attribute.GetCustomAttributes(method, typeof(EventSubscriptionAttribute), true).Distinct())
                 {
                     EventTopic topic = workItem.EventTopics[attribute.Topic];
