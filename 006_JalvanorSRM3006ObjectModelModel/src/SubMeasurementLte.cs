@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Lte.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 
@@ -119,6 +120,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
         #endregion properties
 
         #region functions
+
+        [OnDeserialized]
+        private void onDeserialized(StreamingContext aContext)
+        {
+            initializeSubMeasurement();
+        }
 
         /// <summary>
         /// Works out the statistics and signals of the traces. The results are not serialized, so

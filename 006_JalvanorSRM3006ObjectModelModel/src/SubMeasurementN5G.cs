@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
@@ -42,6 +43,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
             _noOfSignalsUsed = aSubMeasurementAlritra.NoOfSignalsUsed;
             initializeSubMeasurement();
         }
+        [OnDeserialized]
+        private void onDeserialized(StreamingContext aContext)
+        {
+            initializeSubMeasurement();
+        }
+
         /// <summary>
         /// Rebuilds all derived lists when any one of them is null, which makes repeated calls
         /// cheap. Call it after deserialization before reading the list properties.

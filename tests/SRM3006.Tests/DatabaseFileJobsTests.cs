@@ -88,26 +88,11 @@ namespace SRM3006.Tests
             {
                 SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
                 List<string> saved = Datasets(host);
-                host.Invoke(() => { DatabaseListBaseView list = List(host, "ViewDatabase"); list.CheckAllItems(); list.SetFocus(true); });
-                Assert.Equal(Text("ID_ExportFinishSuccess"), Run(host, () => Click(host, "_btnExportToFile"), Wizard("ExportDbToCsvView",
-                    form =>
-                    {
-                        Field<RadioButton>(form, "_semicolonColumnSeparator").Checked = true;
-                        Field<RadioButton>(form, "_commaDecimalSeparator").Checked = true;
-                        Field<Label>(form, "_lblSelectedFolderName").Text = folder;   // as the folder dialog sets it
-                        Press(form, "ID_ButtonSave");
-                    })).Single().TrimEnd());
+                ExportCsv(host, folder);
                 Assert.Equal(8, Directory.GetFiles(folder).Length);   // 3 headers, 3 datasets, the voice comment, the screenshot
 
                 NewDatabase(host, Path.Combine(dir, "B.srmdb"));
-                Assert.Empty(Run(host, () => Click(host, "_btnImportFromFile"), Wizard("ImportCsvToDbView",
-                    form => Press(form, "ID_ButtonNext"),
-                    form =>
-                    {
-                        Field<Label>(form, "_lblSelectedSourceName").Text = folder;
-                        Press(form, "ID_ButtonNext");
-                    },
-                    form => Press(form, "ID_ButtonSave"))));
+                ImportCsv(host, folder);
                 Assert.Equal(saved, Datasets(host));
                 Assert.True(File.Exists(Path.Combine(dir, "BData", "2_0.wav")));
             }
@@ -160,7 +145,92 @@ namespace SRM3006.Tests
             }
         }
 
+        /// <summary>
+        /// The other modes: one measurement each on the stand-in device (the mode's setup, trace
+        /// common and trace fields as GetCompleteDataSetCmd reads them), saved, exported, imported
+        /// into a new database; the imported datasets hold the same traces and export the same
+        /// files.
+        /// </summary>
+        [Fact]
+        public void D10_D11_EveryModeExportedComesBackFromTheImport()
+        {
+            string dir = TestFolders.Create();
+            string file = Path.Combine(dir, "device.txt");
+            List<string> lines = new List<string> { "[device]", "serial = T-2" };
+            string[][] datasets =
+            {
+                new[] { "SCOPE", "setup = 947600000,200000,OFF,0,120,60,FREE_RUN,0,0,POSITIV,2024-06-10,14:10:00,1,0.25", "tracecommon = 4,STOPPED",
+                        "trace = ACT,NO : 101.5 100.75 99.5 102.25", "additional = 1,NO" },
+                new[] { "UMTS", "setup = 2140000000,NUMBER,0,4,0,OFF,-20,80,TABLE,1.5,ON", "tracecommon = 7,100,4",
+                        "trace = ACT,NO,-40.5,-45.25,OK,2 : 1 -50.5 YES 2 -55.25 NO", "trace = MAX,YES,-38,-43,LOW,2 : 1 -48 YES 2 -53 NO" },
+                new[] { "SAFETY", "setup = NO,AUTO,0,NUMBER,0,4,0,OFF,0,60,DETAIL,TABLE", "tracecommon = 3,500,3,1",
+                        "trace = ACT,NO,1.5,OK,0.25,OK,2 : 0.75 OK GSM900 200000 925000000 960000000 1.25 LOW UMTS 5000000 2110000000 2170000000",
+                        "trace = MAX,NO,2.5,OK,0.5,LOW,2 : 1.75 OK GSM900 200000 925000000 960000000 2.25 OK UMTS 5000000 2110000000 2170000000" },
+                new[] { "SAFETY_CONDENSED", "setup = YES,AUTO,0,NUMBER,0,4,0,OFF,0,60,CONDENSED,TABLE",
+                        "tracecommon = 3,500,3,1,3,GSM900,200000,925000000,960000000,1,GSM1800,200000,1805000000,1880000000,1,UMTS,5000000,2110000000,2170000000,2",
+                        "trace = ACT,NO,1.5,OK,0.25,OK,2 : 0.75 OK Mobile2G 1.25 LOW Mobile3G", "trace = MAX,NO,2.5,OK,0.5,LOW,2 : 1.75 OK Mobile2G 2.25 OK Mobile3G" },
+                new[] { "LTE", "setup = 2140000000,10000000,NUMBER,0,4,0,OFF,0,OFF,NORMAL,SYNC", "tracecommon = 5,200,5,2,101,2,YES,102,1,NO",
+                        "trace = ACT,NO,-60.5,OK,2,PSS,YES,-58.25,2,-61.5,-70.25,SSS,NO,-59.5,2,-62,-71.5",
+                        "trace = MAX,YES,-55,LOW,2,PSS,YES,-53,2,-56.5,-65,SSS,NO,-54,2,-57,-66" },
+                new[] { "LTE_TDD", "setup = 2600000000,20000000,NUMBER,0,4,0,OFF,0,OFF,3,EXTENDED,NO_SYNC", "tracecommon = 5,200,5,1,7,4,YES",
+                        "trace = AVG,NO,-61,OK,2,RS_0,YES,-59,1,-62.5,RS_SUM,YES,-57,1,-60" },
+                new[] { "N5G", "setup = 3500000000,30000,NORMAL,NUMBER,0,4,0,OFF", "tracecommon = 5,200,5,2,501,8,YES,502,4,NO",
+                        "trace = ACT,NO,-60.5,OK,2,SSS0,YES,-58.25,2,-61.5,-70.25,SSSMAX,NO,-59.5,2,-62,-71.5" },
+            };
+            for (int index = 1; index <= datasets.Length; index++)
+            {
+                lines.AddRange(new[] { "[measurement " + index + "]", "storing = MAN", "date = 2024-06-10", "time = 14:02:31",
+                                       "[dataset " + index + ".1]", "mode = " + datasets[index - 1][0], "unit = DBM" });
+                lines.AddRange(datasets[index - 1].Skip(1));
+            }
+            File.WriteAllLines(file, lines);
+            string[] folders = { Directory.CreateDirectory(Path.Combine(dir, "A")).FullName, Directory.CreateDirectory(Path.Combine(dir, "B")).FullName };
+            using (DeviceStandIn device = new DeviceStandIn(file))
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
+                List<string> saved = Datasets(host);
+                Assert.Equal(datasets.Length, saved.Count);
+                ExportCsv(host, folders[0]);
+
+                NewDatabase(host, Path.Combine(dir, "B.srmdb"));
+                ImportCsv(host, folders[0]);
+                Assert.Equal(saved, Datasets(host));
+                // what was imported exports as it was exported
+                ExportCsv(host, folders[1]);
+                foreach (string exported in Directory.GetFiles(folders[0]))
+                {
+                    Assert.Equal(File.ReadAllText(exported), File.ReadAllText(Path.Combine(folders[1], Path.GetFileName(exported))));
+                }
+            }
+        }
+
         // ----- helpers -----
+
+        private static void ExportCsv(ProgramHost host, string folder)
+        {
+            host.Invoke(() => { DatabaseListBaseView list = List(host, "ViewDatabase"); list.CheckAllItems(); list.SetFocus(true); });
+            Assert.Equal(Text("ID_ExportFinishSuccess"), Run(host, () => Click(host, "_btnExportToFile"), Wizard("ExportDbToCsvView",
+                form =>
+                {
+                    Field<RadioButton>(form, "_semicolonColumnSeparator").Checked = true;
+                    Field<RadioButton>(form, "_commaDecimalSeparator").Checked = true;
+                    Field<Label>(form, "_lblSelectedFolderName").Text = folder;   // as the folder dialog sets it
+                    Press(form, "ID_ButtonSave");
+                })).Single().TrimEnd());
+        }
+
+        private static void ImportCsv(ProgramHost host, string folder)
+        {
+            Assert.Empty(Run(host, () => Click(host, "_btnImportFromFile"), Wizard("ImportCsvToDbView",
+                form => Press(form, "ID_ButtonNext"),
+                form =>
+                {
+                    Field<Label>(form, "_lblSelectedSourceName").Text = folder;
+                    Press(form, "ID_ButtonNext");
+                },
+                form => Press(form, "ID_ButtonSave"))));
+        }
 
         /// <summary>
         /// A new database holding what the stand-in device holds: New, Read Device Memory over
@@ -198,7 +268,7 @@ namespace SRM3006.Tests
                     ISubMeasurement subMeasurement = oms.DatasetComplete.Dataset as ISubMeasurement;
                     datasets.Add(row.DatasetIdAsDatasetId.Index + "." + row.DatasetIdAsDatasetId.SubIndex + " " + row.MeasurementTypeAsEnum + ": " + (subMeasurement == null
                         ? ((IScreenshot)oms.DatasetComplete.Dataset).ScreenshotImage.Size.ToString()
-                        : string.Join(" ", subMeasurement.TraceCollection.SelectMany(t => t.Select(v => v.TraceValue)))));
+                        : string.Join(" ", subMeasurement.TraceCollection.Select(t => t.TraceParams.Tracetype + " " + string.Join(" ", t.Select(v => v.TraceValue))))));
                 }
                 return datasets;
             });

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -37,6 +38,11 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
             public IFormatProvider Provider;
             public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
             public readonly List<string[]> Table = new List<string[]>();
+            /// <summary>
+            /// The lines without a name before the table (the services of the groups of a
+            /// condensed safety evaluation)
+            /// </summary>
+            public readonly List<string[]> Details = new List<string[]>();
 
             public string this[string aName]
             {
@@ -68,6 +74,27 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
             {
                 return float.Parse(StartingWith(aName), NumberStyles.Float, Provider);
             }
+
+            public long Long(string aName)
+            {
+                return long.Parse(Values[aName], CultureInfo.InvariantCulture);
+            }
+
+            /// <summary>
+            /// A value of a cell of the table
+            /// </summary>
+            public float Value(string aCell)
+            {
+                return float.Parse(aCell, NumberStyles.Float, Provider);
+            }
+
+            /// <summary>
+            /// A frequency or bandwidth of a cell
+            /// </summary>
+            public double Frequency(string aCell)
+            {
+                return double.Parse(aCell, NumberStyles.Float, Provider);
+            }
         }
 
         /// <summary>
@@ -93,6 +120,17 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
         #region fields
 
         private const char TagSeparator = '|';
+        private const string OthersName = "Others";
+        private const string TotalName = "Total";
+
+        /// <summary>
+        /// The order of the signals in the analog and total lines of the LTE and 5G exports
+        /// </summary>
+        private static readonly SignalTypes[] SignalOrder =
+        {
+            SignalTypes.Pss, SignalTypes.Sss, SignalTypes.RsAvg, SignalTypes.RsSum, SignalTypes.RsMax, SignalTypes.Rs0, SignalTypes.Rs1, SignalTypes.Rs2, SignalTypes.Rs3,
+            SignalTypes.SssMax, SignalTypes.SssSum, SignalTypes.Sss0, SignalTypes.Sss1, SignalTypes.Sss2, SignalTypes.Sss3, SignalTypes.Sss4, SignalTypes.Sss5, SignalTypes.Sss6, SignalTypes.Sss7
+        };
 
         private IDictionary<IDatabaseIdxRow, string[]> _dataFileTags = new Dictionary<IDatabaseIdxRow, string[]>();
         private readonly IDictionary<IDatabaseIdxRow, string> _voiceCommentFiles = new Dictionary<IDatabaseIdxRow, string>();
@@ -253,6 +291,23 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
                     case MeasurementType.LevelRecorder:
                         aDataset = getSubMeasurementLevelRecorder(section, measurementFrame);
                         break;
+                    case MeasurementType.Scope:
+                        aDataset = getSubMeasurementScope(section, measurementFrame);
+                        break;
+                    case MeasurementType.Umts:
+                        aDataset = getSubMeasurementUmts(section, measurementFrame);
+                        break;
+                    case MeasurementType.Safety:
+                        aDataset = getSubMeasurementSafety(section, measurementFrame);
+                        break;
+                    case MeasurementType.SafetyCon:
+                        aDataset = getSubMeasurementSafetyCon(section, measurementFrame);
+                        break;
+                    case MeasurementType.Lte:
+                    case MeasurementType.LteTDD:
+                    case MeasurementType.N5G:
+                        aDataset = getSubMeasurementLteN5G(section, measurementFrame);
+                        break;
                 }
             }
             catch (Exception)
@@ -295,22 +350,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
         #region helpers
 
         /// <summary>
-        /// Adds the row of a header section to the list, if its measurement can be read (a
-        /// spectrum, a level recorder or a screenshot); a second equal row gets the next doublet
+        /// Adds the row of a header section to the list, if its measurement can be read (a mode
+        /// that CsvDbExporter writes, or a screenshot); a second equal row gets the next doublet
         /// index.
         /// </summary>
         private IDatabaseIdxRow addItem(IDictionary<IDatabaseIdxRow, string> aItems, CsvSection aSection, string aFilename, string aVoiceCommentFile)
         {
             try
             {
-                IMeasurementFrame measurementFrame = getHeaderFrame(aSection);
-                if (measurementFrame.MeasurementFrameDataType != MeasurementFrameDataType.DatasetScreenshot &&
-                    measurementFrame.MeasurementFrameInfo.MeasurementType != MeasurementType.Spectrum &&
-                    measurementFrame.MeasurementFrameInfo.MeasurementType != MeasurementType.LevelRecorder)
-                {
-                    return null;
-                }
-                DatabaseIdxRow row = new DatabaseIdxRow(measurementFrame);
+                DatabaseIdxRow row = new DatabaseIdxRow(getHeaderFrame(aSection));
                 while (aItems.ContainsKey(row))
                 {
                     row.DoubletIndexAsInt = row.DoubletIndexAsInt + 1;
@@ -394,13 +442,14 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
         }
 
         /// <summary>
-        /// The GPS data of a dataset section
+        /// The GPS data of a dataset section; without them a GPS without a position, as the
+        /// device gives it
         /// </summary>
         private static IDatasetInfo getDatasetInfo(CsvSection aSection)
         {
             if (!aSection.Values.ContainsKey(CsvDbImportExportValueConverter.IdSubGpsFlag))
             {
-                return new DatasetInfo(null, false);
+                return new DatasetInfo(new Gps(GPSFlag.No, GPSQuality.GPS, GPSFixData._3D, 0, 0, 0, 0), false);
             }
             IGps gps = new Gps(CsvDbImportExportValueConverter.GetGpsFlagOutOfString(aSection[CsvDbImportExportValueConverter.IdSubGpsFlag]),
                                CsvDbImportExportValueConverter.GetGpsQualityOutOfString(aSection[CsvDbImportExportValueConverter.IdSubGpsQuality]),
@@ -452,9 +501,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
         }
 
         /// <summary>
-        /// The setup that all modes share, from a dataset section
+        /// The setup that all modes share, from a dataset section; modes without a y scale get
+        /// none (NaN), as from the device
         /// </summary>
-        private static ISetupCommon getSetupCommon(CsvSection aSection, IYData aYData)
+        private static ISetupCommon getSetupCommon(CsvSection aSection)
         {
             CsvSetupCommon setupCommon = new CsvSetupCommon();
             setupCommon.AntennaInfo = getDevicePartInfo(aSection, CsvDbImportExportValueConverter.IdSubAntennaName, CsvDbImportExportValueConverter.IdSubAntennaSerial, CsvDbImportExportValueConverter.IdSubAntennaCalDate);
@@ -466,7 +516,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
             setupCommon.StandardName = aSection[CsvDbImportExportValueConverter.IdSubStandardName];
             setupCommon.WorldUnit = CsvDbImportExportValueConverter.GetWorldUnitOutOfString(aSection[CsvDbImportExportValueConverter.IdSubWorldUnit]);
             setupCommon.WorldUnitOffset = aSection.Float(CsvDbImportExportValueConverter.IdSubWorldUnitOffset);
-            setupCommon.YData = aYData;
+            setupCommon.YData = aSection.Values.ContainsKey(CsvDbImportExportValueConverter.IdSubYRange)
+                ? new YData(aSection.Float(CsvDbImportExportValueConverter.IdSubYref), aSection.Float(CsvDbImportExportValueConverter.IdSubYRange))
+                : new YData(float.NaN, float.NaN);
             return setupCommon;
         }
 
@@ -479,16 +531,70 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
             return new DevicePartInfo(aSection[aIdName], aSection[aIdSerial], CsvDbImportExportValueConverter.GetDateOutOfString(aSection[aIdCalDate]));
         }
 
+        private static IAveragingMethod getAveragingMethod(CsvSection aSection)
+        {
+            return new AveragingMethod(CsvDbImportExportValueConverter.GetAverageMethodOutOfString(aSection[CsvDbImportExportValueConverter.IdSubAverageMethod]),
+                                       (int)aSection.Long(CsvDbImportExportValueConverter.IdSubNavg),
+                                       (int)aSection.Long(CsvDbImportExportValueConverter.IdSubTimeAvg));
+        }
+
+        private static INoiseSuppression getNoiseSuppression(CsvSection aSection)
+        {
+            return new NoiseSuppression(CsvDbImportExportValueConverter.GetNoiseCapOutOfString(aSection[CsvDbImportExportValueConverter.IdSubNoiseCap]),
+                                        (int)aSection.Long(CsvDbImportExportValueConverter.IdSubKNoiseCapFact));
+        }
+
+        private static IPowerCorrection getPowerCorrection(CsvSection aSection)
+        {
+            return new PowerCorrection(CsvDbImportExportValueConverter.GetCorrectionModeOutOfString(aSection[CsvDbImportExportValueConverter.IdSubPwrCorrMode]),
+                                       aSection.Float(CsvDbImportExportValueConverter.IdSubPwrCorrFactor));
+        }
+
+        private static bool isOverdriven(CsvSection aSection)
+        {
+            return CsvDbImportExportValueConverter.GetYesNoOutOfString(aSection[CsvDbImportExportValueConverter.IdSubOverdriven]);
+        }
+
+        /// <summary>
+        /// Adds the traces of the table of a dataset section to a trace collection. Trace j has its
+        /// result type and overdriven flag in the first two lines of the table in column
+        /// aColumn + j * aWidth (an empty cell repeats the one before it, as the LTE and 5G
+        /// exports merge equal neighbours), its values in that column of the lines from aFirstLine
+        /// on (an empty cell is no value).
+        /// </summary>
+        /// <param name="aNewTrace">the trace of number j, result type and overdriven flag</param>
+        /// <param name="aNewValue">the value of a line in a column</param>
+        private static void readTraces(CsvSection aSection, int aColumn, int aWidth, int aFirstLine, ITraceCollection aTraceCollection,
+                                       Func<int, string, bool, ITraceAsValues> aNewTrace, Func<string[], int, ITraceValue> aNewValue)
+        {
+            string[] traceTypes = aSection.Table[0];
+            string[] overdriven = aSection.Table[1];
+            string traceType = string.Empty;
+            string isOverdriven = string.Empty;
+            for (int j = 0; j < (traceTypes.Length - aColumn) / aWidth; j++)
+            {
+                int column = aColumn + j * aWidth;
+                traceType = traceTypes[column].Length != 0 ? traceTypes[column] : traceType;
+                isOverdriven = overdriven[column].Length != 0 ? overdriven[column] : isOverdriven;
+                ITraceAsValues trace = aNewTrace(j, traceType, CsvDbImportExportValueConverter.GetYesNoOutOfString(isOverdriven));
+                for (int i = aFirstLine; i < aSection.Table.Count; i++)
+                {
+                    string[] line = aSection.Table[i];
+                    if (column < line.Length && line[column].Length != 0)
+                    {
+                        trace.Add(aNewValue(line, column));
+                    }
+                }
+                aTraceCollection.Add(trace);
+            }
+        }
+
         /// <summary>
         /// A spectrum dataset from its dataset section
         /// </summary>
         private static ISubMeasurement getSubMeasurementSpectrum(CsvSection aSection, IMeasurementFrame aMeasurementFrame)
         {
-            IYData yData = new YData(aSection.Float(CsvDbImportExportValueConverter.IdSubYref), aSection.Float(CsvDbImportExportValueConverter.IdSubYRange));
-            IAveragingMethod averagingMethod = new AveragingMethod(CsvDbImportExportValueConverter.GetAverageMethodOutOfString(aSection[CsvDbImportExportValueConverter.IdSubAverageMethod]),
-                                                                   int.Parse(aSection[CsvDbImportExportValueConverter.IdSubNavg], CultureInfo.InvariantCulture),
-                                                                   int.Parse(aSection[CsvDbImportExportValueConverter.IdSubTimeAvg], CultureInfo.InvariantCulture));
-            ISetupSpectrum setup = new SetupSpectrum(getSetupCommon(aSection, yData), averagingMethod,
+            ISetupSpectrum setup = new SetupSpectrum(getSetupCommon(aSection), getAveragingMethod(aSection),
                                                      aSection.Double(CsvDbImportExportValueConverter.IdSubFmax),
                                                      aSection.Double(CsvDbImportExportValueConverter.IdSubFmin),
                                                      aSection.Double(CsvDbImportExportValueConverter.IdSubRbw),
@@ -496,32 +602,50 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
                                                      CsvDbImportExportValueConverter.GetVbwModeOutOfString(aSection[CsvDbImportExportValueConverter.IdSubVbwMode]));
 
             ITraceCollectionParamsSpectrum traceCollectionParams = new TraceCollectionParamsSpectrum(aSection.Double(CsvDbImportExportValueConverter.IdSubDf),
-                                                                                                     long.Parse(aSection[CsvDbImportExportValueConverter.IdSubNoSavg], CultureInfo.InvariantCulture),
-                                                                                                     long.Parse(aSection[CsvDbImportExportValueConverter.IdSubAvgProgress], CultureInfo.InvariantCulture),
-                                                                                                     uint.Parse(aSection[CsvDbImportExportValueConverter.IdSubSweepCounter], CultureInfo.InvariantCulture),
-                                                                                                     long.Parse(aSection[CsvDbImportExportValueConverter.IdSubSweepTime], CultureInfo.InvariantCulture));
+                                                                                                     aSection.Long(CsvDbImportExportValueConverter.IdSubNoSavg),
+                                                                                                     aSection.Long(CsvDbImportExportValueConverter.IdSubAvgProgress),
+                                                                                                     (uint)aSection.Long(CsvDbImportExportValueConverter.IdSubSweepCounter),
+                                                                                                     aSection.Long(CsvDbImportExportValueConverter.IdSubSweepTime));
             TraceCollectionSpectrum traceCollection = new TraceCollectionSpectrum(traceCollectionParams);
 
-            // table: trace types, overdriven, column header, then one line per frequency
-            string[] traceTypes = aSection.Table[0];
-            string[] overdriven = aSection.Table[1];
-            for (int j = 1; j < traceTypes.Length; j++)
-            {
-                TraceSpectrum trace = new TraceSpectrum(new TraceParamsSpectrum(CsvDbImportExportValueConverter.GetTraceTypesOutOfString(traceTypes[j]),
-                                                                                CsvDbImportExportValueConverter.GetYesNoOutOfString(overdriven[j])));
-                for (int i = 3; i < aSection.Table.Count; i++)
-                {
-                    string[] line = aSection.Table[i];
-                    if (j < line.Length && line[j].Length != 0)
-                    {
-                        trace.Add(new TraceValueSpectrum(float.Parse(line[j], NumberStyles.Float, aSection.Provider)));
-                    }
-                }
-                traceCollection.Add(trace);
-            }
+            // table: result types, overdriven, column header, then one line per frequency
+            readTraces(aSection, 1, 1, 3, traceCollection,
+                       (j, traceType, overdriven) => new TraceSpectrum(new TraceParamsSpectrum(CsvDbImportExportValueConverter.GetTraceOutOfString(traceType), overdriven)),
+                       (line, column) => new TraceValueSpectrum(aSection.Value(line[column])));
 
-            return new SubMeasurementSpectrum(aMeasurementFrame, getDatasetInfo(aSection), setup, traceCollection,
-                                              CsvDbImportExportValueConverter.GetYesNoOutOfString(aSection[CsvDbImportExportValueConverter.IdSubOverdriven]));
+            return new SubMeasurementSpectrum(aMeasurementFrame, getDatasetInfo(aSection), setup, traceCollection, isOverdriven(aSection));
+        }
+
+        /// <summary>
+        /// A scope dataset from its dataset section (the overdriven flags of its points in time
+        /// are not exported)
+        /// </summary>
+        private static ISubMeasurement getSubMeasurementScope(CsvSection aSection, IMeasurementFrame aMeasurementFrame)
+        {
+            ITriggerData triggerData = new TriggerData(CsvDbImportExportValueConverter.GetTriggerModeOutOfString(aSection[CsvDbImportExportValueConverter.IdSubTriggerMode]),
+                                                       aSection.Float(CsvDbImportExportValueConverter.IdSubTriggerLevel),
+                                                       aSection.Float(CsvDbImportExportValueConverter.IdSubTriggerDelay),
+                                                       CsvDbImportExportValueConverter.GetTriggerEdgeOutOfString(aSection[CsvDbImportExportValueConverter.IdSubTriggerEdge]),
+                                                       CsvDbImportExportValueConverter.GetDateOutOfString(aSection[CsvDbImportExportValueConverter.IdSubTriggerStartDate],
+                                                                                                          aSection[CsvDbImportExportValueConverter.IdSubTriggerStartTime]),
+                                                       aSection.Double(CsvDbImportExportValueConverter.IdSubTimeSpan),
+                                                       aSection.Double(CsvDbImportExportValueConverter.IdSubTimeResolution));
+            ISetupScope setup = new SetupScope(getSetupCommon(aSection),
+                                               aSection.Double(CsvDbImportExportValueConverter.IdSubFcent),
+                                               aSection.Double(CsvDbImportExportValueConverter.IdSubRbw),
+                                               aSection.Double(CsvDbImportExportValueConverter.IdSubVbw),
+                                               CsvDbImportExportValueConverter.GetVbwModeOutOfString(aSection[CsvDbImportExportValueConverter.IdSubVbwMode]),
+                                               triggerData);
+
+            // table: result types, overdriven, column header, then one line per point in time
+            TraceCollectionScope traceCollection = new TraceCollectionScope(new TraceCollectionParamsScope(aSection.Table.Count - 3,
+                                                                                                           CsvDbImportExportValueConverter.GetaTriggerStateFromString(aSection[CsvDbImportExportValueConverter.IdSubTriggerState])),
+                                                                            new List<bool>());
+            readTraces(aSection, 1, 1, 3, traceCollection,
+                       (j, traceType, overdriven) => new TraceScope(new TraceParamsScope(CsvDbImportExportValueConverter.GetTraceOutOfString(traceType), overdriven)),
+                       (line, column) => new TraceValueScope(aSection.Value(line[column])));
+
+            return new SubMeasurementScope(aMeasurementFrame, getDatasetInfo(aSection), setup, traceCollection, isOverdriven(aSection));
         }
 
         /// <summary>
@@ -529,44 +653,260 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
         /// </summary>
         private static ISubMeasurement getSubMeasurementLevelRecorder(CsvSection aSection, IMeasurementFrame aMeasurementFrame)
         {
-            IYData yData = new YData(aSection.Float(CsvDbImportExportValueConverter.IdSubYref), aSection.Float(CsvDbImportExportValueConverter.IdSubYRange));
-            INoiseSuppression noiseSuppression = new NoiseSuppression(CsvDbImportExportValueConverter.GetNoiseCapOutOfString(aSection[CsvDbImportExportValueConverter.IdSubNoiseCap]),
-                                                                      int.Parse(aSection[CsvDbImportExportValueConverter.IdSubKNoiseCapFact], CultureInfo.InvariantCulture));
-            ISetupLevelRecorder setup = new SetupLevelRecorder(getSetupCommon(aSection, yData),
+            ISetupLevelRecorder setup = new SetupLevelRecorder(getSetupCommon(aSection),
                                                                aSection.Double(CsvDbImportExportValueConverter.IdSubFcent),
-                                                               noiseSuppression,
+                                                               getNoiseSuppression(aSection),
                                                                aSection.Double(CsvDbImportExportValueConverter.IdSubRbw),
                                                                aSection.Double(CsvDbImportExportValueConverter.IdSubRMSavgTime),
                                                                aSection.Double(CsvDbImportExportValueConverter.IdSubVbw),
                                                                CsvDbImportExportValueConverter.GetVbwModeOutOfString(aSection[CsvDbImportExportValueConverter.IdSubVbwMode]));
 
-            ITraceCollectionParamsLevelRecorder traceCollectionParams = new TraceCollectionParamsLevelRecorder(long.Parse(aSection[CsvDbImportExportValueConverter.IdSubNoSavg], CultureInfo.InvariantCulture),
-                                                                                                               long.Parse(aSection[CsvDbImportExportValueConverter.IdSubAvgProgress], CultureInfo.InvariantCulture),
-                                                                                                               uint.Parse(aSection[CsvDbImportExportValueConverter.IdSubSweepCounter], CultureInfo.InvariantCulture));
+            ITraceCollectionParamsLevelRecorder traceCollectionParams = new TraceCollectionParamsLevelRecorder(aSection.Long(CsvDbImportExportValueConverter.IdSubNoSavg),
+                                                                                                               aSection.Long(CsvDbImportExportValueConverter.IdSubAvgProgress),
+                                                                                                               (uint)aSection.Long(CsvDbImportExportValueConverter.IdSubSweepCounter));
             TraceCollectionLevelRecorder traceCollection = new TraceCollectionLevelRecorder(traceCollectionParams);
 
             // table: result types and overdriven (two columns per trace), column header, then
             // one line of value and noise flag per trace for each sample
-            string[] traceTypes = aSection.Table[0];
-            string[] overdriven = aSection.Table[1];
-            for (int j = 1; j + 1 < traceTypes.Length; j += 2)
+            readTraces(aSection, 1, 2, 3, traceCollection,
+                       (j, traceType, overdriven) => new TraceLevelRecorder(new TraceParamsLevelRecorder(CsvDbImportExportValueConverter.GetTraceOutOfString(traceType), overdriven)),
+                       (line, column) => new TraceValueLevelRecorder(aSection.Value(line[column]), CsvDbImportExportValueConverter.GetNoiseFlagOutOfString(line[column + 1])));
+
+            return new SubMeasurementLevelRecorder(aMeasurementFrame, getDatasetInfo(aSection), setup, traceCollection, isOverdriven(aSection));
+        }
+
+        /// <summary>
+        /// A UMTS dataset from its dataset section
+        /// </summary>
+        private static ISubMeasurement getSubMeasurementUmts(CsvSection aSection, IMeasurementFrame aMeasurementFrame)
+        {
+            ISetupUmts setup = new SetupUmts(getSetupCommon(aSection), getAveragingMethod(aSection),
+                                             CsvDbImportExportValueConverter.GetDisplayOutOfString(aSection[CsvDbImportExportValueConverter.IdSubDisplay]),
+                                             aSection.Double(CsvDbImportExportValueConverter.IdSubFcent), getNoiseSuppression(aSection), getPowerCorrection(aSection));
+
+            // table: result types, overdriven, total value, analog value and noise flag, column
+            // header, then one line per code: code, selected, one value per trace
+            List<string[]> table = aSection.Table;
+            List<short> codes = new List<short>();
+            List<bool> isSelected = new List<bool>();
+            for (int i = 6; i < table.Count; i++)
             {
-                TraceLevelRecorder trace = new TraceLevelRecorder(new TraceParamsLevelRecorder(CsvDbImportExportValueConverter.GetTraceTypesOutOfString(traceTypes[j]),
-                                                                                               CsvDbImportExportValueConverter.GetYesNoOutOfString(overdriven[j])));
-                for (int i = 3; i < aSection.Table.Count; i++)
+                codes.Add(short.Parse(table[i][0], CultureInfo.InvariantCulture));
+                isSelected.Add(CsvDbImportExportValueConverter.GetYesNoOutOfString(table[i][1]));
+            }
+            TraceCollectionUmts traceCollection = new TraceCollectionUmts(new TraceCollectionParamsUmts(aSection.Long(CsvDbImportExportValueConverter.IdSubAvgProgress),
+                                                                                                        (uint)aSection.Long(CsvDbImportExportValueConverter.IdSubSweepCounter),
+                                                                                                        aSection.Long(CsvDbImportExportValueConverter.IdSubSweepTime)),
+                                                                          codes, isSelected);
+            readTraces(aSection, 2, 1, 6, traceCollection,
+                       (j, traceType, overdriven) => new TraceUmts(new TraceParamsUmts(CsvDbImportExportValueConverter.GetTraceOutOfString(traceType), overdriven),
+                                                                   new ValuesUmtsAdditional(CsvDbImportExportValueConverter.GetNoiseFlagOutOfString(table[4][2 + j]),
+                                                                                            aSection.Value(table[3][2 + j]), aSection.Value(table[2][2 + j]))),
+                       (line, column) => new TraceValueUmts(aSection.Value(line[column])));
+
+            return new SubMeasurementUmts(aMeasurementFrame, getDatasetInfo(aSection), setup, traceCollection, isOverdriven(aSection));
+        }
+
+        private static ISetupSafety getSetupSafety(CsvSection aSection)
+        {
+            return new SetupSafety(getSetupCommon(aSection), getAveragingMethod(aSection),
+                                   CsvDbImportExportValueConverter.GetDisplayOutOfString(aSection[CsvDbImportExportValueConverter.IdSubDisplay]),
+                                   CsvDbImportExportValueConverter.GetDisplayConditionOutOfString(aSection[CsvDbImportExportValueConverter.IdSubDispCond]),
+                                   getNoiseSuppression(aSection),
+                                   aSection.Double(CsvDbImportExportValueConverter.IdSubRbw),
+                                   CsvDbImportExportValueConverter.GetRbwModeOutOfString(aSection[CsvDbImportExportValueConverter.IdSubRbwMode]));
+        }
+
+        /// <summary>
+        /// The others value is part of the traces of a safety evaluation unless gaps are ignored
+        /// </summary>
+        private static bool isOthersValueValid(CsvSection aSection)
+        {
+            return !CsvDbImportExportValueConverter.GetYesNoOutOfString(aSection[CsvDbImportExportValueConverter.IdSubIgnoringGaps]);
+        }
+
+        /// <summary>
+        /// The service (group) names of the lines of a safety evaluation table, then those of the
+        /// others (if valid) and total values
+        /// </summary>
+        private static List<string> getSafetyNames(CsvSection aSection, int aColumn)
+        {
+            List<string> names = new List<string>();
+            for (int i = 8; i < aSection.Table.Count; i++)
+            {
+                names.Add(aSection.Table[i][aColumn]);
+            }
+            if (isOthersValueValid(aSection))
+            {
+                names.Add(OthersName);
+            }
+            names.Add(TotalName);
+            return names;
+        }
+
+        /// <summary>
+        /// Adds the traces of a safety evaluation table (condensed or not) to a trace collection.
+        /// The table: result types, overdriven, total value and noise flag, others value and noise
+        /// flag, number of values, column header, then one line per service (group) with value and
+        /// noise flag per trace from aColumn on. Each trace ends with its others value (if valid)
+        /// and its total value.
+        /// </summary>
+        /// <param name="aNewValue">a value from value, noise flag and service group name</param>
+        /// <returns>the others value of each trace</returns>
+        private static List<ITraceValue> readSafetyTraces(CsvSection aSection, int aColumn, ITraceCollection aTraceCollection,
+                                                          Func<TraceTypes, bool, ITraceAsValues> aNewTrace, Func<float, NoiseFlag, string, ITraceValue> aNewValue)
+        {
+            List<string[]> table = aSection.Table;
+            readTraces(aSection, aColumn, 2, 8, aTraceCollection,
+                       (j, traceType, overdriven) => aNewTrace(CsvDbImportExportValueConverter.GetTraceOutOfString(traceType), overdriven),
+                       (line, column) => aNewValue(aSection.Value(line[column]), CsvDbImportExportValueConverter.GetNoiseFlagOutOfString(line[column + 1]), line[1]));
+            List<ITraceValue> others = new List<ITraceValue>();
+            for (int j = 0; j < aTraceCollection.Count; j++)
+            {
+                int column = aColumn + 2 * j;
+                others.Add(aNewValue(aSection.Value(table[4][column]), CsvDbImportExportValueConverter.GetNoiseFlagOutOfString(table[5][column]), OthersName));
+                if (isOthersValueValid(aSection))
                 {
-                    string[] line = aSection.Table[i];
-                    if (j + 1 < line.Length && line[j].Length != 0)
-                    {
-                        trace.Add(new TraceValueLevelRecorder(float.Parse(line[j], NumberStyles.Float, aSection.Provider),
-                                                              CsvDbImportExportValueConverter.GetNoiseFlagOutOfString(line[j + 1])));
-                    }
+                    aTraceCollection[j].Add(others[j]);
                 }
-                traceCollection.Add(trace);
+                aTraceCollection[j].Add(aNewValue(aSection.Value(table[2][column]), CsvDbImportExportValueConverter.GetNoiseFlagOutOfString(table[3][column]), TotalName));
+            }
+            return others;
+        }
+
+        /// <summary>
+        /// A safety evaluation dataset from its dataset section; its table lines begin with the
+        /// service (Fmin, Fmax, RBW, name)
+        /// </summary>
+        private static ISubMeasurement getSubMeasurementSafety(CsvSection aSection, IMeasurementFrame aMeasurementFrame)
+        {
+            List<IServiceInfo> services = getSafetyNames(aSection, 4).ConvertAll(name => (IServiceInfo)new ServiceInfo(name, 0, 0, 0));
+            for (int i = 8; i < aSection.Table.Count; i++)
+            {
+                string[] line = aSection.Table[i];
+                services[i - 8] = new ServiceInfo(line[4], aSection.Frequency(line[1]), aSection.Frequency(line[2]), aSection.Frequency(line[3]));
+            }
+            TraceCollectionSafety traceCollection = new TraceCollectionSafety(new TraceCollectionParamsSafety(aSection.Long(CsvDbImportExportValueConverter.IdSubNoSavg),
+                                                                                                              aSection.Long(CsvDbImportExportValueConverter.IdSubAvgProgress),
+                                                                                                              (uint)aSection.Long(CsvDbImportExportValueConverter.IdSubSweepCounter),
+                                                                                                              aSection.Long(CsvDbImportExportValueConverter.IdSubSweepTime)),
+                                                                              isOthersValueValid(aSection), services);
+            traceCollection.OthersValuesSticky = readSafetyTraces(aSection, 5, traceCollection,
+                                                                  (traceType, overdriven) => new TraceSafety(new TraceParamsSafety(traceType, overdriven)),
+                                                                  (value, noiseFlag, group) => new TraceValueSafety(value, noiseFlag))
+                .Cast<ITraceValueSafety>().ToList();
+            return new SubMeasurementSafety(aMeasurementFrame, getDatasetInfo(aSection), getSetupSafety(aSection), traceCollection, isOverdriven(aSection));
+        }
+
+        /// <summary>
+        /// A condensed safety evaluation dataset from its dataset section; its table lines begin
+        /// with the service group name, the services of the groups are the detail lines (name,
+        /// RBW, Fmin, Fmax, group index)
+        /// </summary>
+        private static ISubMeasurement getSubMeasurementSafetyCon(CsvSection aSection, IMeasurementFrame aMeasurementFrame)
+        {
+            List<IServiceInfoOfServiceWithinGroup> groupOfServices = aSection.Details.ConvertAll(
+                line => (IServiceInfoOfServiceWithinGroup)new ServiceInfoOfServiceWithinGroup(int.Parse(line[5], CultureInfo.InvariantCulture),
+                                                                                               new ServiceInfo(line[1], aSection.Frequency(line[3]), aSection.Frequency(line[4]), aSection.Frequency(line[2]))));
+            TraceCollectionSafetyCon traceCollection = new TraceCollectionSafetyCon(new TraceCollectionParamsSafetyCon(groupOfServices,
+                                                                                                                       aSection.Long(CsvDbImportExportValueConverter.IdSubNoSavg),
+                                                                                                                       aSection.Long(CsvDbImportExportValueConverter.IdSubAvgProgress),
+                                                                                                                       (uint)aSection.Long(CsvDbImportExportValueConverter.IdSubSweepCounter),
+                                                                                                                       aSection.Long(CsvDbImportExportValueConverter.IdSubSweepTime)),
+                                                                                    isOthersValueValid(aSection), getSafetyNames(aSection, 1));
+            traceCollection.OthersValuesSticky = readSafetyTraces(aSection, 2, traceCollection,
+                                                                  (traceType, overdriven) => new TraceSafetyCon(new TraceParamsSafetyCon(traceType, overdriven)),
+                                                                  (value, noiseFlag, group) => new TraceValueSafetyCon(value, noiseFlag, group))
+                .Cast<ITraceValueSafetyCon>().ToList();
+            return new SubMeasurementSafetyCon(aMeasurementFrame, getDatasetInfo(aSection), getSetupSafety(aSection), traceCollection, isOverdriven(aSection));
+        }
+
+        /// <summary>
+        /// An LTE, LTE TDD or 5G NR dataset from its dataset section. The table: result types,
+        /// overdriven, analog value and noise flag, signals, signal selected, total value, number
+        /// of values, column header, then one line per cell (id, antennas or SSSs, selected, one
+        /// value per trace); the trace cells begin in column 4. Signals and selected end with a
+        /// separator (LTE TDD writes them one cell further right). Analog values and totals are
+        /// written in the order of the result types, within one in the order of the signals; an
+        /// analog value is written once per result type.
+        /// </summary>
+        private static ISubMeasurement getSubMeasurementLteN5G(CsvSection aSection, IMeasurementFrame aMeasurementFrame)
+        {
+            MeasurementType measurementType = aMeasurementFrame.MeasurementFrameInfo.MeasurementType;
+            List<string[]> table = aSection.Table;
+            int count = table[0].Length - 4;
+            int signalColumn = table[4].Length - 1 - count;
+            TraceTypes[] traceTypes = new TraceTypes[count];
+            string resultType = string.Empty;
+            for (int j = 0; j < count; j++)
+            {
+                resultType = table[0][4 + j].Length != 0 ? table[0][4 + j] : resultType;
+                traceTypes[j] = CsvDbImportExportValueConverter.GetTraceTypesOutOfString(table[4][signalColumn + j] + resultType);
+            }
+            int[] order = Enumerable.Range(0, count).OrderBy(j => (int)traceTypes[j].GetTraceSeriesType())
+                                    .ThenBy(j => Array.IndexOf(SignalOrder, SignalTypeAccess.GetSignalType(traceTypes[j]))).ToArray();
+            float[] analog = new float[count];
+            NoiseFlag[] analogNoiseFlag = new NoiseFlag[count];
+            for (int k = 0; k < count; k++)
+            {
+                bool written = table[2][4 + k].Length != 0;
+                analog[order[k]] = written ? aSection.Value(table[2][4 + k]) : analog[order[k - 1]];
+                analogNoiseFlag[order[k]] = written ? CsvDbImportExportValueConverter.GetNoiseFlagOutOfString(table[3][4 + k]) : analogNoiseFlag[order[k - 1]];
             }
 
-            return new SubMeasurementLevelRecorder(aMeasurementFrame, getDatasetInfo(aSection), setup, traceCollection,
-                                                   CsvDbImportExportValueConverter.GetYesNoOutOfString(aSection[CsvDbImportExportValueConverter.IdSubOverdriven]));
+            List<short> cellIds = new List<short>();
+            List<short> antennas = new List<short>();
+            List<bool> isSelected = new List<bool>();
+            for (int i = 9; i < table.Count; i++)
+            {
+                cellIds.Add(short.Parse(table[i][1], CultureInfo.InvariantCulture));
+                antennas.Add(short.Parse(table[i][2], CultureInfo.InvariantCulture));
+                isSelected.Add(CsvDbImportExportValueConverter.GetYesNoOutOfString(table[i][3]));
+            }
+            long averageProgress = aSection.Long(CsvDbImportExportValueConverter.IdSubAvgProgress);
+            uint sweepCounter = (uint)aSection.Long(CsvDbImportExportValueConverter.IdSubSweepCounter);
+            long sweepTime = aSection.Long(CsvDbImportExportValueConverter.IdSubSweepTime);
+            bool n5G = measurementType == MeasurementType.N5G;
+            ITraceCollection traceCollection = n5G
+                ? (ITraceCollection)new TraceCollectionN5G(new TraceCollectionParamsN5G(averageProgress, sweepCounter, sweepTime), cellIds, isSelected, antennas)
+                : new TraceCollectionLte(new TraceCollectionParamsLte(averageProgress, sweepCounter, sweepTime), cellIds, isSelected, antennas);
+            readTraces(aSection, 4, 1, 9, traceCollection,
+                       (j, traceType, overdriven) =>
+                       {
+                           SignalTypes signal = SignalTypeAccess.GetSignalType(traceTypes[j]);
+                           bool selected = table[5][signalColumn + j].Length != 0 && CsvDbImportExportValueConverter.GetYesNoOutOfString(table[5][signalColumn + j]);
+                           float total = aSection.Value(table[6][4 + Array.IndexOf(order, j)]);
+                           return n5G
+                               ? (ITraceAsValues)new TraceN5G(new TraceParamsN5G(traceTypes[j], overdriven), signal, selected, new ValuesAdditionalN5G(analogNoiseFlag[j], analog[j], total))
+                               : new TraceLte(new TraceParamsLte(traceTypes[j], overdriven), signal, selected, new ValuesLteAdditional(analogNoiseFlag[j], analog[j], total));
+                       },
+                       (line, column) => n5G ? (ITraceValue)new TraceValueN5G(aSection.Value(line[column])) : new TraceValueLte(aSection.Value(line[column])));
+
+            int signalsUsed = (int)aSection.Long(CsvDbImportExportValueConverter.IdSubSignalsUsedTraces);
+            double fcent = aSection.Double(CsvDbImportExportValueConverter.IdSubFcent);
+            switch (measurementType)
+            {
+                case MeasurementType.N5G:
+                    ISetupN5G setupN5G = new SetupN5G(getSetupCommon(aSection), getAveragingMethod(aSection), fcent, getNoiseSuppression(aSection),
+                                                      aSection.Double(CsvDbImportExportValueConverter.IdSubScs),
+                                                      CsvDbImportExportValueConverter.GetSensitivityOutOfString(aSection[CsvDbImportExportValueConverter.IdSubSensitivity]));
+                    return new SubMeasurementN5G(aMeasurementFrame, getDatasetInfo(aSection), setupN5G, (ITraceCollectionN5G)traceCollection, isOverdriven(aSection), signalsUsed);
+                case MeasurementType.LteTDD:
+                    ISetupLteTDD setupLteTDD = new SetupLteTDD(getSetupCommon(aSection), getAveragingMethod(aSection),
+                                                               CsvDbImportExportValueConverter.GetCellSyncOutOfString(aSection[CsvDbImportExportValueConverter.IdSubCellSync]),
+                                                               CsvDbImportExportValueConverter.GetCpLengthOutOfString(aSection[CsvDbImportExportValueConverter.IdSubCPLength]),
+                                                               fcent, getNoiseSuppression(aSection), getPowerCorrection(aSection),
+                                                               aSection.Double(CsvDbImportExportValueConverter.IdSubCbw),
+                                                               aSection[CsvDbImportExportValueConverter.IdUpDownLinkConfig]);
+                    return new SubMeasurementLteTDD(aMeasurementFrame, getDatasetInfo(aSection), setupLteTDD, (ITraceCollectionLte)traceCollection, isOverdriven(aSection), signalsUsed);
+                default:
+                    ISetupLte setupLte = new SetupLte(getSetupCommon(aSection), getAveragingMethod(aSection),
+                                                      CsvDbImportExportValueConverter.GetCellSyncOutOfString(aSection[CsvDbImportExportValueConverter.IdSubCellSync]),
+                                                      CsvDbImportExportValueConverter.GetCpLengthOutOfString(aSection[CsvDbImportExportValueConverter.IdSubCPLength]),
+                                                      fcent, getNoiseSuppression(aSection), getPowerCorrection(aSection),
+                                                      aSection.Double(CsvDbImportExportValueConverter.IdSubCbw));
+                    return new SubMeasurementLte(aMeasurementFrame, getDatasetInfo(aSection), setupLte, (ITraceCollectionLte)traceCollection, isOverdriven(aSection), signalsUsed);
+            }
         }
 
         /// <summary>
@@ -636,6 +976,11 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
                 }
 
                 string name = fields[0];
+                if (name.Length == 0)
+                {
+                    section.Details.Add(fields);
+                    continue;
+                }
                 string value = line.Length > name.Length ? line.Substring(name.Length + 1) : string.Empty;
                 if (!section.Values.ContainsKey(name))
                 {
