@@ -83,11 +83,12 @@ namespace SRM3006.Tests
         public void D6_SelectingARowShowsItsDatasetTheFilterHidesOtherDevicesAndAnUnreadableOneTurnsRed()
         {
             string db = CopyOfStored();
-            // The first scope dataset cannot be read any more.
+            // The scope dataset of the example file cannot be read any more.
             System.IO.File.WriteAllText(Path.Combine(Path.GetDirectoryName(db), "StoredData", "2_1_1.srmds"), "broken");
             using (ProgramHost host = Open(db))
             {
-                // The spectrum of the example file: its graph shows the traces it holds, in dBm.
+                // The spectrum of the example file: its graph shows the traces it holds, in dBm (the
+                // values and view options of the stored dataset as the views read them).
                 Node spectrum = Select(host, "B-1234", 1, 0);
                 TChart chart = Shown<TChart>(host);
                 Assert.Equal(new[] { -81.2, -80.7, -79.9, -62.4, -48.1, -61.8, -80.2, -81.0, -80.5, -81.3, -80.9 },
