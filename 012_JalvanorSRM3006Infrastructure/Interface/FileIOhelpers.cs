@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 
 namespace Jalvanor.SRM3006.Infrastructure.Interface
@@ -21,6 +22,19 @@ namespace Jalvanor.SRM3006.Infrastructure.Interface
             }
             int errorCode = ioException.HResult & 0xFFFF;
             return errorCode == ErrorSharingViolation || errorCode == ErrorLockViolation;
+        }
+
+        /// <summary>
+        /// Opens a file or an address in the program that the desktop associates with it. Mono
+        /// starts a document only as a program, so on Linux the desktop's opener (xdg-open) is
+        /// started with it; an empty target fails as Process.Start does.
+        /// </summary>
+        public static void OpenWithShell(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix && target.Length > 0)
+                Process.Start("xdg-open", "\"" + target + "\"");
+            else
+                Process.Start(target);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text;
 
 namespace Gios.Word
@@ -54,6 +55,15 @@ namespace Gios.Word
             for (int i = 0; i < Value.Length; i++)
                 bytes[i] = Value[i] < 256 ? (byte)Value[i] : (byte)'?';
             return bytes;
+        }
+
+        /// <summary>
+        /// Writes RTF text to the stream, one byte per character.
+        /// </summary>
+        internal static void Write(Stream ms, string Rtf)
+        {
+            byte[] barray = StringToByte(Rtf);
+            ms.Write(barray, 0, barray.Length);
         }
 
         /// <summary>

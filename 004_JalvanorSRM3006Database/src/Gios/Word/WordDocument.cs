@@ -120,11 +120,9 @@ namespace Gios.Word
                 .Append("\\marglsxn").Append(format.MarginLeft).Append("\\margrsxn").Append(format.MarginRight)
                 .Append("\\margtsxn").Append(format.MarginTop).Append("\\margbsxn").Append(format.MarginBottom)
                 .Append("\r\n");
-            byte[] barray = Utility.StringToByte(sb.ToString());
-            ms.Write(barray, 0, barray.Length);
+            Utility.Write(ms, sb.ToString());
             RenderContent(ms);
-            barray = Utility.StringToByte("\\par\r\n}");
-            ms.Write(barray, 0, barray.Length);
+            Utility.Write(ms, "\\par\r\n}");
         }
         #endregion
 

@@ -65,8 +65,7 @@ namespace Gios.Word
                     sb.Append("\r\n");
             }
             sb.Append("}");
-            byte[] barray = Utility.StringToByte(sb.ToString());
-            ms.Write(barray, 0, barray.Length);
+            Utility.Write(ms, sb.ToString());
         }
     }
 }

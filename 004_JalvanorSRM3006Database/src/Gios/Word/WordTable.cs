@@ -119,24 +119,18 @@ namespace Gios.Word
                     }
                 }
                 sb.Append("\r\n");
-                Write(ms, sb.ToString());
+                Utility.Write(ms, sb.ToString());
                 for (int c = 0; c < columns; c++)
                 {
                     WordCell cell = cells[r, c];
                     if (cell.mergedAway)
                         continue;
-                    Write(ms, cell.StartRtf());
+                    Utility.Write(ms, cell.StartRtf());
                     cell.RenderContent(ms);
-                    Write(ms, "\\cell\r\n");
+                    Utility.Write(ms, "\\cell\r\n");
                 }
-                Write(ms, "\\row\r\n");
+                Utility.Write(ms, "\\row\r\n");
             }
-        }
-
-        static void Write(Stream ms, string Rtf)
-        {
-            byte[] barray = Utility.StringToByte(Rtf);
-            ms.Write(barray, 0, barray.Length);
         }
     }
     #endregion

@@ -231,16 +231,7 @@ namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
                     {
                     // Starting the file name opens the report in the program associated with .rtf.
                     // A failure here is ignored because the report is already saved.
-                    Process p = new Process();
-                    p.StartInfo.FileName = _createReportService.savertffilename;
-                    // Mono starts a document only as a program, so on Linux the desktop's opener
-                    // (xdg-open) is started with it; without one, Start fails as well.
-                    if (Environment.OSVersion.Platform == PlatformID.Unix)
-                        {
-                        p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
-                        p.StartInfo.FileName = "xdg-open";
-                        }
-                    p.Start();
+                    FileIOhelpers.OpenWithShell(_createReportService.savertffilename);
                     }
                 catch (Exception)
                     { }

@@ -77,12 +77,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.GeoService
                 strTmp2 = strTmp1.Replace("#lon#", aGeoPoint.Longitude.ToString(CultureInfo.InvariantCulture));
                 strUrl = strTmp2.Replace("#zoom#", aZoomFactor.ToString());
                 // When no service matched, strUrl is empty and Process.Start throws, which ends in
-                // the error dialog below. Under Mono (Unix) the address goes to the desktop's
-                // browser command, which the shell execute of an address does not reach.
-                if (Environment.OSVersion.Platform == PlatformID.Unix && strUrl.Length > 0)
-                    Process.Start("xdg-open", strUrl);
-                else
-                    Process.Start(strUrl); //open webpage
+                // the error dialog below.
+                FileIOhelpers.OpenWithShell(strUrl); //open webpage
             }
             catch (Exception ex)
             {
