@@ -76,8 +76,6 @@ namespace SRM3006.Tests
         /// </summary>
         private static void Run(ICommandList commands, ICommunicationInterface lan)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(
-                ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath));
             CommandListExecuter executer = new CommandListExecuter(commands, lan);
             Assert.True(executer.StartExecuting(), executer.LastErrorMessage);
             Assert.Equal(string.Empty, executer.LastErrorMessage);

@@ -73,6 +73,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
 
             System.Configuration.Configuration configFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
             string appPath = Path.GetDirectoryName(configFile.FilePath);
+            Directory.CreateDirectory(appPath);
             // One receive file per user configuration folder. Every executer instance for the same
             // user shares this path, so it is deleted before each send.
             _rcvFileName = appPath + "\\rcv.txt";

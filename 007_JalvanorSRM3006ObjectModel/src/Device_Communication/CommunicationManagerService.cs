@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
-using System.IO;
 using Jalvanor.SRM3006.Infrastructure.Interface.Services;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
@@ -497,7 +495,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
         /// </summary>
         private bool Execute(ICommandList commands, ICommunicationInterface commInterface, out string error)
         {
-            PrepareReceiveFolder();
             ICommandListExecuter executer = new CommandListExecuter(commands, commInterface);
             executer.OnMessageSent += new MessageHandler(Executer_OnMessageSent);
             executer.OnMessageReceived += new MessageHandler(Executer_OnMessageReceived);
@@ -530,16 +527,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
             ICommunicationInterface commInterface = _communicationSelector.SelectedInterface;
             commInterface.Open();
             return commInterface;
-        }
-
-        /// <summary>
-        /// CommandListExecuter caches the replies in a file beside the user configuration; its
-        /// folder is only there once settings have been saved.
-        /// </summary>
-        private static void PrepareReceiveFolder()
-        {
-            System.Configuration.Configuration configFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-            Directory.CreateDirectory(Path.GetDirectoryName(configFile.FilePath));
         }
 
         private static ICommandList NewList(ICommand command)
