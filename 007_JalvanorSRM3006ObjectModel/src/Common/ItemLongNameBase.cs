@@ -52,7 +52,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Common
         }
 
         /// <summary>
-        /// The same name again succeeds without a change notice.
+        /// The same name again succeeds without a change notice. GetModifiedLongnameValue has
+        /// already cut the name to MaxCharsForLongName, so of TrySetText's checks only the
+        /// characters can fail.
         /// </summary>
         public bool TryRenameItem(string longname)
         {
@@ -61,19 +63,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Common
                 LastError = LanguagePicker.Instance.GetValueForID("ID_NullItem");
                 return false;
             }
-            longname = GetModifiedLongnameValue(longname);
-            if (longname == _longName)
-            {
-                return true;
-            }
-            if (!InvalidCharacterChecker.CheckStringForInvalidCharacters(longname))
-            {
-                LastError = LanguagePicker.Instance.GetValueForID("ID_InvalidCharactersInString");
-                return false;
-            }
-            _longName = longname;
-            NotifyItemChanged(this, new ItemEventArgs(this));
-            return true;
+            return TrySetText(ref _longName, GetModifiedLongnameValue(longname), MaxCharsForLongName);
         }
 
         /// <summary>
@@ -83,23 +73,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Common
         /// </summary>
         protected bool TrySetText(ref string field, string value, int maxChars)
         {
-            if (value == null)
-            {
-                LastError = LanguagePicker.Instance.GetValueForID("ID_NullItem");
-                return false;
-            }
-            if (value == field)
+            if (value != null && value == field)
             {
                 return true;
             }
-            if (value.Length > maxChars)
+            if (!CheckText(value, maxChars))
             {
-                LastError = string.Format(LanguagePicker.Instance.GetValueForID("ID_StringExceedsMaximumNumber"), maxChars);
-                return false;
-            }
-            if (!InvalidCharacterChecker.CheckStringForInvalidCharacters(value))
-            {
-                LastError = LanguagePicker.Instance.GetValueForID("ID_InvalidCharactersInString");
                 return false;
             }
             field = value;

@@ -1,5 +1,6 @@
 using System;
 using Jalvanor.SRM3006.ObjectModel.Common.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 
 namespace Jalvanor.SRM3006.ObjectModel.Common
 {
@@ -21,6 +22,30 @@ namespace Jalvanor.SRM3006.ObjectModel.Common
         public string GetLastError()
         {
             return _lastError;
+        }
+
+        /// <summary>
+        /// False, with the reason in LastError, for a text that is null, longer than maxChars or
+        /// holds characters the device cannot take.
+        /// </summary>
+        protected bool CheckText(string text, int maxChars)
+        {
+            if (text == null)
+            {
+                LastError = LanguagePicker.Instance.GetValueForID("ID_NullItem");
+                return false;
+            }
+            if (text.Length > maxChars)
+            {
+                LastError = string.Format(LanguagePicker.Instance.GetValueForID("ID_StringExceedsMaximumNumber"), maxChars);
+                return false;
+            }
+            if (!InvalidCharacterChecker.CheckStringForInvalidCharacters(text))
+            {
+                LastError = LanguagePicker.Instance.GetValueForID("ID_InvalidCharactersInString");
+                return false;
+            }
+            return true;
         }
     }
 }

@@ -82,30 +82,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
         }
 
         /// <summary>
-        /// False, with the reason in LastError, for a name that is too long or holds characters
-        /// the device cannot take.
-        /// </summary>
-        protected bool CheckText(string text, int maxChars)
-        {
-            if (text == null)
-            {
-                LastError = LanguagePicker.Instance.GetValueForID("ID_NullItem");
-                return false;
-            }
-            if (text.Length > maxChars)
-            {
-                LastError = string.Format(LanguagePicker.Instance.GetValueForID("ID_StringExceedsMaximumNumber"), maxChars);
-                return false;
-            }
-            if (!InvalidCharacterChecker.CheckStringForInvalidCharacters(text))
-            {
-                LastError = LanguagePicker.Instance.GetValueForID("ID_InvalidCharactersInString");
-                return false;
-            }
-            return true;
-        }
-
-        /// <summary>
         /// Raises OnItemChanged for an entry changed through the table.
         /// </summary>
         protected void NotifyEntryChanged(T entry)
