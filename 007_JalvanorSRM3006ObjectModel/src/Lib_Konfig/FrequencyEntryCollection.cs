@@ -47,8 +47,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
 
         private static double ToHertz(T entry)
         {
-            return SrmUnitConverter.Convert(entry.Frequency, entry.FrequencyUnit,
-                UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz));
+            return SrmUnitConverter.ToHertz(entry.Frequency, entry.FrequencyUnit);
         }
     }
 }

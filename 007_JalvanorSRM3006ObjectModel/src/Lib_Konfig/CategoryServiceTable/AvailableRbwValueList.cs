@@ -33,13 +33,13 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable
             {
                 return list;
             }
-            double autoHz = ToHertz(autoRbwValue, autoRbwUnit);
+            double autoHz = SrmUnitConverter.ToHertz(autoRbwValue, autoRbwUnit);
             int index = 0;
-            while (index < list.Count && ToHertz(list[index].RbwValue, list[index].RbwUnit) < autoHz)
+            while (index < list.Count && SrmUnitConverter.ToHertz(list[index].RbwValue, list[index].RbwUnit) < autoHz)
             {
                 index++;
             }
-            if (index == list.Count || ToHertz(list[index].RbwValue, list[index].RbwUnit) != autoHz)
+            if (index == list.Count || SrmUnitConverter.ToHertz(list[index].RbwValue, list[index].RbwUnit) != autoHz)
             {
                 list.Insert(index, new AvailableRbwValueEntry(autoRbwValue, autoRbwUnit));
             }
@@ -83,31 +83,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable
         /// <summary>
         /// The value in the largest unit that keeps it at 1 or more (300000 Hz: 300 kHz).
         /// </summary>
-        internal static ICombinedSIUnit GetDisplayUnit(double valueHz)
-        {
-            if (valueHz >= 1e9)
-            {
-                return UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.GigaHertz);
-            }
-            if (valueHz >= 1e6)
-            {
-                return UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.MegaHertz);
-            }
-            if (valueHz >= 1e3)
-            {
-                return UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.KiloHertz);
-            }
-            return UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz);
-        }
-
-        internal static double ToHertz(double value, ICombinedSIUnit unit)
-        {
-            return SrmUnitConverter.Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz));
-        }
-
         private static AvailableRbwValueEntry CreateEntry(double valueHz)
         {
-            ICombinedSIUnit unit = GetDisplayUnit(valueHz);
+            ICombinedSIUnit unit = SrmUnitConverter.GetFrequencyUnit(valueHz);
             return new AvailableRbwValueEntry(SrmUnitConverter.Convert(valueHz, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz), unit), unit);
         }
     }

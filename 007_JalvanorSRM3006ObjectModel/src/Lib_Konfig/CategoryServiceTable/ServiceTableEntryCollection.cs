@@ -90,8 +90,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable
                 LastError = LanguagePicker.Instance.GetValueForID("ID_InvalidValue");
                 return false;
             }
-            double lowHz = AvailableRbwValueList.ToHertz(frequencyLow, unitFrequencyLow);
-            double highHz = AvailableRbwValueList.ToHertz(frequencyHigh, unitFrequencyHigh);
+            double lowHz = SrmUnitConverter.ToHertz(frequencyLow, unitFrequencyLow);
+            double highHz = SrmUnitConverter.ToHertz(frequencyHigh, unitFrequencyHigh);
             if (!(lowHz >= 0 && lowHz < highHz && highHz <= MaxFrequencyHz))
             {
                 LastError = LanguagePicker.Instance.GetValueForID("ID_InvalidFrequencyRange");
@@ -102,7 +102,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable
 
         private bool CheckRbw(double rbw, ICombinedSIUnit unitRbw)
         {
-            if (unitRbw == null || !AvailableRbwValueList.IsAvailable(AvailableRbwValueList.ToHertz(rbw, unitRbw)))
+            if (unitRbw == null || !AvailableRbwValueList.IsAvailable(SrmUnitConverter.ToHertz(rbw, unitRbw)))
             {
                 LastError = LanguagePicker.Instance.GetValueForID("ID_InvalidRbwValue");
                 return false;

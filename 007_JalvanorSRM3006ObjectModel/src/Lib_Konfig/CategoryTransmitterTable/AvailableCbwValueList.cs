@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable;
+using Jalvanor.SRM3006.ObjectModel.Utilities.Units;
 using Jalvanor.SRM3006.ObjectModel.Utilities.Units.CombinedSIUnitConverter.Interfaces;
 
 namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryTransmitterTable
@@ -43,7 +44,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryTransmitterTable
             AvailableCbwValueEntry nearest = list[0];
             foreach (AvailableCbwValueEntry entry in list)
             {
-                if (AvailableRbwValueList.ToHertz(entry.CbwValue, entry.CbwUnit) <= cbwHz)
+                if (SrmUnitConverter.ToHertz(entry.CbwValue, entry.CbwUnit) <= cbwHz)
                 {
                     nearest = entry;
                 }

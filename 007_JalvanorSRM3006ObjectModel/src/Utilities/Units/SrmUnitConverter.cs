@@ -48,10 +48,18 @@ namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units
         }
 
         /// <summary>
-        /// Frequency in Hz as text with the largest fitting unit: 2500000 gives "2.5 MHz", 999
-        /// gives "999 Hz".
+        /// A frequency value in the given unit as Hz.
         /// </summary>
-        public static string FormatFrequency(double frequencyHz)
+        public static double ToHertz(double value, ICombinedSIUnit unit)
+        {
+            return Convert(value, unit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz));
+        }
+
+        /// <summary>
+        /// The largest unit that keeps the frequency (in Hz, by its size) at 1 or more: 300000
+        /// gives kHz, 999 gives Hz.
+        /// </summary>
+        public static ICombinedSIUnit GetFrequencyUnit(double frequencyHz)
         {
             CombinedSIUnitKeys key = CombinedSIUnitKeys.Hertz;
             double absolute = Math.Abs(frequencyHz);
@@ -67,7 +75,16 @@ namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units
             {
                 key = CombinedSIUnitKeys.KiloHertz;
             }
-            ICombinedSIUnit unit = UnitFlyweightFactory.Instance.GetCombinedSIUnit(key);
+            return UnitFlyweightFactory.Instance.GetCombinedSIUnit(key);
+        }
+
+        /// <summary>
+        /// Frequency in Hz as text with the largest fitting unit: 2500000 gives "2.5 MHz", 999
+        /// gives "999 Hz".
+        /// </summary>
+        public static string FormatFrequency(double frequencyHz)
+        {
+            ICombinedSIUnit unit = GetFrequencyUnit(frequencyHz);
             double value = Convert(frequencyHz, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz), unit);
             return value.ToString("0.######") + " " + unit;
         }
