@@ -53,15 +53,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
         /// <param name="aDoubletIndex">doublet index</param>
         /// <param name="aStoredAsPartOfMeasurementSet">stored as part of its measurement set</param>
         public MeasurementFrame(IMeasurementNewAlritra aMeasurementNewAlritra, int aDoubletIndex, bool aStoredAsPartOfMeasurementSet)
-            : this(new MeasurementFrameInfo(MeasurementTypeConvert.GetDataSetID(aMeasurementNewAlritra.Info),
-                                            MeasurementTypeConvert.GetMeasurementType(aMeasurementNewAlritra.Type),
-                                            aMeasurementNewAlritra.NumberSubindices,
-                                            new DeviceInfo(CommonStrings.DeviceName, aMeasurementNewAlritra.DeviceSerialNumber, DateTime.MinValue, string.Empty),
-                                            SubMeasurementTypeConvert.GetStoringMode(aMeasurementNewAlritra.StoringMode),
-                                            aMeasurementNewAlritra.StoringDate,
-                                            aDoubletIndex,
-                                            aStoredAsPartOfMeasurementSet,
-                                            aMeasurementNewAlritra.VoiceCommentAvailable),
+            : this(CreateMeasurementFrameInfo(aMeasurementNewAlritra, aDoubletIndex, aStoredAsPartOfMeasurementSet),
                    MeasurementFrameDataType.DatasetMeasurementAndSpectrum,
                    new Comments(aMeasurementNewAlritra.Comment, aMeasurementNewAlritra.VoiceCommentSoundData),
                    aMeasurementNewAlritra.IsMeasurementFrameOk)
@@ -89,15 +81,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
         /// <param name="aDoubletIndex">doublet index</param>
         /// <param name="aStoredAsPartOfMeasurementSet">stored as part of its measurement set</param>
         public MeasurementFrame(IMeasurementNewScreenshotAlritra aMeasurementNewScreenshotAlritra, int aDoubletIndex, bool aStoredAsPartOfMeasurementSet)
-            : this(new MeasurementFrameInfo(MeasurementTypeConvert.GetDataSetID(aMeasurementNewScreenshotAlritra.Info),
-                                            MeasurementTypeConvert.GetMeasurementType(aMeasurementNewScreenshotAlritra.Type),
-                                            aMeasurementNewScreenshotAlritra.NumberSubindices,
-                                            new DeviceInfo(CommonStrings.DeviceName, aMeasurementNewScreenshotAlritra.DeviceSerialNumber, DateTime.MinValue, string.Empty),
-                                            SubMeasurementTypeConvert.GetStoringMode(aMeasurementNewScreenshotAlritra.StoringMode),
-                                            aMeasurementNewScreenshotAlritra.StoringDate,
-                                            aDoubletIndex,
-                                            aStoredAsPartOfMeasurementSet,
-                                            aMeasurementNewScreenshotAlritra.VoiceCommentAvailable),
+            : this(CreateMeasurementFrameInfo(aMeasurementNewScreenshotAlritra, aDoubletIndex, aStoredAsPartOfMeasurementSet),
                    MeasurementFrameDataType.DatasetScreenshot,
                    new Comments(aMeasurementNewScreenshotAlritra.Comment, null),
                    aMeasurementNewScreenshotAlritra.IsMeasurementFrameOk)
@@ -219,6 +203,24 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
                    other.MeasurementFrameDataType == _measurementFrameDataType &&
                    DatasetIdLong.DatasetId.Equals(other.DatasetIdLong.DatasetId) &&
                    _measurementFrameInfo.EqualsEssentially(other.MeasurementFrameInfo);
+        }
+
+        /// <summary>
+        /// Frame info of a measurement or screenshot (index entry) read from the device memory: the
+        /// index entry carries the serial number but no calibration date or firmware version.
+        /// </summary>
+        private static IMeasurementFrameInfo CreateMeasurementFrameInfo(IMeasurementNewAlritra aMeasurementNewAlritra,
+            int aDoubletIndex, bool aStoredAsPartOfMeasurementSet)
+        {
+            return new MeasurementFrameInfo(MeasurementTypeConvert.GetDataSetID(aMeasurementNewAlritra.Info),
+                                            MeasurementTypeConvert.GetMeasurementType(aMeasurementNewAlritra.Type),
+                                            aMeasurementNewAlritra.NumberSubindices,
+                                            new DeviceInfo(CommonStrings.DeviceName, aMeasurementNewAlritra.DeviceSerialNumber, DateTime.MinValue, string.Empty),
+                                            SubMeasurementTypeConvert.GetStoringMode(aMeasurementNewAlritra.StoringMode),
+                                            aMeasurementNewAlritra.StoringDate,
+                                            aDoubletIndex,
+                                            aStoredAsPartOfMeasurementSet,
+                                            aMeasurementNewAlritra.VoiceCommentAvailable);
         }
 
         /// <summary>
