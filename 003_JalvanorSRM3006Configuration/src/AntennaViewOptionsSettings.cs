@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.ObjectModel.Utilities.Units;
@@ -27,15 +26,12 @@ namespace Jalvanor.SRM3006.Configuration
         }
 
         /// <summary>
-        /// one entry per antenna-factor unit; the options presenter narrows it per antenna
+        /// The options presenter fills the list per antenna before the view reads it, so it starts
+        /// empty.
         /// </summary>
         protected override void FillUnitList()
         {
             UnitList.Clear();
-            foreach (AntennaFactorUnitKeys key in Enum.GetValues(typeof(AntennaFactorUnitKeys)))
-            {
-                UnitList.Add(UnitFlyweightFactory.Instance.GetAntennaFactorUnit(key).ToString());
-            }
         }
 
         public int LineColor1Argb
