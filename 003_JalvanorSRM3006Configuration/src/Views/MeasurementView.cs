@@ -211,7 +211,7 @@ namespace Jalvanor.SRM3006.Configuration.Views
             }
             if (!result)
             {
-                ShowError(errorText);
+                ErrorMessageHelper.ShowError(errorText);
                 _isFilling = true;
                 _headerGrid.Rows[e.RowIndex].Cells[1].Value = _shownRoutine.LongName;
                 _isFilling = false;
@@ -262,7 +262,7 @@ namespace Jalvanor.SRM3006.Configuration.Views
             }
             if (!result)
             {
-                ShowError(errorText);
+                ErrorMessageHelper.ShowError(errorText);
                 _isFilling = true;
                 FillRow(row, entry);
                 _isFilling = false;
@@ -330,16 +330,6 @@ namespace Jalvanor.SRM3006.Configuration.Views
             }
             ShowItem(_shownRoutine);
             SelectEntry(entry);
-        }
-
-        private static void ShowError(string errorText)
-        {
-            if (String.IsNullOrEmpty(errorText))
-            {
-                return;
-            }
-            MessageBoxView view = new MessageBoxView(errorText, LanguagePicker.Instance.GetValueForID("ID_ErrorMessageTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-            view.ShowDialog();
         }
     }
 }

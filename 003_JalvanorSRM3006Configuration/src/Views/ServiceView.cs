@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using Jalvanor.SRM3006.Configuration.ViewHelper;
-using Jalvanor.SRM3006.Infrastructure.Interface;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.ObjectModel.Utilities.Units.CombinedSIUnitConverter.Interfaces;
@@ -193,7 +192,7 @@ namespace Jalvanor.SRM3006.Configuration.Views
             }
             if (!result)
             {
-                ShowError(errorText);
+                ErrorMessageHelper.ShowError(errorText);
                 _isFilling = true;
                 _headerGrid.Rows[e.RowIndex].Cells[1].Value = e.RowIndex == RowLongName ? _shownTable.LongName : _shownTable.ShortName;
                 _isFilling = false;
@@ -239,7 +238,7 @@ namespace Jalvanor.SRM3006.Configuration.Views
             }
             if (!result)
             {
-                ShowError(errorText);
+                ErrorMessageHelper.ShowError(errorText);
                 _isFilling = true;
                 FillRow(row, entry);
                 _isFilling = false;
@@ -268,16 +267,6 @@ namespace Jalvanor.SRM3006.Configuration.Views
                 return;
             }
             _presenter.SetColorTeeChartBar(Convert.ToString(_valuesGrid.CurrentRow.Cells[_colServiceName.Index].Value));
-        }
-
-        private static void ShowError(string errorText)
-        {
-            if (String.IsNullOrEmpty(errorText))
-            {
-                return;
-            }
-            MessageBoxView view = new MessageBoxView(errorText, LanguagePicker.Instance.GetValueForID("ID_ErrorMessageTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-            view.ShowDialog();
         }
     }
 }
