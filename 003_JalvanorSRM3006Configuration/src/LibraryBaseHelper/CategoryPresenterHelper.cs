@@ -45,13 +45,7 @@ namespace Jalvanor.SRM3006.Configuration.LibraryBaseHelper
         /// </summary>
         internal static bool IsLongnameEmpty(string value, out string errorText)
         {
-            errorText = String.Empty;
-            if (String.IsNullOrEmpty(value) || value.Trim().Length == 0)
-            {
-                errorText = LanguagePicker.Instance.GetValueForID("ID_LongnameEmpty");
-                return false;
-            }
-            return true;
+            return IsNameGiven(value, "ID_LongnameEmpty", out errorText);
         }
 
         /// <summary>
@@ -59,10 +53,18 @@ namespace Jalvanor.SRM3006.Configuration.LibraryBaseHelper
         /// </summary>
         internal static bool IsShortnameEmpty(string value, out string errorText)
         {
+            return IsNameGiven(value, "ID_ShortnameEmpty", out errorText);
+        }
+
+        /// <summary>
+        /// true when the name holds more than blanks; otherwise errorText is the text of emptyTextId
+        /// </summary>
+        private static bool IsNameGiven(string value, string emptyTextId, out string errorText)
+        {
             errorText = String.Empty;
             if (String.IsNullOrEmpty(value) || value.Trim().Length == 0)
             {
-                errorText = LanguagePicker.Instance.GetValueForID("ID_ShortnameEmpty");
+                errorText = LanguagePicker.Instance.GetValueForID(emptyTextId);
                 return false;
             }
             return true;
