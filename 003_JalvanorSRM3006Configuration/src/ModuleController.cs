@@ -20,11 +20,6 @@ namespace Jalvanor.SRM3006.Configuration
         private CableListView _cableListView;
         private StandardListView _standardListView;
 
-        /// <summary>
-        /// the library shown in the lists
-        /// </summary>
-        private ILibraryBase _libraryBase;
-
         public override void Run()
         {
             AddViews();
@@ -66,24 +61,24 @@ namespace Jalvanor.SRM3006.Configuration
         private void ShowLibrary()
         {
             string libraryFile = SRMUserSettings.Instance.SelectedConfigurationLibraryFile;
-            _libraryBase = null;
+            ILibraryBase libraryBase = null;
             if (File.Exists(libraryFile))
             {
                 try
                 {
-                    _libraryBase = ObjectModel.Lib_Konfig.LibraryBase.Load(libraryFile);
+                    libraryBase = ObjectModel.Lib_Konfig.LibraryBase.Load(libraryFile);
                 }
                 catch (Exception ex)
                 {
                     Logger.WriteException(ex);
                 }
             }
-            if (_libraryBase == null)
+            if (libraryBase == null)
             {
-                _libraryBase = new ObjectModel.Lib_Konfig.Configuration();
+                libraryBase = new ObjectModel.Lib_Konfig.Configuration();
             }
-            _cableListView.FillItemList(_libraryBase.Cables);
-            _standardListView.FillItemList(_libraryBase.Standards);
+            _cableListView.FillItemList(libraryBase.Cables);
+            _standardListView.FillItemList(libraryBase.Standards);
         }
 
         /// <summary>
