@@ -14,11 +14,6 @@ namespace Jalvanor.SRM3006.Configuration.BaseViews
         /// </summary>
         protected abstract string SelectionChangedTopic { get; }
 
-        public override void OnViewReady()
-        {
-            base.OnViewReady();
-        }
-
         public void OnCloseView()
         {
             CloseView();

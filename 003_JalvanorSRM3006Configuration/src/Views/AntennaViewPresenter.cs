@@ -18,11 +18,6 @@ namespace Jalvanor.SRM3006.Configuration.Views
         private IAntenna _actualItem;
         private IUnitAntennaFactor _shownAntUnit;
 
-        public override void OnViewReady()
-        {
-            base.OnViewReady();
-        }
-
         public void OnCloseView()
         {
             CloseView();
