@@ -133,6 +133,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
         };
 
         private IDictionary<IDatabaseIdxRow, string[]> _dataFileTags = new Dictionary<IDatabaseIdxRow, string[]>();
+        /// <summary>
+        /// The file of the last GetItemsListFromSingleFile and its sections, so that its datasets
+        /// are not read again
+        /// </summary>
+        private string _dataFile;
+        private List<CsvSection> _dataFileSections;
         private readonly IDictionary<IDatabaseIdxRow, string> _voiceCommentFiles = new Dictionary<IDatabaseIdxRow, string>();
 
         #endregion fields
@@ -168,9 +174,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
         {
             IDictionary<IDatabaseIdxRow, string> items = new Dictionary<IDatabaseIdxRow, string>();
             _dataFileTags = new Dictionary<IDatabaseIdxRow, string[]>();
+            _dataFile = null;
             _voiceCommentFiles.Clear();
 
             List<CsvSection> sections = readSections(aFilename);
+            _dataFile = aFilename;
+            _dataFileSections = sections;
             for (int i = 0; i < sections.Count; i++)
             {
                 if (sections[i].Kind != CsvDbExporter.SectionHeader)
@@ -912,7 +921,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
         /// <summary>
         /// The dataset section of a dataset file or of a "file|number" section
         /// </summary>
-        private static CsvSection readDatasetSection(string aFilename)
+        private CsvSection readDatasetSection(string aFilename)
         {
             int sectionNumber = 0;
             string filename = aFilename;
@@ -922,7 +931,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelImport
                 filename = aFilename.Substring(0, tagSeparatorPosition);
                 sectionNumber = int.Parse(aFilename.Substring(tagSeparatorPosition + 1), CultureInfo.InvariantCulture);
             }
-            List<CsvSection> sections = readSections(filename);
+            List<CsvSection> sections = filename == _dataFile ? _dataFileSections : readSections(filename);
             if (sectionNumber >= sections.Count || sections[sectionNumber].Kind != CsvDbExporter.SectionDataset)
             {
                 return null;
