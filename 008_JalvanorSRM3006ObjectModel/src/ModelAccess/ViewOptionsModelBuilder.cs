@@ -68,7 +68,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         /// <summary>
         /// Display modes a measurement type offers
         /// </summary>
-        private static DisplayModeOptions GetDisplayModeOptions(MeasurementType aMeasurementType)
+        internal static DisplayModeOptions GetDisplayModeOptions(MeasurementType aMeasurementType)
         {
             switch (aMeasurementType)
             {

@@ -1375,27 +1375,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
             private void setDisplayModeOptions(IMeasurementFrame aMeasurementFrame)
             {
                 _displayViewFrameInfoOverviewCurrent = new DisplayViewFrameInfoOverview(aMeasurementFrame);
-                switch (aMeasurementFrame.MeasurementFrameInfo.MeasurementType)
-                {
-                    case MeasurementType.Safety:
-                    case MeasurementType.SafetyCon:
-                    case MeasurementType.Spectrum:
-                        ViewOptions.DataDisplayModeOptions = DisplayModeOptions.GraphAndTable;
-                        break;
-                    case MeasurementType.Scope:
-                        ViewOptions.DataDisplayModeOptions = DisplayModeOptions.Graph;
-                        break;
-                    case MeasurementType.LevelRecorder:
-                    case MeasurementType.Umts:
-                    case MeasurementType.Lte:
-                    case MeasurementType.LteTDD:
-                    case MeasurementType.N5G:
-                        ViewOptions.DataDisplayModeOptions = DisplayModeOptions.measurement;
-                        break;
-                    default:
-                        ViewOptions.DataDisplayModeOptions = DisplayModeOptions.undef;
-                        break;
-                }
+                ViewOptions.DataDisplayModeOptions = ViewOptionsModelBuilder.GetDisplayModeOptions(aMeasurementFrame.MeasurementFrameInfo.MeasurementType);
             }
             private void setObjectModelAccess()
             {
