@@ -73,10 +73,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
                             return screenshot;
                         }
 
-                        IDatasetHeader screenshotHeader = new DatasetHeader(new DatasetId(datasetHeader.DatasetId.Index, ScreenshotSubIndex),
-                            datasetHeader.DeviceInfo, datasetHeader.MeasurementType, datasetHeader.NumberOfSubindices,
-                            datasetHeader.StoringDate, datasetHeader.StoringMode, datasetHeader.VoiceCommentAvailable);
-                        return database.Screenshots.TryGetValue(screenshotHeader, out screenshot) ? screenshot : null;
+                        return database.Screenshots.TryGetValue(GetScreenshotHeader(datasetHeader), out screenshot) ? screenshot : null;
 
                     default:
                         return null;
@@ -99,6 +96,17 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         {
             get { return _attachedInfoModel; }
             set { _attachedInfoModel = value; }
+        }
+
+        /// <summary>
+        /// The header a screenshot is held under in its store: the measurement's header with the
+        /// screenshot's subindex
+        /// </summary>
+        internal static IDatasetHeader GetScreenshotHeader(IDatasetHeader aDatasetHeader)
+        {
+            return new DatasetHeader(new DatasetId(aDatasetHeader.DatasetId.Index, ScreenshotSubIndex),
+                aDatasetHeader.DeviceInfo, aDatasetHeader.MeasurementType, aDatasetHeader.NumberOfSubindices,
+                aDatasetHeader.StoringDate, aDatasetHeader.StoringMode, aDatasetHeader.VoiceCommentAvailable);
         }
 
         /// <summary>

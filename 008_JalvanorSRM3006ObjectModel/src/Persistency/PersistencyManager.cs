@@ -56,11 +56,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         #region fields
 
         /// <summary>
-        /// Subindex under which a screenshot is held in its store
-        /// </summary>
-        private const int ScreenshotSubIndex = 1;
-
-        /// <summary>
         /// Folder of the per-user temporary databases
         /// </summary>
         private const string UserTmpFolder = "Temp";
@@ -1250,10 +1245,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
             {
                 if (measurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetScreenshot)
                 {
-                    IDatasetHeader screenshotHeader = new DatasetHeader(new DatasetId(datasetHeader.DatasetId.Index, ScreenshotSubIndex), datasetHeader.DeviceInfo,
-                                                                        datasetHeader.MeasurementType, datasetHeader.NumberOfSubindices, datasetHeader.StoringDate,
-                                                                        datasetHeader.StoringMode, datasetHeader.VoiceCommentAvailable);
-                    databaseBase.Screenshots[screenshotHeader] = (IScreenshot)aDatasetRecord.Dataset;
+                    databaseBase.Screenshots[DatasetComplete.GetScreenshotHeader(datasetHeader)] = (IScreenshot)aDatasetRecord.Dataset;
                 }
                 else
                 {
