@@ -242,11 +242,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 ? getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension)
                 : SRMUserSettings.Instance.LastUsedDatabase;
 
-            DatasetRecord datasetRecord = getActiveDatasetRecord(aDatabaseIdxRow, databaseBase, aDatasetCompleteActive, false);
-            if (datasetRecord == null)
-            {
-                datasetRecord = readDatasetFile(getDatasetFileName(databaseIdxFilename, aDatabaseIdxRow));
-            }
+            DatasetRecord datasetRecord = getDatasetRecord(aDatabaseIdxRow, databaseBase, aDatasetCompleteActive, false, databaseIdxFilename);
             if (datasetRecord == null)
             {
                 return null;
@@ -536,11 +532,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 {
                     break;
                 }
-                DatasetRecord datasetRecord = getActiveDatasetRecord(rowsSrc[i], aDatabaseBaseSrc, aDatasetCompleteActive, true);
-                if (datasetRecord == null)
-                {
-                    datasetRecord = readDatasetFile(getDatasetFileName(databaseIdxFilenameSrc, rowsSrc[i]));
-                }
+                DatasetRecord datasetRecord = getDatasetRecord(rowsSrc[i], aDatabaseBaseSrc, aDatasetCompleteActive, true, databaseIdxFilenameSrc);
                 if (datasetRecord == null)
                 {
                     isComplete = false;
@@ -696,11 +688,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 {
                     return DialogResult.Cancel;
                 }
-                DatasetRecord datasetRecord = getActiveDatasetRecord(rowsSrc[i], aDatabaseBaseSrc, aDatasetCompleteActive, false);
-                if (datasetRecord == null)
-                {
-                    datasetRecord = readDatasetFile(getDatasetFileName(databaseIdxFilenameSrc, rowsSrc[i]));
-                }
+                DatasetRecord datasetRecord = getDatasetRecord(rowsSrc[i], aDatabaseBaseSrc, aDatasetCompleteActive, false, databaseIdxFilenameSrc);
                 if (datasetRecord == null)
                 {
                     isComplete = false;
@@ -1228,6 +1216,18 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
             datasetRecord.ViewOptionsModel = aDatasetCompleteActive.DatasetAdorned.ViewOptionsModel;
             datasetRecord.AttachedInfoModel = aDatasetCompleteActive.AttachedInfoModel;
             return datasetRecord;
+        }
+
+        /// <summary>
+        /// The dataset record of a row: the active dataset (see getActiveDatasetRecord), else the
+        /// content of its dataset file in the database of the given index file.
+        /// </summary>
+        /// <returns>null if it is not the active dataset and there is no such file</returns>
+        private DatasetRecord getDatasetRecord(IDatabaseIdxRow aDatabaseIdxRow, IDatabaseBase aDatabaseBase, IDatasetComplete aDatasetCompleteActive, bool aOnlyIfChanged,
+                                               string aDatabaseIdxFilename)
+        {
+            return getActiveDatasetRecord(aDatabaseIdxRow, aDatabaseBase, aDatasetCompleteActive, aOnlyIfChanged)
+                ?? readDatasetFile(getDatasetFileName(aDatabaseIdxFilename, aDatabaseIdxRow));
         }
 
         /// <summary>
