@@ -212,13 +212,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 databaseIdx = new DatabaseIdx(_versionId);
             }
 
-            DatasetRecord datasetRecord = new DatasetRecord();
-            datasetRecord.MeasurementFrame = measurementFrameDst;
-            datasetRecord.Dataset = aDatasetComplete.Dataset;
-            datasetRecord.IsDatasetDataValid = aDatasetComplete.Dataset.IsDatasetDataValid;
-            datasetRecord.EvaluationSetModel = aDatasetComplete.DatasetAdorned.EvaluationSetModel;
-            datasetRecord.ViewOptionsModel = aDatasetComplete.DatasetAdorned.ViewOptionsModel;
-            datasetRecord.AttachedInfoModel = aDatasetComplete.AttachedInfoModel;
+            DatasetRecord datasetRecord = createDatasetRecord(measurementFrameDst, aDatasetComplete);
 
             IDatabaseIdxRow databaseIdxRow = new DatabaseIdxRow(measurementFrameDst);
             writeDatasetFile(getDatasetFileName(aDatabaseIdxFilename, databaseIdxRow), datasetRecord, aBinaryFormatter);
@@ -1208,13 +1202,21 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 return null;
             }
 
+            return createDatasetRecord(aDatasetCompleteActive.MeasurementFrame, aDatasetCompleteActive);
+        }
+
+        /// <summary>
+        /// A dataset record of a dataset complete under the given frame
+        /// </summary>
+        private static DatasetRecord createDatasetRecord(IMeasurementFrame aMeasurementFrame, IDatasetComplete aDatasetComplete)
+        {
             DatasetRecord datasetRecord = new DatasetRecord();
-            datasetRecord.MeasurementFrame = aDatasetCompleteActive.MeasurementFrame;
-            datasetRecord.Dataset = aDatasetCompleteActive.Dataset;
-            datasetRecord.IsDatasetDataValid = aDatasetCompleteActive.Dataset.IsDatasetDataValid;
-            datasetRecord.EvaluationSetModel = aDatasetCompleteActive.DatasetAdorned.EvaluationSetModel;
-            datasetRecord.ViewOptionsModel = aDatasetCompleteActive.DatasetAdorned.ViewOptionsModel;
-            datasetRecord.AttachedInfoModel = aDatasetCompleteActive.AttachedInfoModel;
+            datasetRecord.MeasurementFrame = aMeasurementFrame;
+            datasetRecord.Dataset = aDatasetComplete.Dataset;
+            datasetRecord.IsDatasetDataValid = aDatasetComplete.Dataset.IsDatasetDataValid;
+            datasetRecord.EvaluationSetModel = aDatasetComplete.DatasetAdorned.EvaluationSetModel;
+            datasetRecord.ViewOptionsModel = aDatasetComplete.DatasetAdorned.ViewOptionsModel;
+            datasetRecord.AttachedInfoModel = aDatasetComplete.AttachedInfoModel;
             return datasetRecord;
         }
 
