@@ -233,7 +233,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         {
             IDatabaseBase databaseBase = aDatasetComplete.DatasetAdorned.Database;
             string databaseIdxFilename = databaseBase != null && databaseBase.DatabaseType == DatabaseType.DeviceMemory
-                ? getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension)
+                ? DeviceMemoryIdxFilename
                 : SRMUserSettings.Instance.LastUsedDatabase;
 
             DatasetRecord datasetRecord = getDatasetRecord(aDatabaseIdxRow, databaseBase, aDatasetCompleteActive, false, databaseIdxFilename);
@@ -263,7 +263,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
             }
 
             string databaseIdxFilename = aDatabaseType == DatabaseType.DeviceMemory
-                ? getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension)
+                ? DeviceMemoryIdxFilename
                 : SRMUserSettings.Instance.LastUsedDatabase;
             string audioFilename = getDemodRecFileName(databaseIdxFilename, aDatabaseIdxRow);
 
@@ -306,7 +306,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         /// </summary>
         public void cleanupDeviceMemory()
         {
-            string databaseIdxFilename = getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension);
+            string databaseIdxFilename = DeviceMemoryIdxFilename;
             string subdir = getDatabaseIdxSubdir(databaseIdxFilename);
             if (File.Exists(databaseIdxFilename))
             {
@@ -390,7 +390,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                     break;
 
                 case DatasetOutputProcess.DeviceMemorySave:
-                    _databaseIdxSrcFileName = getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension);
+                    _databaseIdxSrcFileName = DeviceMemoryIdxFilename;
                     break;
 
                 default:
@@ -753,6 +753,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
             return Path.Combine(getUserTmpDirName(aDatasetOutputProcess), Path.GetFileNameWithoutExtension(aFilename));
         }
 
+        /// <summary>
+        /// The index file of the device memory's database (the per-user temporary database of the
+        /// datasets read from the device memory)
+        /// </summary>
+        private string DeviceMemoryIdxFilename
+        {
+            get { return getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension); }
+        }
+
         #endregion paths
 
         #region localization
@@ -1040,7 +1049,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         {
             if (aDatabaseBaseSrc != null && aDatabaseBaseSrc.DatabaseType == DatabaseType.DeviceMemory)
             {
-                aDatabaseIdxFilenameSrc = getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension);
+                aDatabaseIdxFilenameSrc = DeviceMemoryIdxFilename;
                 _databaseIdxSrcFileName = aDatabaseIdxFilenameSrc;
                 List<IDatabaseIdxRow> rows = getDeviceMemoryRows(aDatabaseIdxFilenameSrc, aDatabaseIdxRow);
                 if (rows.Count <= getNumberOfDatasets(aDatabaseIdxRow))
