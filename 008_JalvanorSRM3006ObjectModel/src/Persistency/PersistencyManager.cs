@@ -279,8 +279,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
 
             if (_voiceComment != null)
             {
-                _measurementFrameOfVoiceComment = new MeasurementFrame(measurementFrame.MeasurementFrameInfo, measurementFrame.MeasurementFrameDataType,
-                                                                       new Comments(measurementFrame.Comment, _voiceComment), measurementFrame.IsMeasurementFrameOk);
+                _measurementFrameOfVoiceComment = withVoiceComment(measurementFrame, _voiceComment);
             }
         }
 
@@ -668,8 +667,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 string audioFilename = getDemodRecFileName(databaseIdxFilenameSrc, rowsSrc[0]);
                 if (File.Exists(audioFilename))
                 {
-                    measurementFrame = new MeasurementFrame(measurementFrame.MeasurementFrameInfo, measurementFrame.MeasurementFrameDataType,
-                                                            new Comments(measurementFrame.Comment, new MemoryStream(File.ReadAllBytes(audioFilename))), measurementFrame.IsMeasurementFrameOk);
+                    measurementFrame = withVoiceComment(measurementFrame, new MemoryStream(File.ReadAllBytes(audioFilename)));
                 }
                 aDatasetCompleteCurrent = new DatasetComplete(measurementFrame, new DatasetAdorned(aDatabaseBaseSrc, null, null), null);
                 raiseRequest(rowsSrc[0], aRequest);
@@ -979,6 +977,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
             }
             string processFolder = aDatasetOutputProcess == DatasetOutputProcess.ZipArchiveSrc ? Defaults.DefaultZipExportDir : aDatasetOutputProcess.ToString();
             return Path.Combine(s_userTmpDirName, processFolder);
+        }
+
+        /// <summary>
+        /// A frame like the given one, with the given voice comment beside its comment
+        /// </summary>
+        private static IMeasurementFrame withVoiceComment(IMeasurementFrame aMeasurementFrame, Stream aVoiceComment)
+        {
+            return new MeasurementFrame(aMeasurementFrame.MeasurementFrameInfo, aMeasurementFrame.MeasurementFrameDataType,
+                                        new Comments(aMeasurementFrame.Comment, aVoiceComment), aMeasurementFrame.IsMeasurementFrameOk);
         }
 
         /// <summary>
