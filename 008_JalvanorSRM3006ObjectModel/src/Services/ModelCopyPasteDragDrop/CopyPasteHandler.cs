@@ -50,14 +50,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCopyPasteDragDrop
             {
                 InitCopy(DatabaseType.NotAvailable, null);
             }
-            if (aNode.Tag is IDatabaseIdxRow)
-            {
-                _copyDescriptorNew.Add((IDatabaseIdxRow)aNode.Tag);
-            }
-            else if (aNode.Tag is IMeasurementNewAlritra)
-            {
-                _copyDescriptorNew.Add((IMeasurementNewAlritra)aNode.Tag);
-            }
+            _copyDescriptorNew.Add(aNode);
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 
+using DevComponents.AdvTree;
+
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Model;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
@@ -66,6 +68,22 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCopyPasteDragDrop
             if (!_measurementNewAlritraIdx.Contains(aMeasurementNewAlritra))
             {
                 _measurementNewAlritraIdx.Add(aMeasurementNewAlritra);
+            }
+        }
+
+        /// <summary>
+        /// Adds the measurement of a node of a list: the row of a database or the measurement of
+        /// the device memory it is tagged with
+        /// </summary>
+        public void Add(Node aNode)
+        {
+            if (aNode.Tag is IDatabaseIdxRow)
+            {
+                Add((IDatabaseIdxRow)aNode.Tag);
+            }
+            else if (aNode.Tag is IMeasurementNewAlritra)
+            {
+                Add((IMeasurementNewAlritra)aNode.Tag);
             }
         }
 

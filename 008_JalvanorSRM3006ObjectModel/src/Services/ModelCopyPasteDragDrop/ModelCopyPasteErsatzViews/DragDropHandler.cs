@@ -1,8 +1,6 @@
 using DevComponents.AdvTree;
 
-using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
-using Jalvanor.SRM3006.ObjectModel.Model.Persistency.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Services.ModelCopyPasteDragDrop.ModelCopyPasteErsatzViews.Interfaces;
 
 namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCopyPasteDragDrop.ModelCopyPasteErsatzViews
@@ -35,14 +33,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCopyPasteDragDrop.ModelCopy
         /// </summary>
         public void Add(Node aNode)
         {
-            if (aNode.Tag is IDatabaseIdxRow)
-            {
-                _dragDescriptor.Add((IDatabaseIdxRow)aNode.Tag);
-            }
-            else if (aNode.Tag is IMeasurementNewAlritra)
-            {
-                _dragDescriptor.Add((IMeasurementNewAlritra)aNode.Tag);
-            }
+            _dragDescriptor.Add(aNode);
         }
 
         #endregion functions
