@@ -56,11 +56,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         #region fields
 
         /// <summary>
-        /// Subindex under which a screenshot is held in its store
-        /// </summary>
-        private const int ScreenshotSubIndex = 1;
-
-        /// <summary>
         /// Folder of the per-user temporary databases
         /// </summary>
         private const string UserTmpFolder = "Temp";
@@ -217,13 +212,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 databaseIdx = new DatabaseIdx(_versionId);
             }
 
-            DatasetRecord datasetRecord = new DatasetRecord();
-            datasetRecord.MeasurementFrame = measurementFrameDst;
-            datasetRecord.Dataset = aDatasetComplete.Dataset;
-            datasetRecord.IsDatasetDataValid = aDatasetComplete.Dataset.IsDatasetDataValid;
-            datasetRecord.EvaluationSetModel = aDatasetComplete.DatasetAdorned.EvaluationSetModel;
-            datasetRecord.ViewOptionsModel = aDatasetComplete.DatasetAdorned.ViewOptionsModel;
-            datasetRecord.AttachedInfoModel = aDatasetComplete.AttachedInfoModel;
+            DatasetRecord datasetRecord = createDatasetRecord(measurementFrameDst, aDatasetComplete);
 
             IDatabaseIdxRow databaseIdxRow = new DatabaseIdxRow(measurementFrameDst);
             writeDatasetFile(getDatasetFileName(aDatabaseIdxFilename, databaseIdxRow), datasetRecord, aBinaryFormatter);
@@ -244,14 +233,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         {
             IDatabaseBase databaseBase = aDatasetComplete.DatasetAdorned.Database;
             string databaseIdxFilename = databaseBase != null && databaseBase.DatabaseType == DatabaseType.DeviceMemory
-                ? getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension)
+                ? DeviceMemoryIdxFilename
                 : SRMUserSettings.Instance.LastUsedDatabase;
 
-            DatasetRecord datasetRecord = getActiveDatasetRecord(aDatabaseIdxRow, databaseBase, aDatasetCompleteActive, false);
-            if (datasetRecord == null)
-            {
-                datasetRecord = readDatasetFile(getDatasetFileName(databaseIdxFilename, aDatabaseIdxRow));
-            }
+            DatasetRecord datasetRecord = getDatasetRecord(aDatabaseIdxRow, databaseBase, aDatasetCompleteActive, false, databaseIdxFilename);
             if (datasetRecord == null)
             {
                 return null;
@@ -278,7 +263,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
             }
 
             string databaseIdxFilename = aDatabaseType == DatabaseType.DeviceMemory
-                ? getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension)
+                ? DeviceMemoryIdxFilename
                 : SRMUserSettings.Instance.LastUsedDatabase;
             string audioFilename = getDemodRecFileName(databaseIdxFilename, aDatabaseIdxRow);
 
@@ -294,8 +279,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
 
             if (_voiceComment != null)
             {
-                _measurementFrameOfVoiceComment = new MeasurementFrame(measurementFrame.MeasurementFrameInfo, measurementFrame.MeasurementFrameDataType,
-                                                                       new Comments(measurementFrame.Comment, _voiceComment), measurementFrame.IsMeasurementFrameOk);
+                _measurementFrameOfVoiceComment = withVoiceComment(measurementFrame, _voiceComment);
             }
         }
 
@@ -321,7 +305,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         /// </summary>
         public void cleanupDeviceMemory()
         {
-            string databaseIdxFilename = getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension);
+            string databaseIdxFilename = DeviceMemoryIdxFilename;
             string subdir = getDatabaseIdxSubdir(databaseIdxFilename);
             if (File.Exists(databaseIdxFilename))
             {
@@ -405,7 +389,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                     break;
 
                 case DatasetOutputProcess.DeviceMemorySave:
-                    _databaseIdxSrcFileName = getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension);
+                    _databaseIdxSrcFileName = DeviceMemoryIdxFilename;
                     break;
 
                 default:
@@ -541,11 +525,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 {
                     break;
                 }
-                DatasetRecord datasetRecord = getActiveDatasetRecord(rowsSrc[i], aDatabaseBaseSrc, aDatasetCompleteActive, true);
-                if (datasetRecord == null)
-                {
-                    datasetRecord = readDatasetFile(getDatasetFileName(databaseIdxFilenameSrc, rowsSrc[i]));
-                }
+                DatasetRecord datasetRecord = getDatasetRecord(rowsSrc[i], aDatabaseBaseSrc, aDatasetCompleteActive, true, databaseIdxFilenameSrc);
                 if (datasetRecord == null)
                 {
                     isComplete = false;
@@ -687,8 +667,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 string audioFilename = getDemodRecFileName(databaseIdxFilenameSrc, rowsSrc[0]);
                 if (File.Exists(audioFilename))
                 {
-                    measurementFrame = new MeasurementFrame(measurementFrame.MeasurementFrameInfo, measurementFrame.MeasurementFrameDataType,
-                                                            new Comments(measurementFrame.Comment, new MemoryStream(File.ReadAllBytes(audioFilename))), measurementFrame.IsMeasurementFrameOk);
+                    measurementFrame = withVoiceComment(measurementFrame, new MemoryStream(File.ReadAllBytes(audioFilename)));
                 }
                 aDatasetCompleteCurrent = new DatasetComplete(measurementFrame, new DatasetAdorned(aDatabaseBaseSrc, null, null), null);
                 raiseRequest(rowsSrc[0], aRequest);
@@ -701,11 +680,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 {
                     return DialogResult.Cancel;
                 }
-                DatasetRecord datasetRecord = getActiveDatasetRecord(rowsSrc[i], aDatabaseBaseSrc, aDatasetCompleteActive, false);
-                if (datasetRecord == null)
-                {
-                    datasetRecord = readDatasetFile(getDatasetFileName(databaseIdxFilenameSrc, rowsSrc[i]));
-                }
+                DatasetRecord datasetRecord = getDatasetRecord(rowsSrc[i], aDatabaseBaseSrc, aDatasetCompleteActive, false, databaseIdxFilenameSrc);
                 if (datasetRecord == null)
                 {
                     isComplete = false;
@@ -774,6 +749,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         public string getUserTmpIdxDirName(DatasetOutputProcess aDatasetOutputProcess, string aFilename)
         {
             return Path.Combine(getUserTmpDirName(aDatasetOutputProcess), Path.GetFileNameWithoutExtension(aFilename));
+        }
+
+        /// <summary>
+        /// The index file of the device memory's database (the per-user temporary database of the
+        /// datasets read from the device memory)
+        /// </summary>
+        private string DeviceMemoryIdxFilename
+        {
+            get { return getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension); }
         }
 
         #endregion paths
@@ -996,6 +980,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         }
 
         /// <summary>
+        /// A frame like the given one, with the given voice comment beside its comment
+        /// </summary>
+        private static IMeasurementFrame withVoiceComment(IMeasurementFrame aMeasurementFrame, Stream aVoiceComment)
+        {
+            return new MeasurementFrame(aMeasurementFrame.MeasurementFrameInfo, aMeasurementFrame.MeasurementFrameDataType,
+                                        new Comments(aMeasurementFrame.Comment, aVoiceComment), aMeasurementFrame.IsMeasurementFrameOk);
+        }
+
+        /// <summary>
         /// Puts a row into an index: in place of an equal row, else after the last row of its
         /// measurement, else at the end.
         /// </summary>
@@ -1063,7 +1056,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
         {
             if (aDatabaseBaseSrc != null && aDatabaseBaseSrc.DatabaseType == DatabaseType.DeviceMemory)
             {
-                aDatabaseIdxFilenameSrc = getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension);
+                aDatabaseIdxFilenameSrc = DeviceMemoryIdxFilename;
                 _databaseIdxSrcFileName = aDatabaseIdxFilenameSrc;
                 List<IDatabaseIdxRow> rows = getDeviceMemoryRows(aDatabaseIdxFilenameSrc, aDatabaseIdxRow);
                 if (rows.Count <= getNumberOfDatasets(aDatabaseIdxRow))
@@ -1225,14 +1218,34 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
                 return null;
             }
 
+            return createDatasetRecord(aDatasetCompleteActive.MeasurementFrame, aDatasetCompleteActive);
+        }
+
+        /// <summary>
+        /// A dataset record of a dataset complete under the given frame
+        /// </summary>
+        private static DatasetRecord createDatasetRecord(IMeasurementFrame aMeasurementFrame, IDatasetComplete aDatasetComplete)
+        {
             DatasetRecord datasetRecord = new DatasetRecord();
-            datasetRecord.MeasurementFrame = aDatasetCompleteActive.MeasurementFrame;
-            datasetRecord.Dataset = aDatasetCompleteActive.Dataset;
-            datasetRecord.IsDatasetDataValid = aDatasetCompleteActive.Dataset.IsDatasetDataValid;
-            datasetRecord.EvaluationSetModel = aDatasetCompleteActive.DatasetAdorned.EvaluationSetModel;
-            datasetRecord.ViewOptionsModel = aDatasetCompleteActive.DatasetAdorned.ViewOptionsModel;
-            datasetRecord.AttachedInfoModel = aDatasetCompleteActive.AttachedInfoModel;
+            datasetRecord.MeasurementFrame = aMeasurementFrame;
+            datasetRecord.Dataset = aDatasetComplete.Dataset;
+            datasetRecord.IsDatasetDataValid = aDatasetComplete.Dataset.IsDatasetDataValid;
+            datasetRecord.EvaluationSetModel = aDatasetComplete.DatasetAdorned.EvaluationSetModel;
+            datasetRecord.ViewOptionsModel = aDatasetComplete.DatasetAdorned.ViewOptionsModel;
+            datasetRecord.AttachedInfoModel = aDatasetComplete.AttachedInfoModel;
             return datasetRecord;
+        }
+
+        /// <summary>
+        /// The dataset record of a row: the active dataset (see getActiveDatasetRecord), else the
+        /// content of its dataset file in the database of the given index file.
+        /// </summary>
+        /// <returns>null if it is not the active dataset and there is no such file</returns>
+        private DatasetRecord getDatasetRecord(IDatabaseIdxRow aDatabaseIdxRow, IDatabaseBase aDatabaseBase, IDatasetComplete aDatasetCompleteActive, bool aOnlyIfChanged,
+                                               string aDatabaseIdxFilename)
+        {
+            return getActiveDatasetRecord(aDatabaseIdxRow, aDatabaseBase, aDatasetCompleteActive, aOnlyIfChanged)
+                ?? readDatasetFile(getDatasetFileName(aDatabaseIdxFilename, aDatabaseIdxRow));
         }
 
         /// <summary>
@@ -1250,10 +1263,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Persistency
             {
                 if (measurementFrame.MeasurementFrameDataType == MeasurementFrameDataType.DatasetScreenshot)
                 {
-                    IDatasetHeader screenshotHeader = new DatasetHeader(new DatasetId(datasetHeader.DatasetId.Index, ScreenshotSubIndex), datasetHeader.DeviceInfo,
-                                                                        datasetHeader.MeasurementType, datasetHeader.NumberOfSubindices, datasetHeader.StoringDate,
-                                                                        datasetHeader.StoringMode, datasetHeader.VoiceCommentAvailable);
-                    databaseBase.Screenshots[screenshotHeader] = (IScreenshot)aDatasetRecord.Dataset;
+                    databaseBase.Screenshots[DatasetComplete.GetScreenshotHeader(datasetHeader)] = (IScreenshot)aDatasetRecord.Dataset;
                 }
                 else
                 {
