@@ -156,7 +156,7 @@ namespace SRM3006.Tests
                 string inputType = null;
                 AnswerDialogs(host,
                     dialog => { inputType = Find<ComboBox>(dialog, "cbInputType").Text; EnterPoint(dialog, "100", "btnAdd"); },
-                    box => { error = Text(box); Close(box); },
+                    box => { error = ProgramHost.MessageText(box); Close(box); },
                     dialog => EnterPoint(dialog, "200", "btnEdit"));
                 host.Fire("OnAddCategoryValue", EventArgs.Empty);
                 Assert.Equal("Antenna table electric antenna factor", inputType);
@@ -201,7 +201,7 @@ namespace SRM3006.Tests
 
                 // 7 kHz is no RBW of the device: refused with the table's reason, the cell restored
                 string error = null;
-                AnswerDialogs(host, box => { error = Text(box); Close(box); });
+                AnswerDialogs(host, box => { error = ProgramHost.MessageText(box); Close(box); });
                 host.Invoke(() => grid.Rows[1].Cells["_colRbw"].Value = "7 kHz");
                 Assert.Equal("The RBW value is not available", error);
                 Assert.Equal("100 kHz", host.Invoke(() => grid.Rows[1].Cells["_colRbw"].Value));
@@ -420,11 +420,6 @@ namespace SRM3006.Tests
             Find<ComboBox>(dialog, "cbFrequencyUnit").SelectedIndex = (int)CombinedSIUnitKeys.MegaHertz;
             Find<TextBox>(dialog, "tbFactorValue").Text = "55";
             Find<Button>(dialog, button).PerformClick();
-        }
-
-        private static string Text(Form box)
-        {
-            return box.Controls.OfType<Label>().Single().Text;
         }
 
         private static void Close(Form dialog, DialogResult result = DialogResult.OK)

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using DevComponents.AdvTree;
 using ICSharpCode.SharpZipLib.Zip;
 using Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView;
-using Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView;
-using Jalvanor.SRM3006.Infrastructure.Interface;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Model.Persistency.Interfaces;
@@ -33,23 +31,23 @@ namespace SRM3006.Tests
             using (ProgramHost host = ProgramHost.Start())
             {
                 SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
-                host.Invoke(() => { DatabaseListBaseView list = List(host, "ViewDatabase"); list.ItemList.SelectNode(list.ItemList.Nodes[0], eTreeAction.Mouse); list.SetFocus(true); });
-                Assert.Empty(Run(host, () => Click(host, "_btnCopyMarkedDatasets")));
+                host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.ItemList.SelectNode(list.ItemList.Nodes[0], eTreeAction.Mouse); list.SetFocus(true); });
+                Assert.Empty(host.RunAnswering(() => Click(host, "_btnCopyMarkedDatasets")));
                 NewDatabase(host, Path.Combine(dir, "B.srmdb"));
-                Assert.Empty(Run(host, () => Click(host, "_btnPasteToDatabase")));
+                Assert.Empty(host.RunAnswering(() => Click(host, "_btnPasteToDatabase")));
                 Assert.Equal(new[] { "1.1 Spectrum", "1.2 Spectrum" }, Datasets(host).Select(d => d.Substring(0, 12)));
 
                 // the level measurement of the device memory dragged onto the database list
-                Assert.Empty(Run(host, () =>
+                Assert.Empty(host.RunAnswering(() =>
                 {
-                    DatabaseListBaseView source = List(host, "ViewDeviceMemory");
+                    DatabaseListBaseView source = host.DatabaseListView("ViewDeviceMemory");
                     source.ItemList.SelectNode(source.ItemList.Nodes[1], eTreeAction.Mouse);
                     DataObject dragged = new DataObject("DeviceMemoryNodes", source.ItemList.SelectedNodes);
-                    typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(List(host, "ViewDatabase").ItemList,
+                    typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(host.DatabaseListView("ViewDatabase").ItemList,
                         new object[] { new DragEventArgs(dragged, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
                 }));
                 Assert.Equal(3, Datasets(host).Count);
-                Assert.Equal(2, host.Invoke(() => List(host, "ViewDatabase").ItemList.Nodes.Count));
+                Assert.Equal(2, host.Invoke(() => host.DatabaseListView("ViewDatabase").ItemList.Nodes.Count));
             }
         }
 
@@ -64,9 +62,9 @@ namespace SRM3006.Tests
                 SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
                 saved = Datasets(host);
                 Assert.Equal(4, saved.Count);
-                host.Invoke(() => List(host, "ViewDatabase").CheckInPanel(List(host, "ViewDatabase").ItemList.Nodes[0]));
-                Assert.Equal(new[] { Text("ID_msgDeleteWarning") }, Run(host, () => Click(host, "_btnDeleteFromDatabase")));
-                Assert.Equal(2, host.Invoke(() => List(host, "ViewDatabase").ItemList.Nodes.Count));
+                host.Invoke(() => host.DatabaseListView("ViewDatabase").CheckInPanel(host.DatabaseListView("ViewDatabase").ItemList.Nodes[0]));
+                Assert.Equal(new[] { Text("ID_msgDeleteWarning") }, host.RunAnswering(() => Click(host, "_btnDeleteFromDatabase")));
+                Assert.Equal(2, host.Invoke(() => host.DatabaseListView("ViewDatabase").ItemList.Nodes.Count));
                 Assert.Equal(new[] { "2_0.wav", "2_1_0.srmds", "S3_1_0.srmds" },
                              Directory.GetFiles(Path.Combine(dir, "AData")).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
             }
@@ -103,22 +101,22 @@ namespace SRM3006.Tests
         {
             string dir = TestFolders.Create();
             string zip = Path.Combine(dir, "Backup.zip");
-            Func<Func<Form, bool>> backup = () => Wizard("ExportDbZipToCsvView", form =>
+            Func<Action<Form>> backup = () => Wizard("ExportDbZipToCsvView", form =>
             {
                 Field<RadioButton>(form, "_rbCheckedDatasets").Checked = true;
                 Field<Label>(form, "_lblSelectedFileName").Text = zip;   // as the save dialog sets it
-                Press(form, "ID_ButtonSave");
+                ProgramHost.Press(form, "ID_ButtonSave");
             });
             using (DeviceStandIn device = new DeviceStandIn())
             using (ProgramHost host = ProgramHost.Start())
             {
                 SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
                 List<string> saved = Datasets(host);
-                Assert.StartsWith(Text("ID_msgNoDatasetSelected1a"), Run(host, () => host.Execute("ZipExportDb"), backup()).Single());
+                Assert.StartsWith(Text("ID_msgNoDatasetSelected1a"), host.RunAnswering(() => host.Execute("ZipExportDb"), backup()).Single());
                 Assert.False(File.Exists(zip));
 
-                host.Invoke(() => { DatabaseListBaseView list = List(host, "ViewDatabase"); list.CheckInPanel(list.ItemList.Nodes[1]); list.CheckInPanel(list.ItemList.Nodes[2]); });
-                Assert.Equal(new[] { Text("ID_BackupSuccess") }, Run(host, () => host.Execute("ZipExportDb"), backup()));
+                host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckInPanel(list.ItemList.Nodes[1]); list.CheckInPanel(list.ItemList.Nodes[2]); });
+                Assert.Equal(new[] { Text("ID_BackupSuccess") }, host.RunAnswering(() => host.Execute("ZipExportDb"), backup()));
                 using (ZipFile file = new ZipFile(zip))
                 {
                     Assert.Equal(new[] { "A.srmdb", "AData/2_0.wav", "AData/2_1_0.srmds", "AData/S3_1_0.srmds" },
@@ -127,18 +125,18 @@ namespace SRM3006.Tests
 
                 NewDatabase(host, Path.Combine(dir, "B.srmdb"));
                 string unpacked = null;
-                Assert.Empty(Run(host, () => host.Execute("ZipImportDb"), Wizard("ImportZipToDbView",
+                Assert.Empty(host.RunAnswering(() => host.Execute("ZipImportDb"), Wizard("ImportZipToDbView",
                     form =>
                     {
                         Field<Label>(form, "_lblSelectedFolderName").Text = zip;   // as the open dialog sets it
                         form.GetType().GetMethod("CheckNextButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                        Press(form, "ID_ButtonNext");
+                        ProgramHost.Press(form, "ID_ButtonNext");
                     },
                     form =>
                     {
                         unpacked = Field<string>(form, "_zipImportDbDir");
                         Assert.Equal(2, Field<System.Collections.IDictionary>(form, "_listedNodes").Count);
-                        Press(form, "ID_ButtonSave");
+                        ProgramHost.Press(form, "ID_ButtonSave");
                     })));
                 Assert.Equal(saved.Skip(2), Datasets(host));
                 Assert.False(Directory.Exists(unpacked));
@@ -209,42 +207,42 @@ namespace SRM3006.Tests
 
         private static void ExportCsv(ProgramHost host, string folder)
         {
-            host.Invoke(() => { DatabaseListBaseView list = List(host, "ViewDatabase"); list.CheckAllItems(); list.SetFocus(true); });
-            Assert.Equal(Text("ID_ExportFinishSuccess"), Run(host, () => Click(host, "_btnExportToFile"), Wizard("ExportDbToCsvView",
+            host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckAllItems(); list.SetFocus(true); });
+            Assert.Equal(Text("ID_ExportFinishSuccess"), host.RunAnswering(() => Click(host, "_btnExportToFile"), Wizard("ExportDbToCsvView",
                 form =>
                 {
                     Field<RadioButton>(form, "_semicolonColumnSeparator").Checked = true;
                     Field<RadioButton>(form, "_commaDecimalSeparator").Checked = true;
                     Field<Label>(form, "_lblSelectedFolderName").Text = folder;   // as the folder dialog sets it
-                    Press(form, "ID_ButtonSave");
+                    ProgramHost.Press(form, "ID_ButtonSave");
                 })).Single().TrimEnd());
         }
 
         private static void ImportCsv(ProgramHost host, string folder)
         {
-            Assert.Empty(Run(host, () => Click(host, "_btnImportFromFile"), Wizard("ImportCsvToDbView",
-                form => Press(form, "ID_ButtonNext"),
+            Assert.Empty(host.RunAnswering(() => Click(host, "_btnImportFromFile"), Wizard("ImportCsvToDbView",
+                form => ProgramHost.Press(form, "ID_ButtonNext"),
                 form =>
                 {
                     Field<Label>(form, "_lblSelectedSourceName").Text = folder;
-                    Press(form, "ID_ButtonNext");
+                    ProgramHost.Press(form, "ID_ButtonNext");
                 },
-                form => Press(form, "ID_ButtonSave"))));
+                form => ProgramHost.Press(form, "ID_ButtonSave"))));
         }
 
         /// <summary>
         /// A new database holding what the stand-in device holds: New, Read Device Memory over
         /// LAN, every node checked, Save.
         /// </summary>
-        private static void SaveDeviceDatasets(ProgramHost host, DeviceStandIn device, string database)
+        internal static void SaveDeviceDatasets(ProgramHost host, DeviceStandIn device, string database)
         {
             device.UseInProgram();
             host.Execute("ShowDatabase");
             DeviceMemoryJobsTests.ChooseLan(host);
             NewDatabase(host, database);
             Assert.Empty(DeviceMemoryJobsTests.ReadDeviceMemory(host));
-            host.Invoke(() => List(host, "ViewDeviceMemory").CheckAllItems());
-            Assert.Empty(Run(host, () => Click(host, "_btnSaveToDatabase")));
+            host.Invoke(() => host.DatabaseListView("ViewDeviceMemory").CheckAllItems());
+            Assert.Empty(host.RunAnswering(() => Click(host, "_btnSaveToDatabase")));
         }
 
         private static void NewDatabase(ProgramHost host, string database)
@@ -274,16 +272,6 @@ namespace SRM3006.Tests
             });
         }
 
-        private static DatabaseMainView MainView(ProgramHost host)
-        {
-            return host.DatabaseWorkItem.SmartParts.FindByType<DatabaseMainView>().Single();
-        }
-
-        private static DatabaseListBaseView List(ProgramHost host, string id)
-        {
-            return (DatabaseListBaseView)host.DatabaseWorkItem.SmartParts[id];
-        }
-
         private static string Text(string id)
         {
             return LanguagePicker.Instance.GetValueForID(id);
@@ -297,58 +285,18 @@ namespace SRM3006.Tests
         /// <summary>A toolbar button of the Database area clicked.</summary>
         private static void Click(ProgramHost host, string button)
         {
-            ProgramHost.Click(MainView(host), button);
-        }
-
-        /// <summary>The button with the text of the given id pressed, if a dialog shows it.</summary>
-        private static void Press(Control dialog, string textId)
-        {
-            Button button = Buttons(dialog).FirstOrDefault(b => b.Text == Text(textId) && b.Enabled && b.Visible);
-            if (button != null) button.PerformClick();
-        }
-
-        private static IEnumerable<Button> Buttons(Control parent)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                if (control is Button) yield return (Button)control;
-                foreach (Button button in Buttons(control)) yield return button;
-            }
+            ProgramHost.Click(host.DatabaseMainView, button);
         }
 
         /// <summary>A wizard gone through as the user does it: one step each time it is seen.</summary>
-        private static Func<Form, bool> Wizard(string type, params Action<Form>[] steps)
+        private static Action<Form> Wizard(string type, params Action<Form>[] steps)
         {
             int step = 0;
             return form =>
             {
-                if (form.GetType().Name != type || step == steps.Length) return false;
+                if (form.GetType().Name != type || step == steps.Length) return;
                 steps[step++](form);
-                return true;
             };
-        }
-
-        /// <summary>
-        /// Runs a user action, answers the message boxes it opens with their first button and
-        /// hands other dialogs to aDialog. Returns the texts of the message boxes.
-        /// </summary>
-        private static List<string> Run(ProgramHost host, Action action, Func<Form, bool> aDialog = null)
-        {
-            List<string> messages = new List<string>();
-            host.Run(action, form =>
-            {
-                if (form is MessageBoxView)
-                {
-                    messages.Add(form.Controls.OfType<Label>().Single().Text);
-                    ((Button)form.AcceptButton).PerformClick();
-                }
-                else if (aDialog != null)
-                {
-                    aDialog(form);
-                }
-            });
-            host.Idle();
-            return messages;
         }
     }
 }

@@ -22,7 +22,6 @@ using Jalvanor.SRM3006.ObjectModel.Device_Communication;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.ObjectModel.Services.Interfaces;
 using Xunit;
-using MainView = Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView.DatabaseMainView;
 
 namespace SRM3006.Tests
 {
@@ -95,7 +94,7 @@ namespace SRM3006.Tests
                 Assert.Empty(Select(host, 2, -1));
                 Assert.Contains("10:12:40", host.Invoke(() => Texts(host.Shell)));
                 Assert.Equal(new Size(80, 60), host.Invoke(() => Oms(host).Screenshot.ScreenshotImage.Size));
-                Assert.True(host.Invoke(() => FindControls<ScreenshotView>(host.Shell).Single().Visible));
+                Assert.True(host.Invoke(() => ProgramHost.All<ScreenshotView>(host.Shell).Single().Visible));
                 // The level measurement has a voice comment: Play is enabled and plays it, or,
                 // where the machine has no sound device, says that it could not.
                 Assert.Empty(Select(host, 1, -1));
@@ -123,22 +122,17 @@ namespace SRM3006.Tests
                 ReadDeviceMemory(host);
                 // The user turns to the device-memory list (selects an entry) and selects all its entries.
                 Assert.Empty(Select(host, 1, -1));
-                host.Invoke(() => ProgramHost.Click(MainView(host), "_btnSelectAll"));
-                Assert.Empty(Act(host, () => ProgramHost.Click(MainView(host), "_btnSaveToDatabase")));
+                host.Invoke(() => ProgramHost.Click(host.DatabaseMainView, "_btnSelectAll"));
+                Assert.Empty(Act(host, () => ProgramHost.Click(host.DatabaseMainView, "_btnSaveToDatabase")));
                 // Index, sub-count, type and date of the rows, and the rows of the spectrum's two datasets.
                 Assert.Equal(new[]
                 {
                     "1|2|Spectrum|2024-05-02 09:30:00|2",
                     "2|1|Level recorder|2024-05-02 10:05:12|0",
                     "3'|1|Spectrum|2024-05-02 10:12:40|0"
-                }, host.Invoke(() => DatabaseList(host).Nodes.Cast<Node>().Select(n => string.Join("|",
+                }, host.Invoke(() => host.DatabaseListView("ViewDatabase").ItemList.Nodes.Cast<Node>().Select(n => string.Join("|",
                     n.Cells[0].Text, n.Cells[1].Text, n.Cells[2].Text, n.Cells[5].Text, n.Nodes.Count)).ToArray()));
             }
-        }
-
-        private static AdvTree DatabaseList(ProgramHost host)
-        {
-            return ((DatabaseListBaseControl)host.DatabaseWorkItem.SmartParts["ViewDatabase"]).ItemList;
         }
 
         /// <summary>
@@ -206,7 +200,7 @@ namespace SRM3006.Tests
         /// </summary>
         internal static List<string> ReadDeviceMemory(ProgramHost host)
         {
-            return Act(host, () => ProgramHost.Click(MainView(host), "_btnReadFromDeviceToDatabase"));
+            return Act(host, () => ProgramHost.Click(host.DatabaseMainView, "_btnReadFromDeviceToDatabase"));
         }
 
         internal static AdvTree DeviceMemoryList(ProgramHost host)
@@ -278,12 +272,7 @@ namespace SRM3006.Tests
 
         private static ComboBox InterfaceCombo(ProgramHost host)
         {
-            return FindControls<ComboBox>(MainView(host)).Single(c => c.Parent.Name == "_databaseToolbar");
-        }
-
-        private static MainView MainView(ProgramHost host)
-        {
-            return host.DatabaseWorkItem.SmartParts.FindByType<MainView>().Single();
+            return ProgramHost.All<ComboBox>(host.DatabaseMainView).Single(c => c.Parent.Name == "_databaseToolbar");
         }
 
         private static DatabaseListBaseControl DeviceMemoryView(ProgramHost host)
@@ -294,24 +283,13 @@ namespace SRM3006.Tests
         /// <summary>The lines of the General info panel, "parameter|value".</summary>
         private static string GeneralInfo(ProgramHost host)
         {
-            AdvTree info = FindControls<AdvTree>(FindControls<GeneralInfoView>(host.Shell).Single()).Single();
+            AdvTree info = ProgramHost.All<AdvTree>(ProgramHost.All<GeneralInfoView>(host.Shell).Single()).Single();
             return string.Join("\n", info.Nodes.Cast<Node>().Select(n => string.Join("|", n.Cells.Cast<Cell>().Select(c => c.Text))));
         }
 
         private static string Texts(Control parent)
         {
-            return string.Join("\n", FindControls<Control>(parent).Where(c => c.Visible).Select(c => c.Text));
-        }
-
-        private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                if (child is T)
-                    yield return (T)child;
-                foreach (T found in FindControls<T>(child))
-                    yield return found;
-            }
+            return string.Join("\n", ProgramHost.All<Control>(parent).Where(c => c.Visible).Select(c => c.Text));
         }
     }
 }

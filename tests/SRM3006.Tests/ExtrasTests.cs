@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -9,7 +8,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Jalvanor.SRM3006.Extras.DefaultSettings;
 using Jalvanor.SRM3006.Extras.Views.ActivateOptionsForm;
-using Jalvanor.SRM3006.Infrastructure.Interface;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.Shell;
 using Xunit;
@@ -33,12 +31,8 @@ namespace SRM3006.Tests
                 host.Run(() => ProgramHost.Click(host.Shell, "_settingsItem"), form =>
                 {
                     GpsSettingsUserControl page = form is DefaultSettingsForm ? ProgramHost.Field<GpsSettingsUserControl>(form, "_gpsSettings") : null;
-                    if (form is MessageBoxView)
-                    {
-                        messages.Add(Text(form));
-                        ((Button)form.AcceptButton).PerformClick();
-                    }
-                    else if (page == null)
+                    if (ProgramHost.AnswerMessageBox(form, messages)) return;
+                    if (page == null)
                     {
                         // The Browse dialog: first the site file, then a corrupt one.
                         ProgramHost.AnswerFileDialog(form, browsed++ == 0 ? sites : corrupt);
@@ -70,69 +64,42 @@ namespace SRM3006.Tests
             List<string> messages = new List<string>();
             List<string> options = new List<string>();
             int step = 0;
-            using (Process device = StartDevice())
-            using (ProgramHost host = ProgramHost.Start())
+            using (DeviceStandIn device = new DeviceStandIn())
             {
-                host.Run(() => ProgramHost.Click(host.Shell, "_optionsItem"), form =>
+                device.UseInProgram();
+                SRMUserSettings.Instance.LastUsedComInterfaceIndex = 1;
+                using (ProgramHost host = ProgramHost.Start())
                 {
-                    if (form is MessageBoxView)
+                    host.Run(() => ProgramHost.Click(host.Shell, "_optionsItem"), form =>
                     {
-                        messages.Add(Text(form));
-                        ((Button)form.AcceptButton).PerformClick();
-                    }
-                    else if (form is ActivateOptionsForm && step == 0)
-                    {
-                        AdvTree tree = ProgramHost.Field<AdvTree>(form, "_optionsTree");
-                        foreach (Node node in tree.Nodes)
-                            options.Add(node.Cells[1].Text + (node.Cells[0].Checked ? "+" : "-"));
-                        // The user selects the inactive option and types a code.
-                        tree.SelectNode(tree.Nodes[0], eTreeAction.Mouse);
-                        string[] code = { "ABCD", "EFGH", "1234", "5678" };
-                        for (int i = 0; i < 4; i++)
-                            ProgramHost.Field<TextBoxX>(form, "_tbToken" + (i + 1)).Text = code[i];
-                        Assert.True(ProgramHost.Field<ButtonX>(form, "_btnActivate").Enabled);
-                        form.BeginInvoke(new Action(() => ProgramHost.Click(form, "_btnActivate")));
-                        step = 1;
-                    }
-                    else if (form is ActivateOptionsForm && step == 1 && messages.Count == 1)
-                    {
-                        ProgramHost.Click(form, "_btnClose");
-                        step = 2;
-                    }
-                });
-                device.Kill();
+                        if (ProgramHost.AnswerMessageBox(form, messages)) return;
+                        if (form is ActivateOptionsForm && step == 0)
+                        {
+                            AdvTree tree = ProgramHost.Field<AdvTree>(form, "_optionsTree");
+                            foreach (Node node in tree.Nodes)
+                                options.Add(node.Cells[1].Text + (node.Cells[0].Checked ? "+" : "-"));
+                            // The user selects the inactive option and types a code.
+                            tree.SelectNode(tree.Nodes[0], eTreeAction.Mouse);
+                            string[] code = { "ABCD", "EFGH", "1234", "5678" };
+                            for (int i = 0; i < 4; i++)
+                                ProgramHost.Field<TextBoxX>(form, "_tbToken" + (i + 1)).Text = code[i];
+                            Assert.True(ProgramHost.Field<ButtonX>(form, "_btnActivate").Enabled);
+                            form.BeginInvoke(new Action(() => ProgramHost.Click(form, "_btnActivate")));
+                            step = 1;
+                        }
+                        else if (form is ActivateOptionsForm && step == 1 && messages.Count == 1)
+                        {
+                            ProgramHost.Click(form, "_btnClose");
+                            step = 2;
+                        }
+                    });
+                    device.Dispose();
+                }
             }
             Assert.Equal(new[] { "GPS-", "LTE+" }, options);
             Assert.Single(messages);
             Assert.Contains("OPT_ACT \"GPS\",ABCDEFGH12345678", messages[0]);
             Assert.Contains("ECOptionCodeInvalid", messages[0]);
-        }
-
-        private static string Text(Form messageBox)
-        {
-            foreach (Control control in messageBox.Controls)
-                if (control is Label) return control.Text;
-            return null;
-        }
-
-        /// <summary>
-        /// Starts the stand-in device and points the program's LAN interface at it, as the user
-        /// does in the settings.
-        /// </summary>
-        private static Process StartDevice()
-        {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "SRM3006.sln")))
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(root, "stubs/SRM3006Device/bin/Debug/net48/SRM3006Device.exe") + "\" 0");
-            info.UseShellExecute = false;
-            info.RedirectStandardOutput = true;
-            Process device = Process.Start(info);
-            string line = device.StandardOutput.ReadLine();
-            SRMUserSettings.Instance.RemoteServerHost = "127.0.0.1";
-            SRMUserSettings.Instance.RemoteServerPort = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
-            SRMUserSettings.Instance.LastUsedComInterfaceIndex = 1;
-            return device;
         }
     }
 }

@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView;
+using Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView;
+using Jalvanor.SRM3006.Infrastructure.Interface;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.Shell;
 using Microsoft.Practices.CompositeUI;
@@ -92,6 +96,18 @@ namespace SRM3006.Tests
             get { return Invoke(() => FindWorkItem(RootWorkItem, "Jalvanor.SRM3006.Database.ModuleController")); }
         }
 
+        /// <summary>The main view of the Database area (its toolbar buttons).</summary>
+        public DatabaseMainView DatabaseMainView
+        {
+            get { return DatabaseWorkItem.SmartParts.FindByType<DatabaseMainView>().Single(); }
+        }
+
+        /// <summary>A list view of the Database area: "ViewDatabase" or "ViewDeviceMemory".</summary>
+        public DatabaseListBaseView DatabaseListView(string id)
+        {
+            return (DatabaseListBaseView)DatabaseWorkItem.SmartParts[id];
+        }
+
         public T Invoke<T>(Func<T> code)
         {
             return (T)Shell.Invoke(code);
@@ -146,6 +162,41 @@ namespace SRM3006.Tests
             if (failure != null) throw new InvalidOperationException("The action failed.", failure);
         }
 
+        /// <summary>
+        /// Runs a user action as Run does: the message boxes it opens are answered with their
+        /// first button, other dialogs are handed to otherDialog. Then lets the UI thread handle
+        /// what is queued (Idle). Returns the texts of the message boxes.
+        /// </summary>
+        public List<string> RunAnswering(Action action, Action<Form> otherDialog = null)
+        {
+            List<string> messages = new List<string>();
+            Run(action, form =>
+            {
+                if (!AnswerMessageBox(form, messages) && otherDialog != null)
+                    otherDialog(form);
+            });
+            Idle();
+            return messages;
+        }
+
+        /// <summary>
+        /// If the form is one of the program's message boxes: adds its text to messages and
+        /// presses its first button (OK, Yes), as the user does.
+        /// </summary>
+        public static bool AnswerMessageBox(Form form, List<string> messages)
+        {
+            if (!(form is MessageBoxView)) return false;
+            messages.Add(MessageText(form));
+            ((Button)form.AcceptButton).PerformClick();
+            return true;
+        }
+
+        /// <summary>The text of one of the program's message boxes.</summary>
+        public static string MessageText(Form messageBox)
+        {
+            return messageBox.Controls.OfType<Label>().Single().Text;
+        }
+
         /// <summary>A control or item that a view or form keeps in a field of its own.</summary>
         public static T Field<T>(object owner, string field)
         {
@@ -165,6 +216,24 @@ namespace SRM3006.Tests
                 ((Button)item).PerformClick();
             else
                 item.GetType().GetMethod("RaiseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+        }
+
+        /// <summary>Every control of a type inside root, at any depth, parents before their children.</summary>
+        public static IEnumerable<T> All<T>(Control root) where T : Control
+        {
+            foreach (Control child in root.Controls)
+            {
+                if (child is T) yield return (T)child;
+                foreach (T found in All<T>(child))
+                    yield return found;
+            }
+        }
+
+        /// <summary>The button with the text of the given id pressed, if a dialog shows it (enabled and visible).</summary>
+        public static void Press(Control dialog, string textId)
+        {
+            Button button = All<Button>(dialog).FirstOrDefault(b => b.Text == LanguagePicker.Instance.GetValueForID(textId) && b.Enabled && b.Visible);
+            if (button != null) button.PerformClick();
         }
 
         /// <summary>Types a path into a file dialog and confirms it, as the user does.</summary>

@@ -13,7 +13,6 @@ using Jalvanor.SRM3006.Database.Services;
 using Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess;
 using Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView;
 using Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView;
-using Jalvanor.SRM3006.Infrastructure.Interface;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Model.Persistency.Interfaces;
@@ -58,15 +57,14 @@ namespace SRM3006.Tests
                     using (ProgramHost host = ProgramHost.Start())
                     {
                         host.Execute("ShowDatabase");
-                        WorkItem wi = host.DatabaseWorkItem;
-                        Run(host, () =>
+                        host.RunAnswering(() =>
                         {
-                            if (isNew) MainView(wi).OnNewDatabase(File);
-                            else MainView(wi).OnOpenDatabase(File);
+                            if (isNew) host.DatabaseMainView.OnNewDatabase(File);
+                            else host.DatabaseMainView.OnOpenDatabase(File);
                         });
-                        Run(host, () => ProgramHost.Click(MainView(wi), "_btnReadFromDeviceToDatabase"));
-                        host.Invoke(() => List(wi, "ViewDeviceMemory").CheckAllItems());
-                        Run(host, () => ProgramHost.Click(MainView(wi), "_btnSaveToDatabase"));
+                        host.RunAnswering(() => ProgramHost.Click(host.DatabaseMainView, "_btnReadFromDeviceToDatabase"));
+                        host.Invoke(() => host.DatabaseListView("ViewDeviceMemory").CheckAllItems());
+                        host.RunAnswering(() => ProgramHost.Click(host.DatabaseMainView, "_btnSaveToDatabase"));
                     }
                 }
             }
@@ -107,14 +105,13 @@ namespace SRM3006.Tests
                 Assert.Equal(Color.Red, host.Invoke(() => broken.Style.TextColor));
 
                 // The device filter shows only the rows of the chosen device.
-                WorkItem wi = host.DatabaseWorkItem;
                 host.Invoke(() =>
                 {
-                    DevComponents.DotNetBar.ComboBoxItem filter = ProgramHost.Field<DevComponents.DotNetBar.ComboBoxItem>(List(wi, "ViewDatabase"), "comboBoxDeviceFilter");
+                    DevComponents.DotNetBar.ComboBoxItem filter = ProgramHost.Field<DevComponents.DotNetBar.ComboBoxItem>(host.DatabaseListView("ViewDatabase"), "comboBoxDeviceFilter");
                     filter.SelectedIndex = filter.Items.IndexOf("B-1234");
                 });
                 host.Idle(1000);   // the list's delayed selection after filtering
-                Assert.Equal(new[] { "B-1234" }, host.Invoke(() => List(wi, "ViewDatabase").ItemList.Nodes.Cast<Node>()
+                Assert.Equal(new[] { "B-1234" }, host.Invoke(() => host.DatabaseListView("ViewDatabase").ItemList.Nodes.Cast<Node>()
                     .Where(n => n.Visible).Select(n => ((IDatabaseIdxRow)n.Tag).DevSerialNumber).Distinct().ToArray()));
             }
         }
@@ -124,15 +121,14 @@ namespace SRM3006.Tests
         {
             using (ProgramHost host = Open(CopyOfStored()))
             {
-                WorkItem wi = host.DatabaseWorkItem;
-                DatabaseMainView main = host.Invoke(() => MainView(wi));
+                DatabaseMainView main = host.Invoke(() => host.DatabaseMainView);
                 Select(host, "A-0042", 1, 1);
                 // Entering the graph makes it the copy source and enables the toolbar button.
                 TChart chart = Shown<TChart>(host);
                 host.Invoke(() => chart.Focus());
                 host.Idle();
                 Assert.True(host.Invoke(() => ProgramHost.Field<DevComponents.DotNetBar.ButtonItem>(main, "_btnCopyToClipboardTS").Enabled));
-                Assert.Empty(Run(host, () => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
+                Assert.Empty(host.RunAnswering(() => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
                 Assert.True(host.Invoke(() => Clipboard.ContainsImage()));
 
                 // The peak table of the spectrum: tab-separated rows.
@@ -140,18 +136,18 @@ namespace SRM3006.Tests
                 host.Idle();
                 DataGridView table = Shown<DataGridView>(host);
                 host.Invoke(() => table.Focus());
-                Assert.Empty(Run(host, () => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
+                Assert.Empty(host.RunAnswering(() => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
                 Assert.Contains("\r\n1\t 946.000 000 MHz\t-45.00\tdBm\t-41.00\tdBm\t\r\n", host.Invoke(() => Clipboard.GetText()));
 
                 host.Invoke(() => Find<Control>(host.Shell, "_generalInfo").Focus());
-                Assert.Empty(Run(host, () => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
+                Assert.Empty(host.RunAnswering(() => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
                 Assert.Contains("F min\t700 MHz\r\nF max\t1 GHz\r\n", host.Invoke(() => Clipboard.GetText()));
 
                 // A screenshot is copied as its image: the text is gone (Mono's clipboard keeps no
                 // image data to read back).
                 Select(host, "A-0042", 3, 0);
                 host.Invoke(() => Find<Control>(host.Shell, "DataSetDisplayWorkspace").Parent.Focus());
-                Assert.Empty(Run(host, () => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
+                Assert.Empty(host.RunAnswering(() => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
                 Assert.False(host.Invoke(() => Clipboard.ContainsText()));
             }
         }
@@ -282,19 +278,19 @@ namespace SRM3006.Tests
                     Assert.Contains("48.15\t11.58\tOffice", System.IO.File.ReadAllText(Path.Combine(folder, "sites.csv")));
 
                     DatabaseInfoViewPresenter presenter = host.Invoke(() => wi.Items.FindByType<DatabaseInfoViewPresenter>().Single());
-                    Assert.Empty(Run(host, () => presenter.ShowMap(0)));
+                    Assert.Empty(host.RunAnswering(() => presenter.ShowMap(0)));
                     Thread.Sleep(500);
                     Assert.Equal("https://www.openstreetmap.org/?mlat=48.15&mlon=11.58#map=18/48.15/11.58", System.IO.File.ReadAllText(opened).Trim());
 
                     Control image = host.Invoke(() => Find<Control>(info, "_image1"));
                     host.Run(() => ProgramHost.Click(image, "buttonItem1"), dialog => ProgramHost.AnswerFileDialog(dialog, picture));
-                    host.Invoke(() => All<TextBox>(image).Single().Text = "Mast");
+                    host.Invoke(() => ProgramHost.All<TextBox>(image).Single().Text = "Mast");
 
                     Select(host, "A-0042", 2, 0);
                     Select(host, "B-1234", 1, 0);
                     Assert.Equal(new[] { "Roof, north side", "Office", "2nd floor", "Mast", "{Width=40, Height=30}" }, host.Invoke(() => new[] {
                         Find<TextBox>(info, "textBoxX1").Text, Find<TextBox>(info, "_textBoxXName").Text, Find<TextBox>(info, "_textBoxXDescription").Text,
-                        All<TextBox>(image).Single().Text, Convert.ToString(((Jalvanor.SRM3006.Database.Views.DatabaseInfoView.Controls.SingleImageControl)image).Image.Size) }));
+                        ProgramHost.All<TextBox>(image).Single().Text, Convert.ToString(((Jalvanor.SRM3006.Database.Views.DatabaseInfoView.Controls.SingleImageControl)image).Image.Size) }));
                 }
             }
             finally
@@ -348,18 +344,16 @@ namespace SRM3006.Tests
         {
             ProgramHost host = ProgramHost.Start();
             host.Execute("ShowDatabase");
-            WorkItem wi = host.DatabaseWorkItem;
-            Run(host, () => MainView(wi).OnOpenDatabase(db));
+            host.RunAnswering(() => host.DatabaseMainView.OnOpenDatabase(db));
             return host;
         }
 
         /// <summary>Selects the row of a dataset in the database list as the user does with the keys.</summary>
         private static Node Select(ProgramHost host, string serial, int index, int subIndex)
         {
-            WorkItem wi = host.DatabaseWorkItem;
             Node node = host.Invoke(() =>
             {
-                DatabaseListBaseView list = List(wi, "ViewDatabase");
+                DatabaseListBaseView list = host.DatabaseListView("ViewDatabase");
                 Node row = Rows(list.ItemList.Nodes).First(n => ((IDatabaseIdxRow)n.Tag).DevSerialNumber == serial &&
                     ((IDatabaseIdxRow)n.Tag).DatasetIdAsDatasetId.Index == index && ((IDatabaseIdxRow)n.Tag).DatasetIdAsDatasetId.SubIndex == subIndex);
                 if (row.Parent != null) row.Parent.Expanded = true;
@@ -433,7 +427,7 @@ namespace SRM3006.Tests
         /// <summary>The visible control of a type in the data set display.</summary>
         private static T Shown<T>(ProgramHost host) where T : Control
         {
-            return host.Invoke(() => All<T>(Find<Control>(host.Shell, "DataSetDisplayWorkspace")).Single(c => IsShown(c)));
+            return host.Invoke(() => ProgramHost.All<T>(Find<Control>(host.Shell, "DataSetDisplayWorkspace")).Single(c => IsShown(c)));
         }
 
         private static bool IsShown(Control control)
@@ -476,47 +470,9 @@ namespace SRM3006.Tests
                 .GetMethod(function).Invoke(null, arguments);
         }
 
-        private static DatabaseMainView MainView(WorkItem wi)
-        {
-            return wi.SmartParts.FindByType<DatabaseMainView>().Single();
-        }
-
-        private static DatabaseListBaseView List(WorkItem wi, string id)
-        {
-            return (DatabaseListBaseView)wi.SmartParts[id];
-        }
-
         private static T Find<T>(Control root, string name) where T : Control
         {
-            return All<T>(root).FirstOrDefault(c => c.Name == name);
-        }
-
-        private static IEnumerable<T> All<T>(Control root) where T : Control
-        {
-            foreach (Control child in root.Controls)
-            {
-                if (child is T) yield return (T)child;
-                foreach (T found in All<T>(child))
-                    yield return found;
-            }
-        }
-
-        /// <summary>
-        /// Runs a user action on the UI thread; the message boxes it opens are answered with their
-        /// first button. Returns their texts.
-        /// </summary>
-        private static List<string> Run(ProgramHost host, Action action)
-        {
-            List<string> messages = new List<string>();
-            host.Run(action, form =>
-            {
-                MessageBoxView box = form as MessageBoxView;
-                if (box == null) return;
-                messages.Add(string.Join(" ", All<Label>(box).Select(l => l.Text)));
-                box.Controls.OfType<Button>().First().PerformClick();
-            });
-            host.Idle();
-            return messages;
+            return ProgramHost.All<T>(root).FirstOrDefault(c => c.Name == name);
         }
     }
 }
