@@ -96,6 +96,28 @@ namespace SRM3006.Tests
             }
         }
 
+        /// <summary>
+        /// The export into one file writes the measurements (a screenshot only goes to a folder);
+        /// the import of that file reads each dataset from it.
+        /// </summary>
+        [Fact]
+        public void D10_D11_ExportToOneFileThenImportGivesTheSameMeasurements()
+        {
+            string dir = TestFolders.Create();
+            string file = Path.Combine(dir, "Export.csv");
+            using (DeviceStandIn device = new DeviceStandIn())
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
+                List<string> saved = Datasets(host);
+                ExportCsv(host, file, true);
+
+                NewDatabase(host, Path.Combine(dir, "B.srmdb"));
+                ImportCsv(host, file, true);
+                Assert.Equal(saved.Take(3), Datasets(host));
+            }
+        }
+
         [Fact]
         public void D13_D14_BackupOfTheCheckedMeasurementsThenRestoreGivesTheSameValues()
         {
@@ -205,7 +227,7 @@ namespace SRM3006.Tests
 
         // ----- helpers -----
 
-        private static void ExportCsv(ProgramHost host, string folder)
+        private static void ExportCsv(ProgramHost host, string folder, bool oneFile = false)
         {
             host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckAllItems(); list.SetFocus(true); });
             Assert.Equal(Text("ID_ExportFinishSuccess"), host.RunAnswering(() => Click(host, "_btnExportToFile"), Wizard("ExportDbToCsvView",
@@ -213,17 +235,19 @@ namespace SRM3006.Tests
                 {
                     Field<RadioButton>(form, "_semicolonColumnSeparator").Checked = true;
                     Field<RadioButton>(form, "_commaDecimalSeparator").Checked = true;
-                    Field<Label>(form, "_lblSelectedFolderName").Text = folder;   // as the folder dialog sets it
+                    Field<RadioButton>(form, "radioButton6").Checked = oneFile;
+                    Field<Label>(form, "_lblSelectedFolderName").Text = folder;   // as the folder (or file) dialog sets it
                     ProgramHost.Press(form, "ID_ButtonSave");
                 })).Single().TrimEnd());
         }
 
-        private static void ImportCsv(ProgramHost host, string folder)
+        private static void ImportCsv(ProgramHost host, string folder, bool oneFile = false)
         {
             Assert.Empty(host.RunAnswering(() => Click(host, "_btnImportFromFile"), Wizard("ImportCsvToDbView",
                 form => ProgramHost.Press(form, "ID_ButtonNext"),
                 form =>
                 {
+                    Field<RadioButton>(form, "radioButtonSingleFile").Checked = oneFile;
                     Field<Label>(form, "_lblSelectedSourceName").Text = folder;
                     ProgramHost.Press(form, "ID_ButtonNext");
                 },
