@@ -10,38 +10,21 @@ namespace Microsoft.Practices.CompositeUI.Commands
     public enum CommandStatus
     {
         Enabled,
-        Disabled,
         Unavailable
     }
 
     public class Command
     {
-        private CommandStatus _status = CommandStatus.Enabled;
-
-        internal Command(string name)
+        internal Command()
         {
-            Name = name;
         }
 
-        public string Name { get; private set; }
-
         /// <summary>
-        /// Only an enabled command executes; adapters hear of every change.
+        /// Nothing disables a command: it is always enabled.
         /// </summary>
         public CommandStatus Status
         {
-            get { return _status; }
-            set
-            {
-                if (_status != value)
-                {
-                    _status = value;
-                    if (Changed != null)
-                    {
-                        Changed(this, EventArgs.Empty);
-                    }
-                }
-            }
+            get { return CommandStatus.Enabled; }
         }
 
         /// <summary>
@@ -49,11 +32,9 @@ namespace Microsoft.Practices.CompositeUI.Commands
         /// </summary>
         public event EventHandler ExecuteAction;
 
-        public event EventHandler Changed;
-
         public void Execute()
         {
-            if (_status == CommandStatus.Enabled && ExecuteAction != null)
+            if (ExecuteAction != null)
             {
                 ExecuteAction(this, EventArgs.Empty);
             }
@@ -84,7 +65,7 @@ namespace Microsoft.Practices.CompositeUI.Commands
                 Command command;
                 if (!_commands.TryGetValue(name, out command))
                 {
-                    command = new Command(name);
+                    command = new Command();
                     _commands.Add(name, command);
                 }
                 return command;
@@ -93,8 +74,8 @@ namespace Microsoft.Practices.CompositeUI.Commands
     }
 
     /// <summary>
-    /// Connects UI elements to commands: FireCommand executes them, OnCommandChanged follows their
-    /// status.
+    /// Connects UI elements to commands: FireCommand executes them, OnCommandChanged shows their
+    /// status when a command is added.
     /// </summary>
     public abstract class CommandAdapter
     {
@@ -102,7 +83,6 @@ namespace Microsoft.Practices.CompositeUI.Commands
 
         public virtual void AddCommand(Command command)
         {
-            command.Changed += delegate { OnCommandChanged(command); };
             OnCommandChanged(command);
         }
 
