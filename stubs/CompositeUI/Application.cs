@@ -1,7 +1,7 @@
 // Stand-in for the Composite UI Application Block's start (CabApplication, ModuleInit, the
 // authentication service contract and the ProfileCatalog.xml module loader): creates the root
 // WorkItem, lets the application add services, authenticates, loads the modules named in
-// ProfileCatalog.xml beside the exe, runs the root WorkItem and starts.
+// ProfileCatalog.xml beside the exe and starts.
 using System;
 using System.IO;
 using System.Reflection;
@@ -20,15 +20,11 @@ namespace Microsoft.Practices.CompositeUI.Services
 namespace Microsoft.Practices.CompositeUI
 {
     /// <summary>
-    /// Base of a module's entry class: built with injection in the root WorkItem, then AddServices
-    /// and Load are called.
+    /// Base of a module's entry class: built with injection in the root WorkItem, then Load is
+    /// called.
     /// </summary>
     public class ModuleInit
     {
-        public virtual void AddServices()
-        {
-        }
-
         public virtual void Load()
         {
         }
@@ -46,8 +42,7 @@ namespace Microsoft.Practices.CompositeUI
         }
 
         /// <summary>
-        /// AddServices, Authenticate, OnRootWorkItemInitialized (the shell), the modules,
-        /// RootWorkItem.Run, Start.
+        /// AddServices, Authenticate, OnRootWorkItemInitialized (the shell), the modules, Start.
         /// </summary>
         public void Run()
         {
@@ -62,7 +57,6 @@ namespace Microsoft.Practices.CompositeUI
             }
             OnRootWorkItemInitialized();
             LoadModules();
-            _rootWorkItem.Run();
             Start();
         }
 
@@ -78,7 +72,7 @@ namespace Microsoft.Practices.CompositeUI
 
         /// <summary>
         /// Each ModuleInfo AssemblyFile of the catalog, relative to the exe's folder: every
-        /// ModuleInit type in it is added to the root WorkItem, then AddServices and Load.
+        /// ModuleInit type in it is added to the root WorkItem, then Load.
         /// </summary>
         private void LoadModules()
         {
@@ -98,7 +92,6 @@ namespace Microsoft.Practices.CompositeUI
                     if (!type.IsAbstract && typeof(ModuleInit).IsAssignableFrom(type))
                     {
                         ModuleInit module = (ModuleInit)_rootWorkItem.AddNew(type, null, null);
-                        module.AddServices();
                         module.Load();
                     }
                 }

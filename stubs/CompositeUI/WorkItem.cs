@@ -71,15 +71,6 @@ namespace Microsoft.Practices.CompositeUI
             get { return _parent == null ? this : _parent.Root; }
         }
 
-        public void Run()
-        {
-            OnRunStarted();
-        }
-
-        protected virtual void OnRunStarted()
-        {
-        }
-
         /// <summary>
         /// Called when the container has built this WorkItem up inside its parent.
         /// </summary>
