@@ -53,48 +53,37 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging
         }
     }
 
-    /// <summary>Writes entries to the trace listeners; filters are those added to it.</summary>
+    /// <summary>Writes every entry to the trace listeners; it has no filters.</summary>
     public class LogWriter
     {
-        private readonly List<ILogFilter> _filters = new List<ILogFilter>();
-
-        public bool Enabled { get; set; } = true;
-
         public T GetFilter<T>() where T : class, ILogFilter
         {
-            foreach (ILogFilter f in _filters)
-                if (f is T) return (T)f;
             return null;
         }
 
         public T GetFilter<T>(string name) where T : class, ILogFilter
         {
-            return GetFilter(name) as T;
+            return null;
         }
 
         public ILogFilter GetFilter(string name)
         {
-            foreach (ILogFilter f in _filters)
-                if (f.Name == name) return f;
             return null;
         }
 
         public bool IsLoggingEnabled()
         {
-            return Enabled;
+            return true;
         }
 
         public bool ShouldLog(LogEntry log)
         {
-            if (!Enabled) return false;
-            foreach (ILogFilter f in _filters)
-                if (!f.Filter(log)) return false;
             return true;
         }
 
         public void Write(LogEntry log)
         {
-            if (log == null || !ShouldLog(log)) return;
+            if (log == null) return;
             Dictionary<string, object> context = Logger.ContextItems;
             if (context.Count > 0)
             {
@@ -144,8 +133,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging.Filters
 {
     public interface ILogFilter
     {
-        string Name { get; }
-        bool Filter(LogEntry log);
     }
 }
 
