@@ -3,7 +3,6 @@
 // thread that subscribed; one subscriber's exception does not stop the others.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Reflection;
 using System.Threading;
 
@@ -197,19 +196,14 @@ namespace Microsoft.Practices.CompositeUI.EventBroker
     }
 
     /// <summary>
-    /// The exceptions that subscribers threw while a topic was fired.
+    /// The exceptions that subscribers threw while a topic was fired: it tells their number, and the
+    /// first one is its InnerException.
     /// </summary>
     public class EventTopicException : Exception
     {
         public EventTopicException(EventTopic topic, IList<Exception> exceptions)
             : base("Subscribers of the topic '" + topic.Name + "' threw " + exceptions.Count + " exception(s): " + exceptions[0].Message, exceptions[0])
         {
-            Topic = topic;
-            Exceptions = new ReadOnlyCollection<Exception>(exceptions);
         }
-
-        public EventTopic Topic { get; private set; }
-
-        public ReadOnlyCollection<Exception> Exceptions { get; private set; }
     }
 }

@@ -44,12 +44,6 @@ namespace Microsoft.Practices.CompositeUI.SmartParts
 
     public class WorkspaceCancelEventArgs : CancelEventArgs
     {
-        public WorkspaceCancelEventArgs(object smartPart)
-        {
-            SmartPart = smartPart;
-        }
-
-        public object SmartPart { get; private set; }
     }
 
     public interface IWorkspace
@@ -155,7 +149,7 @@ namespace Microsoft.Practices.CompositeUI.SmartParts
         public void Close(object smartPart)
         {
             TSmartPart part = Held(smartPart);
-            WorkspaceCancelEventArgs e = new WorkspaceCancelEventArgs(smartPart);
+            WorkspaceCancelEventArgs e = new WorkspaceCancelEventArgs();
             _workspace.RaiseSmartPartClosing(e);
             if (e.Cancel)
             {

@@ -374,21 +374,6 @@ namespace Microsoft.Practices.CompositeUI
             return null;
         }
 
-        public void Remove<TService>()
-        {
-            Remove(typeof(TService));
-        }
-
-        public void Remove(Type serviceType)
-        {
-            object service;
-            if (_services.TryGetValue(serviceType, out service))
-            {
-                _services.Remove(serviceType);
-                _workItem.Release(service);
-            }
-        }
-
         internal bool Holds(object service)
         {
             return _services.Values.Contains(service, ReferenceComparer.Instance);
@@ -398,7 +383,12 @@ namespace Microsoft.Practices.CompositeUI
         {
             foreach (Type serviceType in _services.Keys.ToList())
             {
-                Remove(serviceType);
+                object service;
+                if (_services.TryGetValue(serviceType, out service))
+                {
+                    _services.Remove(serviceType);
+                    _workItem.Release(service);
+                }
             }
         }
     }

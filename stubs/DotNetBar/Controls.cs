@@ -60,8 +60,6 @@ namespace DevComponents.DotNetBar
     /// </summary>
     public class ButtonX : Button
     {
-        private eImagePosition _imagePosition;
-
         public ButtonX()
         {
             TextImageRelation = TextImageRelation.ImageBeforeText;
@@ -74,14 +72,10 @@ namespace DevComponents.DotNetBar
         public SubItemsCollection SubItems { get; }
         public int SubItemsExpandWidth { get; set; } = 12;
 
+        /// <summary>Right puts the image after the text.</summary>
         public eImagePosition ImagePosition
         {
-            get { return _imagePosition; }
-            set
-            {
-                _imagePosition = value;
-                TextImageRelation = value == eImagePosition.Right ? TextImageRelation.TextBeforeImage : TextImageRelation.ImageBeforeText;
-            }
+            set { TextImageRelation = value == eImagePosition.Right ? TextImageRelation.TextBeforeImage : TextImageRelation.ImageBeforeText; }
         }
 
         protected override bool ShowFocusCues => FocusCuesEnabled && base.ShowFocusCues;

@@ -735,25 +735,12 @@ namespace DevComponents.DotNetBar
             return IndexOf(name) >= 0;
         }
 
-        public bool Contains(BaseItem item)
-        {
-            return List.Contains(item);
-        }
-
         public void Remove(string name)
         {
             int index = IndexOf(name);
             if (index >= 0)
             {
                 RemoveAt(index);
-            }
-        }
-
-        public void Remove(BaseItem item)
-        {
-            if (List.Contains(item))
-            {
-                List.Remove(item);
             }
         }
 

@@ -13,7 +13,7 @@ namespace DevComponents.DotNetBar
 
     public enum eWizardStyle { Default, Office2007 }
 
-    public enum eWizardTitleImageAlignment { Left, Right }
+    public enum eWizardTitleImageAlignment { Left }
 
     public delegate void WizardCancelPageChangeEventHandler(object sender, WizardCancelPageChangeEventArgs e);
 
@@ -131,8 +131,8 @@ namespace DevComponents.DotNetBar
     /// <summary>
     /// Shows one page at a time under a header. Back and Next raise their events and, unless a
     /// handler cancels, move to the neighbouring page if its BeforePageDisplayed is not cancelled.
-    /// Finish raises FinishButtonClick; Cancel raises CancelButtonClick and, unless cancelled, ends
-    /// the form with DialogResult.Cancel.
+    /// Finish raises FinishButtonClick; Cancel ends the form with DialogResult.Cancel. The header
+    /// image stands at the left.
     /// </summary>
     public class Wizard : Control
     {
@@ -151,7 +151,6 @@ namespace DevComponents.DotNetBar
         private bool _headerDescriptionVisible = true;
         private bool _headerImageVisible = true;
         private Image _headerImage;
-        private eWizardTitleImageAlignment _headerImageAlignment;
 
         public Wizard()
         {
@@ -172,7 +171,6 @@ namespace DevComponents.DotNetBar
         public event CancelEventHandler BackButtonClick;
         public event CancelEventHandler NextButtonClick;
         public event CancelEventHandler FinishButtonClick;
-        public event CancelEventHandler CancelButtonClick;
         public WizardPageCollection WizardPages { get; }
         public ElementStyle HeaderStyle { get; } = new ElementStyle();
         public ElementStyle FooterStyle { get; } = new ElementStyle();
@@ -217,10 +215,11 @@ namespace DevComponents.DotNetBar
             set { _headerImage = value; Invalidate(); }
         }
 
+        /// <summary>Always Left; setting it redraws the wizard.</summary>
         public eWizardTitleImageAlignment HeaderImageAlignment
         {
-            get { return _headerImageAlignment; }
-            set { _headerImageAlignment = value; Invalidate(); }
+            get { return eWizardTitleImageAlignment.Left; }
+            set { Invalidate(); }
         }
 
         public string BackButtonText
@@ -325,10 +324,8 @@ namespace DevComponents.DotNetBar
 
         private void CancelWizard()
         {
-            CancelEventArgs e = new CancelEventArgs();
-            CancelButtonClick?.Invoke(this, e);
             Form form = FindForm();
-            if (e.Cancel || form == null)
+            if (form == null)
             {
                 return;
             }
@@ -418,16 +415,8 @@ namespace DevComponents.DotNetBar
             {
                 Size size = HeaderImageSize.IsEmpty ? _headerImage.Size : HeaderImageSize;
                 size = new Size(Math.Min(size.Width, Width / 2), Math.Min(size.Height, _headerHeight - 4));
-                int x = _headerImageAlignment == eWizardTitleImageAlignment.Left ? 4 : Width - size.Width - 4;
-                g.DrawImage(_headerImage, new Rectangle(x, (_headerHeight - size.Height) / 2, size.Width, size.Height));
-                if (_headerImageAlignment == eWizardTitleImageAlignment.Left)
-                {
-                    textLeft += x + size.Width;
-                }
-                else
-                {
-                    textRight = x - 4;
-                }
+                g.DrawImage(_headerImage, new Rectangle(4, (_headerHeight - size.Height) / 2, size.Width, size.Height));
+                textLeft += 4 + size.Width;
             }
             WizardPage page = CurrentPage;
             if (page == null)

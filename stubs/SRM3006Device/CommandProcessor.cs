@@ -43,10 +43,7 @@ namespace SRM3006Device
                     case "REMOTE":
                         return SetRemote(args);
                     case "MEAS_STOP":
-                        _data.MeasurementRunning = false;
-                        return Ok();
                     case "MEAS_START":
-                        _data.MeasurementRunning = true;
                         return Ok();
                     case "DEV_INFO?":
                         return Ok(Quote(_data.Model), Quote(_data.SerialNumber), Quote(_data.FirmwareVersion), FormatDate(_data.CalibrationDate));

@@ -51,7 +51,6 @@ namespace SRM3006Device
         public List<string> Standards { get; private set; }
 
         public bool Remote { get; set; }
-        public bool MeasurementRunning { get; set; }
 
         /// <summary>
         /// Difference between the device clock and the clock of the PC it runs on.

@@ -57,11 +57,6 @@ namespace Steema.TeeChart.Drawing
     {
         private readonly Gradient _gradient = new Gradient();
 
-        public ChartBrush()
-            : this(Color.White)
-        {
-        }
-
         internal ChartBrush(Color aColor)
         {
             Color = aColor;
@@ -154,11 +149,6 @@ namespace Steema.TeeChart.Drawing
         internal Graphics Graphics
         {
             get { return _graphics; }
-        }
-
-        internal ChartFont Font
-        {
-            get { return _font; }
         }
 
         internal void Begin(Graphics aGraphics, Rectangle aDefaultClip)

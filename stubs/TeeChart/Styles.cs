@@ -465,11 +465,6 @@ namespace Steema.TeeChart.Styles
         {
             Changed();
         }
-
-        internal string Label(int aIndex)
-        {
-            return _labels[aIndex];
-        }
         #endregion Values
 
         #region Drawing

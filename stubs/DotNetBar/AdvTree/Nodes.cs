@@ -27,50 +27,36 @@ namespace DevComponents.AdvTree
 
     public class AdvTreeNodeEventArgs : EventArgs
     {
-        public AdvTreeNodeEventArgs(eTreeAction action, Node node)
+        public AdvTreeNodeEventArgs(eTreeAction action)
         {
             Action = action;
-            Node = node;
         }
 
         public eTreeAction Action { get; }
-        public Node Node { get; }
     }
 
     public class AdvTreeNodeCancelEventArgs : CancelEventArgs
     {
-        public AdvTreeNodeCancelEventArgs(eTreeAction action, Node node)
+        public AdvTreeNodeCancelEventArgs(Node node)
         {
-            Action = action;
             Node = node;
         }
 
-        public eTreeAction Action { get; }
         public Node Node { get; }
     }
 
     public class AdvTreeCellEventArgs : EventArgs
     {
-        public AdvTreeCellEventArgs(eTreeAction action, Cell cell)
-        {
-            Action = action;
-            Cell = cell;
-        }
-
-        public eTreeAction Action { get; }
-        public Cell Cell { get; }
     }
 
     public class AdvTreeCellBeforeCheckEventArgs : CancelEventArgs
     {
-        public AdvTreeCellBeforeCheckEventArgs(eTreeAction action, Cell cell)
+        public AdvTreeCellBeforeCheckEventArgs(eTreeAction action)
         {
             Action = action;
-            Cell = cell;
         }
 
         public eTreeAction Action { get; }
-        public Cell Cell { get; }
     }
 
     public class CellImages
@@ -149,7 +135,7 @@ namespace DevComponents.AdvTree
                 return;
             }
             AdvTree tree = Tree;
-            if (tree != null && !tree.RaiseBeforeCheck(this, action))
+            if (tree != null && !tree.RaiseBeforeCheck(action))
             {
                 return;
             }
@@ -157,7 +143,7 @@ namespace DevComponents.AdvTree
             if (tree != null)
             {
                 tree.InvalidateLayout();
-                tree.RaiseAfterCheck(this, action);
+                tree.RaiseAfterCheck();
             }
         }
 
