@@ -104,11 +104,6 @@ namespace Microsoft.Practices.CompositeUI
             Terminate();
         }
 
-        internal void NotifyBuiltUp(string id)
-        {
-            OnBuiltUp(id);
-        }
-
         internal ICollection<T> ObjectsOfType<T>()
         {
             List<T> found = new List<T>();
@@ -176,7 +171,7 @@ namespace Microsoft.Practices.CompositeUI
             Builder.BuildUp(item, this, record);
             if (child != null)
             {
-                child.NotifyBuiltUp(id);
+                child.OnBuiltUp(id);
             }
         }
 
@@ -264,11 +259,7 @@ namespace Microsoft.Practices.CompositeUI
         /// </summary>
         public TItem this[string id]
         {
-            get
-            {
-                object item = _workItem.Lookup(id, _searchParents);
-                return item is TItem ? (TItem)item : default(TItem);
-            }
+            get { return Get<TItem>(id); }
         }
 
         public TItem Add(TItem item)
