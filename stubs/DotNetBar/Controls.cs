@@ -40,8 +40,7 @@ namespace DevComponents.DotNetBar
         protected override void OnPaint(PaintEventArgs e)
         {
             TextFormatFlags flags = TextFormatFlags.EndEllipsis;
-            flags |= _textAlignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
-                   : _textAlignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
+            flags |= HorizontalFlags(_textAlignment);
             flags |= _textLineAlignment == StringAlignment.Center ? TextFormatFlags.VerticalCenter
                    : _textLineAlignment == StringAlignment.Far ? TextFormatFlags.Bottom : TextFormatFlags.Top;
             flags |= _wordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine;
@@ -52,6 +51,13 @@ namespace DevComponents.DotNetBar
             Rectangle bounds = new Rectangle(Padding.Left, Padding.Top,
                 ClientSize.Width - Padding.Horizontal, ClientSize.Height - Padding.Vertical);
             TextRenderer.DrawText(e.Graphics, Text, Font, bounds, Enabled ? ForeColor : SystemColors.GrayText, flags);
+        }
+
+        /// <summary>The flags that place a text (of a LabelX or LabelItem) as the alignment says.</summary>
+        internal static TextFormatFlags HorizontalFlags(StringAlignment alignment)
+        {
+            return alignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
+                 : alignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
         }
     }
 

@@ -501,10 +501,8 @@ namespace DevComponents.DotNetBar
                 }
             }
             Rectangle text = new Rectangle(Bounds.X + PaddingLeft, Bounds.Y, Bounds.Width - PaddingLeft - PaddingRight, Bounds.Height);
-            TextFormatFlags align = TextAlignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
-                                  : TextAlignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
             TextRenderer.DrawText(g, Text, bar.Font, text, _foreColor.IsEmpty ? bar.ForeColor : _foreColor,
-                align | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+                LabelX.HorizontalFlags(TextAlignment) | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
         }
     }
 

@@ -15,9 +15,6 @@ namespace SRM3006Device
         private const int ErrorNotFound = 3;
         private const int ErrorOptionCodeRefused = 4;
 
-        private const string DateFormat = "yyyy-MM-dd";
-        private const string TimeFormat = "HH:mm:ss";
-
         private readonly DeviceData _data;
         private readonly object _lock = new object();
 
@@ -52,11 +49,11 @@ namespace SRM3006Device
                     case "DATE?":
                         return Ok(FormatDate(DeviceNow()));
                     case "TIME?":
-                        return Ok(DeviceNow().ToString(TimeFormat, CultureInfo.InvariantCulture));
+                        return Ok(DeviceNow().ToString(DeviceDataFile.TimeFormat, CultureInfo.InvariantCulture));
                     case "DATE":
-                        return SetClock(args, DateFormat);
+                        return SetClock(args, DeviceDataFile.DateFormat);
                     case "TIME":
-                        return SetClock(args, TimeFormat);
+                        return SetClock(args, DeviceDataFile.TimeFormat);
                     case "DL_INDEX?":
                         return GetIndex();
                     case "DL_INFO?":
@@ -127,7 +124,7 @@ namespace SRM3006Device
                 return Error(ErrorInvalidParameter);
             }
             DateTime now = DeviceNow();
-            DateTime target = format == DateFormat ? value.Date + now.TimeOfDay : now.Date + value.TimeOfDay;
+            DateTime target = format == DeviceDataFile.DateFormat ? value.Date + now.TimeOfDay : now.Date + value.TimeOfDay;
             _data.ClockOffset = target - DateTime.Now;
             return Ok();
         }
@@ -144,7 +141,7 @@ namespace SRM3006Device
                 fields.Add((m.IsScreenshot ? 1 : m.Datasets.Count).ToString(CultureInfo.InvariantCulture));
                 fields.Add(m.StoringMode);
                 fields.Add(FormatDate(m.Stored));
-                fields.Add(m.Stored.ToString(TimeFormat, CultureInfo.InvariantCulture));
+                fields.Add(m.Stored.ToString(DeviceDataFile.TimeFormat, CultureInfo.InvariantCulture));
                 fields.Add(m.VoiceComment != null ? "YES" : "NO");
                 fields.Add(Quote(m.Comment));
             }
@@ -159,7 +156,7 @@ namespace SRM3006Device
             {
                 return Error(ErrorNotFound);
             }
-            return Ok(dataset.Mode, dataset.StoringMode, FormatDate(dataset.Stored), dataset.Stored.ToString(TimeFormat, CultureInfo.InvariantCulture));
+            return Ok(dataset.Mode, dataset.StoringMode, FormatDate(dataset.Stored), dataset.Stored.ToString(DeviceDataFile.TimeFormat, CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -179,10 +176,10 @@ namespace SRM3006Device
             f.Add(d.Mode);
             f.Add(d.StoringMode);
             f.Add(FormatDate(d.Stored));
-            f.Add(d.Stored.ToString(TimeFormat, CultureInfo.InvariantCulture));
+            f.Add(d.Stored.ToString(DeviceDataFile.TimeFormat, CultureInfo.InvariantCulture));
             f.Add(Value(d, "overdriven", "NO"));
             // flag, quality, fix, satellites, altitude, latitude, longitude
-            f.AddRange(SplitList(Value(d, "gps", "NO,GPS,3D,0,0,0,0")));
+            f.AddRange(DeviceDataFile.SplitFields(Value(d, "gps", "NO,GPS,3D,0,0,0,0"), -1, 0));
             f.Add(m.VoiceComment != null ? "YES" : "NO");
             f.Add(Quote(m.Comment));
             f.Add(Quote(_data.SerialNumber));
@@ -387,16 +384,6 @@ namespace SRM3006Device
             return dataset.Values.TryGetValue(key, out value) ? value : defaultValue;
         }
 
-        private static List<string> SplitList(string text)
-        {
-            List<string> parts = new List<string>();
-            foreach (string part in text.Split(','))
-            {
-                parts.Add(part.Trim());
-            }
-            return parts;
-        }
-
         /// <summary>
         /// Splits the parameters of a command at ',' outside double quotes and removes the quotes.
         /// </summary>
@@ -435,7 +422,7 @@ namespace SRM3006Device
 
         private static string FormatDate(DateTime date)
         {
-            return date.ToString(DateFormat, CultureInfo.InvariantCulture);
+            return date.ToString(DeviceDataFile.DateFormat, CultureInfo.InvariantCulture);
         }
 
         private static string Quote(string text)

@@ -35,8 +35,9 @@ namespace SRM3006Device
 {
     public static class DeviceDataFile
     {
-        private const string DateFormat = "yyyy-MM-dd";
-        private const string TimeFormat = "HH:mm:ss";
+        /// <summary>The device's date and time formats, in the file and in its replies.</summary>
+        internal const string DateFormat = "yyyy-MM-dd";
+        internal const string TimeFormat = "HH:mm:ss";
 
         public static DeviceData Load(string path)
         {
@@ -338,7 +339,10 @@ namespace SRM3006Device
             return trace;
         }
 
-        private static string[] SplitFields(string value, int count, int lineNumber)
+        /// <summary>
+        /// The comma separated values, trimmed; with count >= 0 there must be that many.
+        /// </summary>
+        internal static string[] SplitFields(string value, int count, int lineNumber)
         {
             string[] parts = value.Split(',');
             if (count >= 0 && parts.Length != count)

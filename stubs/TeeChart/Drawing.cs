@@ -134,7 +134,8 @@ namespace Steema.TeeChart.Drawing
     /// </summary>
     public class Graphics3D
     {
-        private static readonly Graphics _measureGraphics = Graphics.FromImage(new Bitmap(1, 1));
+        /// <summary>Measures text outside painting (the chart's layout too); lock it while in use.</summary>
+        internal static readonly Graphics MeasureGraphics = Graphics.FromImage(new Bitmap(1, 1));
 
         private readonly ChartPen _pen = new ChartPen();
         private readonly ChartFont _font = new ChartFont();
@@ -175,10 +176,10 @@ namespace Steema.TeeChart.Drawing
 
         public float TextWidth(string aText)
         {
-            Graphics g = _graphics ?? _measureGraphics;
+            Graphics g = _graphics ?? MeasureGraphics;
             using (Font font = _font.CreateFont())
             {
-                lock (_measureGraphics)
+                lock (MeasureGraphics)
                 {
                     return g.MeasureString(aText ?? string.Empty, font).Width;
                 }
