@@ -1,6 +1,5 @@
 // Stand-in for the Composite UI Application Block's WinForms DeckWorkspace: a control that shows
 // its smart parts stacked like a deck of cards, filling it, the active one in front.
-using System;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
@@ -16,28 +15,9 @@ namespace Microsoft.Practices.CompositeUI.WinForms
             _composer = new WorkspaceComposer<Control, SmartPartInfo>(this);
         }
 
-        public event EventHandler<WorkspaceEventArgs> SmartPartActivated;
-
-        public event EventHandler<WorkspaceCancelEventArgs> SmartPartClosing;
-
         public ReadOnlyCollection<object> SmartParts
         {
             get { return _composer.SmartParts; }
-        }
-
-        public object ActiveSmartPart
-        {
-            get { return _composer.ActiveSmartPart; }
-        }
-
-        public void Activate(object smartPart)
-        {
-            _composer.Activate(smartPart);
-        }
-
-        public void ApplySmartPartInfo(object smartPart, ISmartPartInfo smartPartInfo)
-        {
-            _composer.ApplySmartPartInfo(smartPart, smartPartInfo);
         }
 
         public void Close(object smartPart)
@@ -53,11 +33,6 @@ namespace Microsoft.Practices.CompositeUI.WinForms
         public void Show(object smartPart)
         {
             _composer.Show(smartPart);
-        }
-
-        public void Show(object smartPart, ISmartPartInfo smartPartInfo)
-        {
-            _composer.Show(smartPart, smartPartInfo);
         }
 
         /// <summary>
@@ -89,20 +64,18 @@ namespace Microsoft.Practices.CompositeUI.WinForms
             Controls.Remove(smartPart);
         }
 
+        /// <summary>
+        /// Nobody listens to a deck's activations.
+        /// </summary>
         public void RaiseSmartPartActivated(WorkspaceEventArgs e)
         {
-            if (SmartPartActivated != null)
-            {
-                SmartPartActivated(this, e);
-            }
         }
 
+        /// <summary>
+        /// Nobody cancels the closing of a deck's parts.
+        /// </summary>
         public void RaiseSmartPartClosing(WorkspaceCancelEventArgs e)
         {
-            if (SmartPartClosing != null)
-            {
-                SmartPartClosing(this, e);
-            }
         }
 
         public SmartPartInfo ConvertFrom(ISmartPartInfo source)

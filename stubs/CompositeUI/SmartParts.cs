@@ -46,27 +46,18 @@ namespace Microsoft.Practices.CompositeUI.SmartParts
     {
     }
 
+    /// <summary>
+    /// What the program asks of a workspace it finds by name or among a view's parents.
+    /// </summary>
     public interface IWorkspace
     {
-        event EventHandler<WorkspaceEventArgs> SmartPartActivated;
-
-        event EventHandler<WorkspaceCancelEventArgs> SmartPartClosing;
-
         ReadOnlyCollection<object> SmartParts { get; }
-
-        object ActiveSmartPart { get; }
-
-        void Activate(object smartPart);
-
-        void ApplySmartPartInfo(object smartPart, ISmartPartInfo smartPartInfo);
 
         void Close(object smartPart);
 
         void Hide(object smartPart);
 
         void Show(object smartPart);
-
-        void Show(object smartPart, ISmartPartInfo smartPartInfo);
     }
 
     /// <summary>
