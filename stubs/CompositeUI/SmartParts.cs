@@ -44,35 +44,20 @@ namespace Microsoft.Practices.CompositeUI.SmartParts
 
     public class WorkspaceCancelEventArgs : CancelEventArgs
     {
-        public WorkspaceCancelEventArgs(object smartPart)
-        {
-            SmartPart = smartPart;
-        }
-
-        public object SmartPart { get; private set; }
     }
 
+    /// <summary>
+    /// What the program asks of a workspace it finds by name or among a view's parents.
+    /// </summary>
     public interface IWorkspace
     {
-        event EventHandler<WorkspaceEventArgs> SmartPartActivated;
-
-        event EventHandler<WorkspaceCancelEventArgs> SmartPartClosing;
-
         ReadOnlyCollection<object> SmartParts { get; }
-
-        object ActiveSmartPart { get; }
-
-        void Activate(object smartPart);
-
-        void ApplySmartPartInfo(object smartPart, ISmartPartInfo smartPartInfo);
 
         void Close(object smartPart);
 
         void Hide(object smartPart);
 
         void Show(object smartPart);
-
-        void Show(object smartPart, ISmartPartInfo smartPartInfo);
     }
 
     /// <summary>
@@ -155,7 +140,7 @@ namespace Microsoft.Practices.CompositeUI.SmartParts
         public void Close(object smartPart)
         {
             TSmartPart part = Held(smartPart);
-            WorkspaceCancelEventArgs e = new WorkspaceCancelEventArgs(smartPart);
+            WorkspaceCancelEventArgs e = new WorkspaceCancelEventArgs();
             _workspace.RaiseSmartPartClosing(e);
             if (e.Cancel)
             {

@@ -71,15 +71,6 @@ namespace Microsoft.Practices.CompositeUI
             get { return _parent == null ? this : _parent.Root; }
         }
 
-        public void Run()
-        {
-            OnRunStarted();
-        }
-
-        protected virtual void OnRunStarted()
-        {
-        }
-
         /// <summary>
         /// Called when the container has built this WorkItem up inside its parent.
         /// </summary>
@@ -111,11 +102,6 @@ namespace Microsoft.Practices.CompositeUI
         public void Dispose()
         {
             Terminate();
-        }
-
-        internal void NotifyBuiltUp(string id)
-        {
-            OnBuiltUp(id);
         }
 
         internal ICollection<T> ObjectsOfType<T>()
@@ -185,7 +171,7 @@ namespace Microsoft.Practices.CompositeUI
             Builder.BuildUp(item, this, record);
             if (child != null)
             {
-                child.NotifyBuiltUp(id);
+                child.OnBuiltUp(id);
             }
         }
 
@@ -273,11 +259,7 @@ namespace Microsoft.Practices.CompositeUI
         /// </summary>
         public TItem this[string id]
         {
-            get
-            {
-                object item = _workItem.Lookup(id, _searchParents);
-                return item is TItem ? (TItem)item : default(TItem);
-            }
+            get { return Get<TItem>(id); }
         }
 
         public TItem Add(TItem item)
@@ -383,21 +365,6 @@ namespace Microsoft.Practices.CompositeUI
             return null;
         }
 
-        public void Remove<TService>()
-        {
-            Remove(typeof(TService));
-        }
-
-        public void Remove(Type serviceType)
-        {
-            object service;
-            if (_services.TryGetValue(serviceType, out service))
-            {
-                _services.Remove(serviceType);
-                _workItem.Release(service);
-            }
-        }
-
         internal bool Holds(object service)
         {
             return _services.Values.Contains(service, ReferenceComparer.Instance);
@@ -407,7 +374,12 @@ namespace Microsoft.Practices.CompositeUI
         {
             foreach (Type serviceType in _services.Keys.ToList())
             {
-                Remove(serviceType);
+                object service;
+                if (_services.TryGetValue(serviceType, out service))
+                {
+                    _services.Remove(serviceType);
+                    _workItem.Release(service);
+                }
             }
         }
     }

@@ -40,8 +40,7 @@ namespace DevComponents.DotNetBar
         protected override void OnPaint(PaintEventArgs e)
         {
             TextFormatFlags flags = TextFormatFlags.EndEllipsis;
-            flags |= _textAlignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
-                   : _textAlignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
+            flags |= HorizontalFlags(_textAlignment);
             flags |= _textLineAlignment == StringAlignment.Center ? TextFormatFlags.VerticalCenter
                    : _textLineAlignment == StringAlignment.Far ? TextFormatFlags.Bottom : TextFormatFlags.Top;
             flags |= _wordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine;
@@ -53,6 +52,13 @@ namespace DevComponents.DotNetBar
                 ClientSize.Width - Padding.Horizontal, ClientSize.Height - Padding.Vertical);
             TextRenderer.DrawText(e.Graphics, Text, Font, bounds, Enabled ? ForeColor : SystemColors.GrayText, flags);
         }
+
+        /// <summary>The flags that place a text (of a LabelX or LabelItem) as the alignment says.</summary>
+        internal static TextFormatFlags HorizontalFlags(StringAlignment alignment)
+        {
+            return alignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
+                 : alignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
+        }
     }
 
     /// <summary>
@@ -60,8 +66,6 @@ namespace DevComponents.DotNetBar
     /// </summary>
     public class ButtonX : Button
     {
-        private eImagePosition _imagePosition;
-
         public ButtonX()
         {
             TextImageRelation = TextImageRelation.ImageBeforeText;
@@ -74,14 +78,10 @@ namespace DevComponents.DotNetBar
         public SubItemsCollection SubItems { get; }
         public int SubItemsExpandWidth { get; set; } = 12;
 
+        /// <summary>Right puts the image after the text.</summary>
         public eImagePosition ImagePosition
         {
-            get { return _imagePosition; }
-            set
-            {
-                _imagePosition = value;
-                TextImageRelation = value == eImagePosition.Right ? TextImageRelation.TextBeforeImage : TextImageRelation.ImageBeforeText;
-            }
+            set { TextImageRelation = value == eImagePosition.Right ? TextImageRelation.TextBeforeImage : TextImageRelation.ImageBeforeText; }
         }
 
         protected override bool ShowFocusCues => FocusCuesEnabled && base.ShowFocusCues;

@@ -501,10 +501,8 @@ namespace DevComponents.DotNetBar
                 }
             }
             Rectangle text = new Rectangle(Bounds.X + PaddingLeft, Bounds.Y, Bounds.Width - PaddingLeft - PaddingRight, Bounds.Height);
-            TextFormatFlags align = TextAlignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
-                                  : TextAlignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
             TextRenderer.DrawText(g, Text, bar.Font, text, _foreColor.IsEmpty ? bar.ForeColor : _foreColor,
-                align | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+                LabelX.HorizontalFlags(TextAlignment) | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
         }
     }
 
@@ -735,25 +733,12 @@ namespace DevComponents.DotNetBar
             return IndexOf(name) >= 0;
         }
 
-        public bool Contains(BaseItem item)
-        {
-            return List.Contains(item);
-        }
-
         public void Remove(string name)
         {
             int index = IndexOf(name);
             if (index >= 0)
             {
                 RemoveAt(index);
-            }
-        }
-
-        public void Remove(BaseItem item)
-        {
-            if (List.Contains(item))
-            {
-                List.Remove(item);
             }
         }
 

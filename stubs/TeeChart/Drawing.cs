@@ -57,11 +57,6 @@ namespace Steema.TeeChart.Drawing
     {
         private readonly Gradient _gradient = new Gradient();
 
-        public ChartBrush()
-            : this(Color.White)
-        {
-        }
-
         internal ChartBrush(Color aColor)
         {
             Color = aColor;
@@ -139,7 +134,8 @@ namespace Steema.TeeChart.Drawing
     /// </summary>
     public class Graphics3D
     {
-        private static readonly Graphics _measureGraphics = Graphics.FromImage(new Bitmap(1, 1));
+        /// <summary>Measures text outside painting (the chart's layout too); lock it while in use.</summary>
+        internal static readonly Graphics MeasureGraphics = Graphics.FromImage(new Bitmap(1, 1));
 
         private readonly ChartPen _pen = new ChartPen();
         private readonly ChartFont _font = new ChartFont();
@@ -154,11 +150,6 @@ namespace Steema.TeeChart.Drawing
         internal Graphics Graphics
         {
             get { return _graphics; }
-        }
-
-        internal ChartFont Font
-        {
-            get { return _font; }
         }
 
         internal void Begin(Graphics aGraphics, Rectangle aDefaultClip)
@@ -185,10 +176,10 @@ namespace Steema.TeeChart.Drawing
 
         public float TextWidth(string aText)
         {
-            Graphics g = _graphics ?? _measureGraphics;
+            Graphics g = _graphics ?? MeasureGraphics;
             using (Font font = _font.CreateFont())
             {
-                lock (_measureGraphics)
+                lock (MeasureGraphics)
                 {
                     return g.MeasureString(aText ?? string.Empty, font).Width;
                 }
