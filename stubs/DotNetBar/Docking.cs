@@ -2,7 +2,8 @@
 // layout file), DockSite (lays its bars out after its DocumentDockContainer tree), PanelDockContainer
 // and the DocumentDockContainer/DocumentBarContainer layout tree. Bars stay docked where the designer
 // put them; the user resizes them with the splitters between them and at a side site's inner edge;
-// the layout file keeps the sizes of the dock sites and bars and each bar's selected tab.
+// the layout file keeps the sizes of the dock sites and bars, whether each bar is shown and its
+// selected tab.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -481,7 +482,8 @@ namespace DevComponents.DotNetBar
         }
 
         /// <summary>
-        /// Writes the sizes of the dock sites and bars and each bar's selected tab to an XML file.
+        /// Writes the sizes of the dock sites and bars, whether each bar is shown and its selected tab
+        /// to an XML file.
         /// </summary>
         public void SaveLayout(string fileName)
         {
@@ -500,6 +502,7 @@ namespace DevComponents.DotNetBar
                     barElement.SetAttribute("Name", container.Bar.Name);
                     barElement.SetAttribute("Width", container.Width.ToString(CultureInfo.InvariantCulture));
                     barElement.SetAttribute("Height", container.Height.ToString(CultureInfo.InvariantCulture));
+                    barElement.SetAttribute("Visible", XmlConvert.ToString(container.Bar.OwnVisible));
                     if (container.Bar.SelectedTab != null)
                     {
                         barElement.SetAttribute("SelectedTab", container.Bar.SelectedTab.Name);
@@ -563,6 +566,19 @@ namespace DevComponents.DotNetBar
                         if (int.TryParse(barElement.GetAttribute("Height"), NumberStyles.Integer, CultureInfo.InvariantCulture, out size) && size > 0)
                         {
                             container.Height = size;
+                        }
+                        // A bar shows or hides with its tabs, as its close button hides it; a bar
+                        // that already shows keeps its tabs as they are.
+                        bool visible;
+                        if (bool.TryParse(barElement.GetAttribute("Visible"), out visible) && visible != container.Bar.OwnVisible)
+                        {
+                            foreach (BaseItem item in container.Bar.Items)
+                            {
+                                if (item is DockContainerItem)
+                                {
+                                    BarUtilities.SetDockContainerVisible((DockContainerItem)item, visible);
+                                }
+                            }
                         }
                         container.Bar.SelectTabByName(barElement.GetAttribute("SelectedTab"));
                     }
