@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using DevComponents.DotNetBar;
 using Jalvanor.SRM3006.Database.Views.DatabaseView;
@@ -29,8 +31,13 @@ namespace SRM3006.Tests
                 host.Idle();
                 Assert.True(host.Invoke(() => LeftPanels(docking).Visible && button.Checked));
                 Assert.Equal(528, host.Invoke(() => LeftPanels(docking).Width));
-                // The user widens the left panels; closing the program saves the layout.
+                // The user widens the left panels and closes a panel with the close button on its
+                // caption; closing the program saves the layout.
                 host.Invoke(() => LeftPanels(docking).Width = 600);
+                Bar evaluation = ProgramHost.Field<Bar>(docking, "_dataEvaluation");
+                host.Invoke(() => typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(evaluation, new object[] { new MouseEventArgs(MouseButtons.Left, 1, evaluation.Width - 10, 8, 0) }));
+                Assert.False(host.Invoke(() => evaluation.Visible));
                 File.Delete(layout);
             }
             Assert.Equal("600", XElement.Load(layout).Element("DockSite").Attribute("Extent").Value);
@@ -40,8 +47,11 @@ namespace SRM3006.Tests
                 host.Idle();
                 DatabaseTSDockingManager docking = host.Invoke(() => Single<DatabaseTSDockingManager>(host));
                 Assert.Equal(600, host.Invoke(() => LeftPanels(docking).Width));
+                Bar evaluation = ProgramHost.Field<Bar>(docking, "_dataEvaluation");
+                Assert.False(host.Invoke(() => evaluation.Visible));
                 host.Invoke(() => ProgramHost.Click(Single<DatabaseMainView>(host), "_btnResetlayout"));
                 Assert.Equal(528, host.Invoke(() => LeftPanels(docking).Width));
+                Assert.True(host.Invoke(() => evaluation.Visible));
                 Assert.Equal("528", XElement.Load(layout).Element("DockSite").Attribute("Extent").Value);
             }
         }
