@@ -79,10 +79,6 @@ namespace SRM3006Device
                         return Ok();
                     case "MRT_CLR":
                         return ClearRoutine(args);
-                    case "SEND_ROT_KNOB":
-                        return args.Count == 1 ? Ok() : Error(ErrorInvalidParameter);
-                    case "IP_SERVER?":
-                        return GetIpServer(args);
                     default:
                         return Error(ErrorUnknownCommand);
                 }
@@ -350,15 +346,6 @@ namespace SRM3006Device
                 return Error(ErrorNotFound);
             }
             return Ok();
-        }
-
-        private byte[] GetIpServer(List<string> args)
-        {
-            if (args.Count != 1 || args[0].ToUpperInvariant() != "REMOTE")
-            {
-                return Error(ErrorInvalidParameter);
-            }
-            return Ok("REMOTE", _data.ServerPort.ToString(CultureInfo.InvariantCulture), "0", "DYN", "4");
         }
 
         private StoredDataset FindDataset(List<string> args, out StoredMeasurement measurement)

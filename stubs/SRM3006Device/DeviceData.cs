@@ -1,5 +1,5 @@
 // Stand-in for the SRM3006 measuring device: what the stand-in device holds (identification,
-// data logger memory, options, tables) and its state (remote, measurement, clock).
+// data logger memory, options, tables) and its state (remote, clock).
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -33,11 +33,6 @@ namespace SRM3006Device
         public string FirmwareVersion { get; set; }
         public DateTime CalibrationDate { get; set; }
         public int FreeMemory { get; set; }
-
-        /// <summary>
-        /// The port the remote server listens on (reported by IP_SERVER? REMOTE).
-        /// </summary>
-        public int ServerPort { get; set; }
 
         /// <summary>
         /// Measurements and screenshots of the data logger, one per index.

@@ -48,7 +48,6 @@ namespace SRM3006Device
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             int boundPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            data.ServerPort = boundPort;
             Console.WriteLine("Listening on 127.0.0.1:" + boundPort.ToString(CultureInfo.InvariantCulture));
             Console.Out.Flush();
 
