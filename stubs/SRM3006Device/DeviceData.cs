@@ -19,7 +19,7 @@ namespace SRM3006Device
             SerialNumber = "0000";
             FirmwareVersion = "1.0.0";
             CalibrationDate = new DateTime(2024, 1, 1);
-            FreeMemory = 1000000;
+            FreeMemory = 100;
             Measurements = new List<StoredMeasurement>();
             Options = new List<DeviceOption>();
             ServiceTables = new List<ServiceTable>();
@@ -32,6 +32,10 @@ namespace SRM3006Device
         public string SerialNumber { get; set; }
         public string FirmwareVersion { get; set; }
         public DateTime CalibrationDate { get; set; }
+
+        /// <summary>
+        /// Free data logger memory in percent (0-100).
+        /// </summary>
         public int FreeMemory { get; set; }
 
         /// <summary>

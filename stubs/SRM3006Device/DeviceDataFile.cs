@@ -5,7 +5,8 @@
 // Dates are yyyy-MM-dd, times HH:mm:ss, numbers with '.'. Files named in it (voice, image) are
 // taken relative to the data file.
 //
-//   [device]                  model, serial, firmware, calibration, freememory
+//   [device]                  model, serial, firmware, calibration,
+//                             freememory (free data logger memory in %, 0-100)
 //   [option NAME]             state = ACTIVE | INACTIVE
 //   [measurement N]           type (SPECTRUM, LEVEL, ..., MIXED; default: mode of dataset N.1),
 //                             storing (MAN, COND_ALL, ...), date, time, comment, voice = file.wav
@@ -388,7 +389,7 @@ namespace SRM3006Device
             data.SerialNumber = "A-0042";
             data.FirmwareVersion = "1.6.0";
             data.CalibrationDate = new DateTime(2024, 1, 15);
-            data.FreeMemory = 2500000;
+            data.FreeMemory = 87;
 
             data.Options.Add(new DeviceOption { Name = "GPS", Active = false });
             data.Options.Add(new DeviceOption { Name = "LTE", Active = true });

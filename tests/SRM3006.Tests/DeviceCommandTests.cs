@@ -37,7 +37,7 @@ namespace SRM3006.Tests
                     session.UseRemoteOnOffForTimeAdjuster = true;
                     Run(creator.GetCommandList(session), lan);
                     Assert.Equal(RemoteOnOff.Off, Remote(lan));
-                    Assert.Equal(new object[] { "SRM-3006", "A-0042", "1.6.0", new DateTime(2024, 1, 15), 2500000 },
+                    Assert.Equal(new object[] { "SRM-3006", "A-0042", "1.6.0", new DateTime(2024, 1, 15), 87 },
                         new object[] { session.VersionInfo.Model, session.VersionInfo.SerialNumber, session.VersionInfo.FirmwareVersion,
                             session.VersionInfo.CalibrationDate, session.FreeMemory.FreeMemory });
 
