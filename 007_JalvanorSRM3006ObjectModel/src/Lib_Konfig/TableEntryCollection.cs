@@ -80,13 +80,5 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
             }
             return true;
         }
-
-        /// <summary>
-        /// Raises OnItemChanged for an entry changed through the table.
-        /// </summary>
-        protected void NotifyEntryChanged(T entry)
-        {
-            NotifyItemChanged(this, new ItemEventArgs(entry));
-        }
     }
 }

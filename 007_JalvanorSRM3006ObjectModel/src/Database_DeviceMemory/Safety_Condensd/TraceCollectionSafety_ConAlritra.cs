@@ -20,14 +20,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Safety_Condensd
             get { return _numberSpatialAverages; }
         }
 
-        public void SetNumberSpatialAverages(long numberSpatialAverages)
-        {
-            if (!TrySetNumberSpatialAverages(numberSpatialAverages))
-            {
-                throw new ArgumentException(LastError);
-            }
-        }
-
         /// <summary>
         /// A negative number is refused.
         /// </summary>

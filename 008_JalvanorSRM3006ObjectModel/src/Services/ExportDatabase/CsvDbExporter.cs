@@ -39,7 +39,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
         internal const string ScreenshotPrefix = "S";
         internal const string Version = "1.1.0";
 
-        private readonly ColumnSeperator _colSep;
         private readonly DecimalSeperator _decSep;
         private readonly GPSAltitude _gpsAltitude;
         private readonly GPSFormat _gpsFormat;
@@ -64,7 +63,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
         public CsvDbExporter(ColumnSeperator colSep, DecimalSeperator decSep, GPSAltitude gpsAltitude, GPSFormat gpsFormat,
                              SRMDateFormat dateFormat, TimeFormat timeFormat, bool oneFile)
         {
-            _colSep = colSep;
             _decSep = decSep;
             _gpsAltitude = gpsAltitude;
             _gpsFormat = gpsFormat;
