@@ -62,11 +62,11 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation
         }
 
         /// <summary>
-        /// B follows A: the markers are moved one by one.
+        /// A and B are coupled when both are on and stand on different traces.
         /// </summary>
         public bool AandBcoupled
         {
-            get { return false; }
+            get { return _a.IsOn && _b.IsOn && _a.Trace != _b.Trace; }
         }
     }
 }
