@@ -1,5 +1,5 @@
 // Stand-in for the SRM3006 measuring device: what the stand-in device holds (identification,
-// data logger memory, options, tables) and its state (remote, measurement, clock).
+// data logger memory, options, tables) and its state (remote, clock).
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -19,7 +19,7 @@ namespace SRM3006Device
             SerialNumber = "0000";
             FirmwareVersion = "1.0.0";
             CalibrationDate = new DateTime(2024, 1, 1);
-            FreeMemory = 1000000;
+            FreeMemory = 100;
             Measurements = new List<StoredMeasurement>();
             Options = new List<DeviceOption>();
             ServiceTables = new List<ServiceTable>();
@@ -32,12 +32,11 @@ namespace SRM3006Device
         public string SerialNumber { get; set; }
         public string FirmwareVersion { get; set; }
         public DateTime CalibrationDate { get; set; }
-        public int FreeMemory { get; set; }
 
         /// <summary>
-        /// The port the remote server listens on (reported by IP_SERVER? REMOTE).
+        /// Free data logger memory in percent (0-100).
         /// </summary>
-        public int ServerPort { get; set; }
+        public int FreeMemory { get; set; }
 
         /// <summary>
         /// Measurements and screenshots of the data logger, one per index.
