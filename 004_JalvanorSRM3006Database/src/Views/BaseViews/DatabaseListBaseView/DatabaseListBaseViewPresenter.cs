@@ -372,6 +372,7 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
             {
                 Logger.WriteError(LanguagePicker.Instance.GetValueForID("ID_CouldNotPlayVoiceCommentCaption"), Category.UI);
                 Logger.WriteException(ex);
+                _player_OnFilePlayed(_player, EventArgs.Empty);
                 // Playback failures are logged and shown to the user. They are not passed on to
                 // the caller.
                 MessageBoxView msgBox = new MessageBoxView(LanguagePicker.Instance.GetValueForID("ID_CouldNotPlayVoiceCommentText") + Environment.NewLine + ex.Message,
