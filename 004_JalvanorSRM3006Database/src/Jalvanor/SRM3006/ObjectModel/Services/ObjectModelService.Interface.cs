@@ -608,6 +608,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
             IDatasetComplete aDatasetCompleteSrc = null;
                 try
                 {
+                    _persistencyManager.loadVoiceComment(aDatabaseIdxRow, aDatabaseTypeDst);
                     if (aDatabaseIdxRow.DatasetIdAsDatasetId.SubIndex == 0 && aDatabaseIdxRow.NumberOfSubindicesAsInt == 1 && aDatabaseIdxRow.StoringModeAsEnum == StoringMode.MAN)
                     {
                         IDatasetId aDatasetId = new Jalvanor.SRM3006.ObjectModel.Model.DatasetId(aDatabaseIdxRow.DatasetIdAsDatasetId.Index, 1);
@@ -616,7 +617,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                     }
                     if(aDatabaseIdxRow.DatasetIdAsDatasetId.SubIndex == 0)
                     {
-                        _persistencyManager.loadVoiceComment(aDatabaseIdxRow, aDatabaseTypeDst);
                         _datasetCompleteActive = null;
                         restoreDatasetCompleteCurrent();
                         _objectModelServiceState = ServiceState.idle;
