@@ -76,6 +76,7 @@ namespace SRM3006.Tests
         [Fact]
         public void D5_D20_SelectingANodeReadsAndShowsItsDataset_AVoiceCommentIsPlayed()
         {
+            byte[] levelComment;
             using (DeviceStandIn device = new DeviceStandIn())
             using (ProgramHost host = ProgramHost.Start())
             {
@@ -95,16 +96,53 @@ namespace SRM3006.Tests
                 Assert.Contains("10:12:40", host.Invoke(() => Texts(host.Shell)));
                 Assert.Equal(new Size(80, 60), host.Invoke(() => Oms(host).Screenshot.ScreenshotImage.Size));
                 Assert.True(host.Invoke(() => ProgramHost.All<ScreenshotView>(host.Shell).Single().Visible));
-                // The level measurement has a voice comment: Play is enabled and plays it, or,
-                // where the machine has no sound device, says that it could not.
+                // The level measurement has a voice comment: Play is enabled and hands it on.
                 Assert.Empty(Select(host, 1, -1));
-                Assert.Equal("RIFF", host.Invoke(() => Encoding.ASCII.GetString(((MemoryStream)Oms(host).VoiceComment).ToArray(), 0, 4)));
-                Assert.True(host.Invoke(() => ProgramHost.Field<ButtonItem>(DeviceMemoryView(host), "_button1").Enabled));
-                List<string> messages = Act(host, () => ProgramHost.Click(DeviceMemoryView(host), "_button1"));
-                if (messages.Count == 0)
-                    Assert.True(host.Invoke(() => ProgramHost.Field<ButtonItem>(DeviceMemoryView(host), "_button2").Enabled));
-                else
-                    Assert.StartsWith(LanguagePicker.Instance.GetValueForID("ID_CouldNotPlayVoiceCommentCaption"), Assert.Single(messages));
+                levelComment = host.Invoke(() => ((MemoryStream)Oms(host).VoiceComment).ToArray());
+                Assert.Equal("RIFF", Encoding.ASCII.GetString(levelComment, 0, 4));
+                Play(host, DeviceMemoryView(host), levelComment);
+            }
+
+            // Three single measurements, the first two with comments of their own: Play hands on
+            // the comment of the selected measurement, whatever was shown before, and of a saved
+            // measurement in the Database panel.
+            string folder = TestFolders.Create();
+            byte[] spectrumComment = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example", "voice1.wav"));
+            File.WriteAllBytes(Path.Combine(folder, "1.wav"), spectrumComment);
+            File.WriteAllBytes(Path.Combine(folder, "2.wav"), levelComment);
+            List<string> lines = new List<string> { "[device]", "serial = T-2" };
+            for (int index = 1; index <= 3; index++)
+            {
+                lines.AddRange(new[]
+                {
+                    "[measurement " + index + "]", "storing = MAN", "date = 2024-06-10", "time = 14:02:31",
+                    index < 3 ? "voice = " + index + ".wav" : "comment = none", "[dataset " + index + ".1]", "unit = DBM",
+                    "setup = 900000000,1000000000,1000000,OFF,0,NUMBER,0,5,-20,80", "tracecommon = 12,80,5,1,50000000", "trace = ACT,NO : -81.5 -60.25 -79"
+                });
+            }
+            File.WriteAllLines(Path.Combine(folder, "device.txt"), lines);
+            using (DeviceStandIn device = new DeviceStandIn(Path.Combine(folder, "device.txt")))
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                device.UseInProgram();
+                host.Execute("ShowDatabase");
+                ChooseLan(host);
+                host.Run(() => host.RootWorkItem.Commands["NewDatabase"].Execute(), dialog => ProgramHost.AnswerFileDialog(dialog, Path.Combine(folder, "Voice.srmdb")));
+                ReadDeviceMemory(host);
+                foreach (int node in new[] { 0, 2, 0, 1, 0 })
+                {
+                    Assert.Empty(Select(host, node, -1));
+                    if (node < 2) Play(host, DeviceMemoryView(host), node == 0 ? spectrumComment : levelComment);
+                }
+                host.Invoke(() => ProgramHost.Click(host.DatabaseMainView, "_btnSelectAll"));
+                Assert.Empty(Act(host, () => ProgramHost.Click(host.DatabaseMainView, "_btnSaveToDatabase")));
+                Assert.Empty(Act(host, () =>
+                {
+                    AdvTree list = host.DatabaseListView("ViewDatabase").ItemList;
+                    list.Focus();
+                    list.SelectNode(list.Nodes[1], eTreeAction.Keyboard);
+                }));
+                Play(host, host.DatabaseListView("ViewDatabase"), levelComment);
             }
         }
 
@@ -221,6 +259,20 @@ namespace SRM3006.Tests
                 list.Focus();
                 list.SelectNode(subNode < 0 ? list.Nodes[node] : list.Nodes[node].Nodes[subNode], eTreeAction.Keyboard);
             });
+        }
+
+        /// <summary>
+        /// Presses Play: the comment is handed on, and the player plays it or, where the machine
+        /// has no sound device, says that it could not and Play is enabled again.
+        /// </summary>
+        private static void Play(ProgramHost host, DatabaseListBaseControl view, byte[] comment)
+        {
+            List<string> messages = Act(host, () => ProgramHost.Click(view, "_button1"));
+            bool[] playPause = host.Invoke(() => new[] { ProgramHost.Field<ButtonItem>(view, "_button1").Enabled, ProgramHost.Field<ButtonItem>(view, "_button2").Enabled });
+            if (messages.Count > 0)
+                Assert.StartsWith(LanguagePicker.Instance.GetValueForID("ID_CouldNotPlayVoiceCommentCaption"), Assert.Single(messages));
+            Assert.Equal(new[] { messages.Count > 0, messages.Count == 0 }, playPause);
+            Assert.Equal(comment, host.Invoke(() => ((MemoryStream)Oms(host).VoiceComment).ToArray()));
         }
 
         /// <summary>
