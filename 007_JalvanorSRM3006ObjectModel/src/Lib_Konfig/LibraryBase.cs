@@ -11,6 +11,7 @@ using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryMeasurementRoutine.Interfa
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategorySetup.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryStandard.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryTransmitterTable.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 
@@ -29,6 +30,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
         private readonly ItemLongNameBaseCollection<IStandard> _standards = new ItemLongNameBaseCollection<IStandard>();
         private readonly ItemLongNameBaseCollection<ISetup> _setups = new ItemLongNameBaseCollection<ISetup>();
         private readonly ItemLongNameBaseCollection<IMeasurementRoutine> _measurementRoutines = new ItemLongNameBaseCollection<IMeasurementRoutine>();
+        private readonly ItemLongNameBaseCollection<ITransmitterTable> _transmitterTables = new ItemLongNameBaseCollection<ITransmitterTable>();
 
         protected LibraryBase()
         {
@@ -65,9 +67,14 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
             get { return _measurementRoutines; }
         }
 
+        public IItemLongNameBaseCollection<ITransmitterTable> TransmitterTables
+        {
+            get { return _transmitterTables; }
+        }
+
         private IItemLongNameBaseCategory[] Categories
         {
-            get { return new IItemLongNameBaseCategory[] { _antennas, _cables, _serviceTables, _standards, _setups, _measurementRoutines }; }
+            get { return new IItemLongNameBaseCategory[] { _antennas, _cables, _serviceTables, _standards, _setups, _measurementRoutines, _transmitterTables }; }
         }
 
         /// <summary>
@@ -84,6 +91,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
             clone._standards.AddAllAlritra(_standards);
             clone._setups.AddAllAlritra(_setups);
             clone._measurementRoutines.AddAllAlritra(_measurementRoutines);
+            clone._transmitterTables.AddAllAlritra(_transmitterTables);
             return clone;
         }
 

@@ -7,6 +7,7 @@ using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryMeasurementRoutine.Interfa
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategorySetup.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryStandard.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryTransmitterTable.Interfaces;
 
 namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces
 {
@@ -28,6 +29,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces
         IItemLongNameBaseCollection<ISetup> Setups { get; }
 
         IItemLongNameBaseCollection<IMeasurementRoutine> MeasurementRoutines { get; }
+
+        IItemLongNameBaseCollection<ITransmitterTable> TransmitterTables { get; }
 
         void RemoveItem(IItemLongNameBase item);
 
