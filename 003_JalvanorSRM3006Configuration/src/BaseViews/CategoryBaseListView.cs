@@ -140,6 +140,20 @@ namespace Jalvanor.SRM3006.Configuration.BaseViews
         }
 
         /// <summary>
+        /// Fills a list whose view adds no nodes of its own: a node per item with its long name,
+        /// sorted by name.
+        /// </summary>
+        public void FillItemListWithLongNames<T>(IItemLongNameBaseCollection<T> coll)
+        {
+            FillItemList(coll);
+            foreach (IItemLongNameBase item in coll)
+            {
+                _itemList.Nodes.Add(new Node { Text = item.LongName, Tag = item });
+            }
+            _itemList.Nodes.Sort(new TextNodeComparer("Name"));
+        }
+
+        /// <summary>
         /// The base list sizes no columns; the derived views size theirs.
         /// </summary>
         public virtual void AdjustColumn()
