@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using Jalvanor.SRM3006.Configuration;
-using Jalvanor.SRM3006.Configuration.BaseViews;
 using Jalvanor.SRM3006.Configuration.Views;
 using Jalvanor.SRM3006.Configuration.Views.AntennaCalibrationPointView;
 using Jalvanor.SRM3006.Configuration.Views.AntennaGraphView;
@@ -23,11 +22,11 @@ using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryServiceTable.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategorySetup;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryStandard;
+using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.CategoryTransmitterTable;
 using Jalvanor.SRM3006.ObjectModel.Lib_Konfig.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.ObjectModel.Utilities.Units;
 using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using Steema.TeeChart;
 using Steema.TeeChart.Styles;
 using Xunit;
@@ -43,26 +42,37 @@ namespace SRM3006.Tests
     public class ConfigurationTests
     {
         [Fact]
-        public void ModuleDoesNothingUnlicensedAndItsControllerAddsItsViews()
+        public void ModuleDoesNothingUnlicensedAndItsControllerShowsItsViewsInItsArea()
         {
             using (ProgramHost host = ProgramHost.Start())
             {
                 Assert.Single(host.Invoke(() => host.RootWorkItem.Items.FindByType<Module>()));
                 Assert.Empty(host.Invoke(() => host.RootWorkItem.WorkItems.FindByType<ControlledWorkItem<ModuleController>>()));
+                Assert.Null(host.Invoke(() => AreaItem(host)));
 
                 WorkItem workItem = RunController(host);
                 Assert.Single(host.Invoke(() => host.RootWorkItem.WorkItems.FindByType<ControlledWorkItem<ModuleController>>()));
-                foreach (Type view in new[] { typeof(CableListView), typeof(StandardListView), typeof(TransmitterListView), typeof(ExternalDeviceListView),
+                Control area = host.Invoke(() => ProgramHost.Field<Control>(Controller(workItem), "_area"));
+                foreach (Type view in new[] { typeof(CableListView), typeof(StandardListView), typeof(TransmitterListView),
                     typeof(AntennaView), typeof(AntennaDataViewOptionsView), typeof(AntennaGraphView), typeof(CableGraphView),
                     typeof(StandardGraphView), typeof(ServiceView), typeof(MeasurementView) })
                 {
-                    Assert.IsType(view, host.Invoke(() => workItem.SmartParts[view.Name]));
+                    Control shown = host.Invoke(() => workItem.SmartParts.Get<Control>(view.Name));
+                    Assert.IsType(view, shown);
+                    Assert.True(host.Invoke(() => area.Contains(shown)));
                 }
+                Assert.IsType<ExternalDeviceListView>(host.Invoke(() => workItem.SmartParts["ExternalDeviceListView"]));
+
+                // the Database item brings its area to the front, the Configuration item its own
+                host.Invoke(() => ProgramHost.Click(host.Shell.MainToolbar.Items.Cast<DevComponents.DotNetBar.BaseItem>().Single(i => i.Text == "Database")));
+                Assert.NotSame(area, host.Invoke(() => area.Parent.Controls[0]));
+                host.Invoke(() => ProgramHost.Click(AreaItem(host)));
+                Assert.Same(area, host.Invoke(() => area.Parent.Controls[0]));
             }
         }
 
         [Fact]
-        public void CableListIsFilledLocalisedAndSortedByAColumn()
+        public void LibraryListsAreFilledAndTheCableListLocalisedAndSortedByAColumn()
         {
             using (ProgramHost host = ProgramHost.Start())
             {
@@ -77,6 +87,10 @@ namespace SRM3006.Tests
                 host.Invoke(() => ProgramHost.Click(list.Columns[1]));
                 Assert.Equal(new[] { "RG58", "Aircell" }, host.Invoke(() => NodeTexts(list)));
                 Assert.Single(host.Invoke(() => NodeTexts(Find<AdvTree>(host, workItem, "StandardListView", "_itemList"))));
+                Assert.Equal(new[] { "Dipole", "TE400" }, host.Invoke(() => NodeTexts(Find<AdvTree>(host, workItem, "AntennaListView", "_itemList"))));
+                Assert.Equal(new[] { "GSM" }, host.Invoke(() => NodeTexts(Find<AdvTree>(host, workItem, "ServiceTableListView", "_itemList"))));
+                Assert.Equal(new[] { "Survey" }, host.Invoke(() => NodeTexts(Find<AdvTree>(host, workItem, "MeasurementRoutineListView", "_itemList"))));
+                Assert.Equal(new[] { "Broadcast" }, host.Invoke(() => NodeTexts(Find<AdvTree>(host, workItem, "TransmitterListView", "_itemList"))));
             }
         }
 
@@ -91,6 +105,13 @@ namespace SRM3006.Tests
                 host.Invoke(() => list.SelectNode(list.Nodes[1], eTreeAction.Mouse));
                 Assert.Equal("RG58", host.Invoke(() => chart.Header.Text));
                 Assert.Equal(new[] { 1e6, 1e9 }, host.Invoke(() => new[] { chart.Series[0].XValues[0], chart.Series[0].XValues.Last }));
+
+                // Show brings the graph of the shown category to the front
+                Control graph = host.Invoke(() => workItem.SmartParts.Get<Control>("CableGraphView"));
+                Assert.NotSame(graph, host.Invoke(() => graph.Parent.Controls[0]));
+                ShowCategory(host, workItem, "ID_Cables");
+                Press(host, workItem, "_showButton");
+                Assert.Same(graph, host.Invoke(() => graph.Parent.Controls[0]));
 
                 // a drag to the lower right zooms; the zoomed range becomes the graph's options
                 Drag(host, chart, 0.3, 0.7);
@@ -110,7 +131,7 @@ namespace SRM3006.Tests
             using (ProgramHost host = ProgramHost.Start())
             {
                 WorkItem workItem = RunController(host);
-                IAntenna dipole = SelectItem<IAntenna>(host, workItem, "OnAntennaSelectionChanged", "Dipole");
+                IAntenna dipole = SelectItem<IAntenna>(host, workItem, "AntennaListView", "Dipole");
                 Control options = host.Invoke(() => workItem.SmartParts.Get<Control>("AntennaDataViewOptionsView"));
                 ComboBox unit = Find<ComboBox>(host, workItem, "AntennaDataViewOptionsView", "_cbUnit");
                 TChart chart = Find<TChart>(host, workItem, "AntennaGraphView", "_tChart");
@@ -147,9 +168,9 @@ namespace SRM3006.Tests
             using (ProgramHost host = ProgramHost.Start())
             {
                 WorkItem workItem = RunController(host);
-                IAntenna dipole = SelectItem<IAntenna>(host, workItem, "OnAntennaSelectionChanged", "Dipole");
+                IAntenna dipole = SelectItem<IAntenna>(host, workItem, "AntennaListView", "Dipole");
                 host.Invoke(() => Find<ComboBox>(host, workItem, "AntennaDataViewOptionsView", "_cbUnit").SelectedItem = "dB/m");
-                host.Fire("OnActiveCategoryChanged", new EventArgs<Type>(typeof(AntennaView)));
+                ShowCategory(host, workItem, "ID_ConfigurationAntennas");
 
                 // shown in dB/m, the dialog offers the electric antenna factor; 100 MHz is taken
                 string error = null;
@@ -158,7 +179,7 @@ namespace SRM3006.Tests
                     dialog => { inputType = Find<ComboBox>(dialog, "cbInputType").Text; EnterPoint(dialog, "100", "btnAdd"); },
                     box => { error = ProgramHost.MessageText(box); Close(box); },
                     dialog => EnterPoint(dialog, "200", "btnEdit"));
-                host.Fire("OnAddCategoryValue", EventArgs.Empty);
+                Press(host, workItem, "_addButton");
                 Assert.Equal("Antenna table electric antenna factor", inputType);
                 Assert.Equal("An entry at this frequency already exists", error);
                 IAntennaCalibrationPointEntry added = host.Invoke(() => dipole.CalibrationPoints.Cast<IAntennaCalibrationPointEntry>().Last());
@@ -167,9 +188,9 @@ namespace SRM3006.Tests
                 Assert.Equal("dB/m", added.AntennaFactorUnit.ToString());
 
                 // a TE400 shutdown antenna is shown in dBOhm: the dialog offers the transfer impedance
-                SelectItem<IAntenna>(host, workItem, "OnAntennaSelectionChanged", "TE400");
+                SelectItem<IAntenna>(host, workItem, "AntennaListView", "TE400");
                 AnswerDialogs(host, dialog => { inputType = Find<ComboBox>(dialog, "cbInputType").Text; Close(dialog); });
-                host.Fire("OnAddCategoryValue", EventArgs.Empty);
+                Press(host, workItem, "_addButton");
                 Assert.Equal("Antenna table transfer impedance", inputType);
             }
         }
@@ -180,10 +201,10 @@ namespace SRM3006.Tests
             using (ProgramHost host = ProgramHost.Start())
             {
                 WorkItem workItem = RunController(host);
-                IServiceTable table = SelectItem<IServiceTable>(host, workItem, "OnServiceSelectionChanged", "GSM");
+                IServiceTable table = SelectItem<IServiceTable>(host, workItem, "ServiceTableListView", "GSM");
                 DataGridView grid = Find<DataGridView>(host, workItem, "ServiceView", "_valuesGrid");
-                host.Fire("OnActiveCategoryChanged", new EventArgs<Type>(typeof(ServiceView)));
-                host.Fire("OnAddCategoryValue", EventArgs.Empty);
+                ShowCategory(host, workItem, "ID_ConfigurationServiceTables");
+                Press(host, workItem, "_addButton");
                 Assert.Equal(2, host.Invoke(() => grid.Rows.Count));
 
                 host.Invoke(() =>
@@ -215,7 +236,7 @@ namespace SRM3006.Tests
             using (ProgramHost host = ProgramHost.Start())
             {
                 WorkItem workItem = RunController(host);
-                IMeasurementRoutine routine = SelectItem<IMeasurementRoutine>(host, workItem, "OnMeasurementRoutineSelectionChanged", "Survey");
+                IMeasurementRoutine routine = SelectItem<IMeasurementRoutine>(host, workItem, "MeasurementRoutineListView", "Survey");
                 DataGridView grid = Find<DataGridView>(host, workItem, "MeasurementView", "_valuesGrid");
                 ISetupSequenceEntry step = host.Invoke(() => routine.SetupSequences.Cast<ISetupSequenceEntry>().Single());
                 Assert.Equal("Level", host.Invoke(() => grid.Rows[0].Cells["_colSetup"].Value));
@@ -247,25 +268,35 @@ namespace SRM3006.Tests
             using (ProgramHost host = ProgramHost.Start())
             {
                 WorkItem workItem = RunController(host);
-                IServiceTable table = SelectItem<IServiceTable>(host, workItem, "OnServiceSelectionChanged", "GSM");
+                IServiceTable table = SelectItem<IServiceTable>(host, workItem, "ServiceTableListView", "GSM");
+                ILibraryBase library = (ILibraryBase)table.Parent;
                 DataGridView header = Find<DataGridView>(host, workItem, "ServiceView", "_headerGrid");
+
+                // an unlinked item is renamed at once
+                IMeasurementRoutine routine = SelectItem<IMeasurementRoutine>(host, workItem, "MeasurementRoutineListView", "Survey");
+                host.Invoke(() => Find<DataGridView>(host, workItem, "MeasurementView", "_headerGrid").Rows[0].Cells[1].Value = "Roof survey");
+                Assert.Equal("Roof survey", routine.LongName);
 
                 // the setup "Level" names the table, and the routine's step names the setup
                 string[] listed = null;
                 AnswerDialogs(host, confirm =>
                 {
-                    listed = new[] { "_lbItemsToBeModified", "_lbItemsToBeDeleted" }.Select(n => string.Join(",", Find<ListBox>(confirm, n).Items.Cast<string>())).ToArray();
+                    listed = new[] { "_lbItemsToBeModified", "_lbItemsToBeDeleted" }.Select(n => ListedItems(confirm, n)).ToArray();
                     Close(confirm, DialogResult.Cancel);
                 });
                 host.Invoke(() => header.Rows[0].Cells[1].Value = "UMTS");
-                Assert.Equal(new[] { "Level", "Survey: Level" }, listed);
+                Assert.Equal(new[] { "Level", "Roof survey: Level" }, listed);
                 Assert.Equal("GSM", table.LongName);
                 Assert.Equal("GSM", host.Invoke(() => header.Rows[0].Cells[1].Value));
 
-                // an unlinked item is renamed at once
-                IMeasurementRoutine routine = SelectItem<IMeasurementRoutine>(host, workItem, "OnMeasurementRoutineSelectionChanged", "Survey");
-                host.Invoke(() => Find<DataGridView>(host, workItem, "MeasurementView", "_headerGrid").Rows[0].Cells[1].Value = "Roof survey");
-                Assert.Equal("Roof survey", routine.LongName);
+                // confirmed, the setup goes, and so does the routine that is left without a step
+                string invalid = null;
+                AnswerDialogs(host, confirm => Close(confirm), empty => { invalid = ListedItems(empty, "_lbInvalidItems"); Close(empty); });
+                host.Invoke(() => header.Rows[0].Cells[1].Value = "UMTS");
+                Assert.Equal("UMTS", table.LongName);
+                Assert.Equal("Roof survey", invalid);
+                Assert.Empty(library.Setups);
+                Assert.Empty(library.MeasurementRoutines);
             }
         }
 
@@ -275,21 +306,18 @@ namespace SRM3006.Tests
             using (ProgramHost host = ProgramHost.Start())
             {
                 WorkItem workItem = RunController(host);
-                ButtonStates states = host.Invoke(() => workItem.Items.Add(new ButtonStates()) as ButtonStates);
-                SelectItem<IServiceTable>(host, workItem, "OnServiceSelectionChanged", "GSM");
+                SelectItem<IServiceTable>(host, workItem, "ServiceTableListView", "GSM");
+                ShowCategory(host, workItem, "ID_ConfigurationServiceTables");
                 DataGridView grid = Find<DataGridView>(host, workItem, "ServiceView", "_valuesGrid");
-                host.Invoke(() => ShowInForm(host, workItem.SmartParts.Get<Control>("ServiceView")));
 
-                host.Invoke(() => grid.Focus());
-                host.Idle();
-                Assert.EndsWith("EnableLibraryEditButtons=False,EnableCategoryEdit=True", states.Fired);
-                states.Clear();
-                host.Invoke(() => { grid.ClearSelection(); grid.Rows[0].Selected = true; });
-                Assert.Contains("EnableCategoryEditButton=True", states.Fired);
-                states.Clear();
                 host.Invoke(() => Find<DataGridView>(host, workItem, "ServiceView", "_headerGrid").Focus());
                 host.Idle();
-                Assert.EndsWith("EnableLibraryEditButtons=False,EnableCategoryEdit=False", states.Fired);
+                Assert.Equal("False,False,False", CategoryButtons(host, workItem));
+                host.Invoke(() => { grid.ClearSelection(); grid.Rows[0].Selected = true; });
+                Assert.Equal("False,True,False", CategoryButtons(host, workItem));
+                host.Invoke(() => grid.Focus());
+                host.Idle();
+                Assert.Equal("True,True,True", CategoryButtons(host, workItem));
             }
         }
 
@@ -297,8 +325,8 @@ namespace SRM3006.Tests
 
         /// <summary>
         /// A small library as a user's file holds it, named in the user settings: two cables (one
-        /// invalid), a standard, two antennas, a service table that a setup names and a routine
-        /// whose one step names that setup.
+        /// invalid), a standard, two antennas, a service table that a setup names, a routine
+        /// whose one step names that setup and a transmitter table.
         /// </summary>
         private static void SaveLibrary()
         {
@@ -326,6 +354,7 @@ namespace SRM3006.Tests
             MeasurementRoutine survey = new MeasurementRoutine("Survey");
             library.MeasurementRoutines.TryAdd(survey);
             survey.SetupSequences.AddNew();
+            library.TransmitterTables.TryAdd(new TransmitterTable("Broadcast"));
 
             string file = Path.Combine(TestFolders.Create(), "Configuration.srmlib");
             library.Save(file);
@@ -347,17 +376,61 @@ namespace SRM3006.Tests
             });
         }
 
-        /// <summary>
-        /// Selects the item of the shown library in its category, as a category list publishes it.
-        /// </summary>
-        private static T SelectItem<T>(ProgramHost host, WorkItem workItem, string topic, string name) where T : IItemLongNameBase
+        private static ModuleController Controller(WorkItem workItem)
         {
-            ILibraryBase library = host.Invoke(() => ((IItemBase)Find<AdvTree>(host, workItem, "CableListView", "_itemList").Nodes[0].Tag).Parent as ILibraryBase);
-            T item = host.Invoke(() => new IEnumerable<IItemLongNameBase>[] { library.Antennas, library.ServiceTables, library.MeasurementRoutines }
-                .SelectMany(c => c).OfType<T>().Single(i => i.LongName == name));
-            host.Fire(topic, new CategoryBaseListView.ItemSelectionChangedEventArgs(new List<IItemLongNameBase> { item }, library));
+            return ((ControlledWorkItem<ModuleController>)workItem).Controller;
+        }
+
+        private static DevComponents.DotNetBar.BaseItem AreaItem(ProgramHost host)
+        {
+            return host.Shell.MainToolbar.Items.Cast<DevComponents.DotNetBar.BaseItem>().SingleOrDefault(i => i.Text == "Configuration");
+        }
+
+        /// <summary>
+        /// Selects the item in the list of its category, as the user does.
+        /// </summary>
+        private static T SelectItem<T>(ProgramHost host, WorkItem workItem, string list, string name) where T : IItemLongNameBase
+        {
+            AdvTree tree = Find<AdvTree>(host, workItem, list, "_itemList");
+            T item = host.Invoke(() =>
+            {
+                Node node = tree.Nodes.Cast<Node>().Single(n => n.Text == name);
+                tree.SelectNode(node, eTreeAction.Mouse);
+                return (T)node.Tag;
+            });
             host.Idle();
             return item;
+        }
+
+        /// <summary>
+        /// Chooses the tab of a category in the area.
+        /// </summary>
+        private static void ShowCategory(ProgramHost host, WorkItem workItem, string textId)
+        {
+            host.Invoke(() =>
+            {
+                TabControl categories = ProgramHost.Field<TabControl>(Controller(workItem), "_categories");
+                categories.SelectedTab = categories.TabPages.Cast<TabPage>().Single(p => p.Text == LanguagePicker.Instance.GetValueForID(textId));
+            });
+            host.Idle();
+        }
+
+        private static void Press(ProgramHost host, WorkItem workItem, string button)
+        {
+            host.Invoke(() => ProgramHost.Click(Controller(workItem), button));
+        }
+
+        /// <summary>
+        /// Whether Add, Edit and Delete are enabled.
+        /// </summary>
+        private static string CategoryButtons(ProgramHost host, WorkItem workItem)
+        {
+            return host.Invoke(() => string.Join(",", new[] { "_addButton", "_editButton", "_deleteButton" }.Select(b => ProgramHost.Field<Button>(Controller(workItem), b).Enabled)));
+        }
+
+        private static string ListedItems(Form dialog, string list)
+        {
+            return string.Join(",", Find<ListBox>(dialog, list).Items.Cast<string>());
         }
 
         private static T Find<T>(ProgramHost host, WorkItem workItem, string view, string name) where T : Control
@@ -399,16 +472,6 @@ namespace SRM3006.Tests
                 Call(chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, b.X, b.Y, 0));
             });
             host.Idle();
-        }
-
-        private static void ShowInForm(ProgramHost host, Control view)
-        {
-            Form form = new Form { ClientSize = new Size(900, 500) };
-            view.Dock = DockStyle.Fill;
-            form.Controls.Add(view);
-            form.Show(host.Shell);
-            // Mono leaves an owned form open when its owner closes; the view stays the program's
-            host.Shell.FormClosed += (s, e) => { form.Controls.Clear(); form.Close(); };
         }
 
         /// <summary>
@@ -461,42 +524,6 @@ namespace SRM3006.Tests
         }
 
         private static Timer s_answering;
-
-        /// <summary>
-        /// Records the button topics that the category views publish, as the toolbar hears them.
-        /// </summary>
-        public class ButtonStates
-        {
-            private readonly List<string> _fired = new List<string>();
-
-            public string Fired
-            {
-                get { return string.Join(",", _fired); }
-            }
-
-            public void Clear()
-            {
-                _fired.Clear();
-            }
-
-            [EventSubscription("EnableLibraryEditButtons")]
-            public void OnLibrary(object sender, EventArgs<bool> e)
-            {
-                _fired.Add("EnableLibraryEditButtons=" + e.Data);
-            }
-
-            [EventSubscription("EnableCategoryEdit")]
-            public void OnCategory(object sender, EventArgs<bool> e)
-            {
-                _fired.Add("EnableCategoryEdit=" + e.Data);
-            }
-
-            [EventSubscription("EnableCategoryEditButton")]
-            public void OnEdit(object sender, EventArgs<bool> e)
-            {
-                _fired.Add("EnableCategoryEditButton=" + e.Data);
-            }
-        }
 
         #endregion
     }
