@@ -48,8 +48,9 @@ namespace Jalvanor.SRM3006.Configuration
         }
 
         /// <summary>
-        /// Each view is kept under its class name. The options view comes before the antenna
-        /// graph, so on a reset the options are back at their defaults before the graph redraws.
+        /// Each view is kept under its class name, an item list under the name of its category's
+        /// list. The options view comes before the antenna graph, so on a reset the options are
+        /// back at their defaults before the graph redraws.
         /// </summary>
         private void AddViews()
         {
@@ -120,7 +121,8 @@ namespace Jalvanor.SRM3006.Configuration
         /// The area of the module, beside the Database area: its item in the main toolbar and its
         /// view in the LayoutWorkspace, with the buttons of the shown category on top, a tab per
         /// category with its list (and its view, where it has one), and below them the graphs,
-        /// one in front, with the antenna options beside them.
+        /// one in front, with the antenna options beside them. The external-device list is not
+        /// shown: the library holds no external devices.
         /// </summary>
         private void AddArea()
         {

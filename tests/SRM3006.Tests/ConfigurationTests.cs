@@ -48,7 +48,7 @@ namespace SRM3006.Tests
             {
                 Assert.Single(host.Invoke(() => host.RootWorkItem.Items.FindByType<Module>()));
                 Assert.Empty(host.Invoke(() => host.RootWorkItem.WorkItems.FindByType<ControlledWorkItem<ModuleController>>()));
-                Assert.Null(host.Invoke(() => AreaItem(host)));
+                Assert.Null(host.Invoke(() => ToolbarItem(host, "Configuration")));
 
                 WorkItem workItem = RunController(host);
                 Assert.Single(host.Invoke(() => host.RootWorkItem.WorkItems.FindByType<ControlledWorkItem<ModuleController>>()));
@@ -64,9 +64,9 @@ namespace SRM3006.Tests
                 Assert.IsType<ExternalDeviceListView>(host.Invoke(() => workItem.SmartParts["ExternalDeviceListView"]));
 
                 // the Database item brings its area to the front, the Configuration item its own
-                host.Invoke(() => ProgramHost.Click(host.Shell.MainToolbar.Items.Cast<DevComponents.DotNetBar.BaseItem>().Single(i => i.Text == "Database")));
+                host.Invoke(() => ProgramHost.Click(ToolbarItem(host, "Database")));
                 Assert.NotSame(area, host.Invoke(() => area.Parent.Controls[0]));
-                host.Invoke(() => ProgramHost.Click(AreaItem(host)));
+                host.Invoke(() => ProgramHost.Click(ToolbarItem(host, "Configuration")));
                 Assert.Same(area, host.Invoke(() => area.Parent.Controls[0]));
             }
         }
@@ -170,9 +170,9 @@ namespace SRM3006.Tests
                 WorkItem workItem = RunController(host);
                 IAntenna dipole = SelectItem<IAntenna>(host, workItem, "AntennaListView", "Dipole");
                 host.Invoke(() => Find<ComboBox>(host, workItem, "AntennaDataViewOptionsView", "_cbUnit").SelectedItem = "dB/m");
-                ShowCategory(host, workItem, "ID_ConfigurationAntennas");
 
-                // shown in dB/m, the dialog offers the electric antenna factor; 100 MHz is taken
+                // the area starts on the antennas; shown in dB/m, the dialog offers the electric
+                // antenna factor; 100 MHz is taken
                 string error = null;
                 string inputType = null;
                 AnswerDialogs(host,
@@ -381,9 +381,9 @@ namespace SRM3006.Tests
             return ((ControlledWorkItem<ModuleController>)workItem).Controller;
         }
 
-        private static DevComponents.DotNetBar.BaseItem AreaItem(ProgramHost host)
+        private static DevComponents.DotNetBar.BaseItem ToolbarItem(ProgramHost host, string text)
         {
-            return host.Shell.MainToolbar.Items.Cast<DevComponents.DotNetBar.BaseItem>().SingleOrDefault(i => i.Text == "Configuration");
+            return host.Shell.MainToolbar.Items.Cast<DevComponents.DotNetBar.BaseItem>().SingleOrDefault(i => i.Text == text);
         }
 
         /// <summary>

@@ -11,7 +11,6 @@ using Jalvanor.SRM3006.Infrastructure.Interface;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Jalvanor.SRM3006.Shell;
 using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.EventBroker;
 
 namespace SRM3006.Tests
 {
@@ -122,12 +121,6 @@ namespace SRM3006.Tests
         public void Execute(string command)
         {
             Invoke(() => RootWorkItem.Commands[command].Execute());
-        }
-
-        /// <summary>Fires a topic from the shell, as its toolbar or the program does.</summary>
-        public void Fire(string topic, EventArgs args)
-        {
-            Invoke(() => RootWorkItem.EventTopics[topic].Fire(Shell, args, RootWorkItem, PublicationScope.Global));
         }
 
         /// <summary>
