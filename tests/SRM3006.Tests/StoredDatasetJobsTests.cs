@@ -95,10 +95,11 @@ namespace SRM3006.Tests
                 Assert.Equal(Color.Green, host.Invoke(() => spectrum.Style.TextColor));
                 Assert.Contains("B-1234", host.Invoke(() => GeneralInfo(host)));
 
-                // The level measurement of the other device: its table.
+                // The level measurement of the other device: its table, a column for each of its traces.
                 Select(host, "A-0042", 2, 0);
                 DataGridView table = Shown<DataGridView>(host);
-                Assert.Contains("- 35.20 dBµV/m", host.Invoke(() => TableTexts(table)));
+                Assert.Equal("Marker frequency= 947.600 000 MHz|RMS=- 35.20 dBµV/m|RMS max=- 31.00 dBµV/m|Peak max=- 28.40 dBµV/m",
+                    host.Invoke(() => TableTexts(table)));
                 Assert.Contains("A-0042", host.Invoke(() => GeneralInfo(host)));
 
                 Node broken = Select(host, "B-1234", 2, 0);
@@ -450,9 +451,10 @@ namespace SRM3006.Tests
             }
         }
 
+        /// <summary>The shown columns of a one-row table, "header=value|...".</summary>
         private static string TableTexts(DataGridView grid)
         {
-            return string.Join("|", grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.FormattedValue)));
+            return string.Join("|", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText + "=" + Convert.ToString(grid.Rows[0].Cells[c.Index].FormattedValue)));
         }
 
         private static string GeneralInfo(ProgramHost host)

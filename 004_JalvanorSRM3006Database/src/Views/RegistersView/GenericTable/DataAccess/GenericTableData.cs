@@ -697,16 +697,16 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                     }
                     else
                     {
-                        // Each value column is visible when any of its matching trace types is
-                        // visible, e.g. Act for either Actual or Actual10Ms.
+                        // Each value column is visible when a trace type that fills it is visible,
+                        // e.g. Act for Act or, in a level recorder, RMS.
                         columnsAttributes.Add("ActFormatted", (traceAttributes.ContainsKey(TraceTypes.Act) && traceAttributes[TraceTypes.Act].Visible) ||
-                            (traceAttributes.ContainsKey(TraceTypes.Peak) && traceAttributes[TraceTypes.Peak].Visible));
+                            (traceAttributes.ContainsKey(TraceTypes.RMS) && traceAttributes[TraceTypes.RMS].Visible));
                         columnsAttributes.Add("MaxFormatted", (traceAttributes.ContainsKey(TraceTypes.Max) && traceAttributes[TraceTypes.Max].Visible)
-                            || (traceAttributes.ContainsKey(TraceTypes.MaxPeak) && traceAttributes[TraceTypes.MaxPeak].Visible));
-                        columnsAttributes.Add("MxAFormatted", (traceAttributes.ContainsKey(TraceTypes.MxA) && traceAttributes[TraceTypes.MxA].Visible)
                             || (traceAttributes.ContainsKey(TraceTypes.MaxRMS) && traceAttributes[TraceTypes.MaxRMS].Visible));
+                        columnsAttributes.Add("MxAFormatted", (traceAttributes.ContainsKey(TraceTypes.MxA) && traceAttributes[TraceTypes.MxA].Visible)
+                            || (traceAttributes.ContainsKey(TraceTypes.Peak) && traceAttributes[TraceTypes.Peak].Visible));
                         columnsAttributes.Add("AvgFormatted", (traceAttributes.ContainsKey(TraceTypes.Avg) && traceAttributes[TraceTypes.Avg].Visible)
-                            || (traceAttributes.ContainsKey(TraceTypes.RMS) && traceAttributes[TraceTypes.RMS].Visible));
+                            || (traceAttributes.ContainsKey(TraceTypes.MaxPeak) && traceAttributes[TraceTypes.MaxPeak].Visible));
                         columnsAttributes.Add("MnAFormatted", (traceAttributes.ContainsKey(TraceTypes.MnA) && traceAttributes[TraceTypes.MnA].Visible));
                         columnsAttributes.Add("MinFormatted", (traceAttributes.ContainsKey(TraceTypes.Min) && traceAttributes[TraceTypes.Min].Visible));
                         columnsAttributes.Add("SpAFormatted", (traceAttributes.ContainsKey(TraceTypes.SpA) && traceAttributes[TraceTypes.SpA].Visible));
