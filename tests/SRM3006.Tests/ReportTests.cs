@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using DevComponents.AdvTree;
 using Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView;
+using Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls;
 using Jalvanor.SRM3006.Database.Views.ReportWizard;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
 using Xunit;
@@ -12,7 +14,8 @@ namespace SRM3006.Tests
 {
     /// <summary>
     /// D12: the RTF report of the checked datasets, from the toolbar button through the report
-    /// wizard, on what the stand-in device holds, saved into a new database as the program does.
+    /// wizard, on the measurements of the stand-in device's example file, saved into a new
+    /// database as the program does.
     /// </summary>
     public class ReportTests
     {
@@ -21,14 +24,13 @@ namespace SRM3006.Tests
         {
             string dir = TestFolders.Create();
             string report = Path.Combine(dir, "Report.rtf");
-            using (DeviceStandIn device = new DeviceStandIn())
+            using (DeviceStandIn device = new DeviceStandIn(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example", "measurements.txt")))
             using (ProgramHost host = ProgramHost.Start())
             {
                 DatabaseFileJobsTests.SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
 
-                // the spectrum measurement (two datasets) checked in the database list
-                host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.ItemList.SelectNode(list.ItemList.Nodes[0], eTreeAction.Mouse); list.SetFocus(true); });
-                Assert.Empty(host.RunAnswering(() => ProgramHost.Click(host.DatabaseMainView, "_btnSelect")));
+                // the spectrum and the scope measurement checked in the database list
+                host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckInPanel(list.ItemList.Nodes[0]); list.CheckInPanel(list.ItemList.Nodes[1]); });
                 List<string> messages = host.RunAnswering(() => ProgramHost.Click(host.DatabaseMainView, "_btnReportToRtfFile"), wizard =>
                 {
                     if (!(wizard is ReportWizard)) return;
@@ -44,10 +46,17 @@ namespace SRM3006.Tests
                 Assert.StartsWith(@"{\rtf1", rtf);
                 Assert.Contains("Test header", rtf);
                 Assert.Contains("Test footer", rtf);
-                // one chart image (800 x 600 PNG) and the storing time for each dataset
-                Assert.Equal(2, Regex.Matches(rtf, @"\\pict\\pngblip\\picw800\\pich600").Count);
-                Assert.Contains("09:30:00", rtf);
-                Assert.Contains("09:30:30", rtf);
+                // one chart image (800 x 600 PNG) with its traces, not the empty chart, and the
+                // storing time for each dataset
+                string empty = Path.Combine(dir, "empty.png");
+                host.Invoke(() => { using (GenericGraphControl chart = new GenericGraphControl(800, 600)) chart.SaveAsPngFile(empty, false); });
+                string emptyHex = BitConverter.ToString(File.ReadAllBytes(empty)).Replace("-", "").ToLowerInvariant();
+                List<string> charts = Regex.Matches(rtf, @"\\pict\\pngblip\\picw800\\pich600\S*\s*([0-9a-f\s]+)\}").Cast<Match>()
+                    .Select(m => Regex.Replace(m.Groups[1].Value, @"\s", "")).ToList();
+                Assert.Equal(2, charts.Count);
+                Assert.DoesNotContain(emptyHex, charts);
+                Assert.Contains("14:02:31", rtf);
+                Assert.Contains("14:10:05", rtf);
                 Assert.Contains("3AX 75M-3G", rtf);
                 // the logo and the chart images, written to the report directory, are removed
                 string reportDirectory = SRMUserSettings.Instance.SelectedFileReportDirectory;

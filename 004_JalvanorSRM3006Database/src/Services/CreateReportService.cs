@@ -377,8 +377,9 @@ namespace Jalvanor.SRM3006.Database.Services
 
         /// <summary>
         /// Renders the current dataset into an 800 x 600 graph control and saves it as the numbered
-        /// chart file for this dataset. The control only gets data in the Result and ResultTrace
-        /// display modes; in any other mode an empty control is saved.
+        /// chart file for this dataset. The control gets data in the display modes whose graph
+        /// the report writes (Graph, GraphAndTable) and in ResultTrace; in any other mode an empty
+        /// control is saved.
         /// </summary>
         private void TchartImage(int _counter)
         {
@@ -386,6 +387,7 @@ namespace Jalvanor.SRM3006.Database.Services
             DisplayModeOptions displaymode = _objectModelService.DatasetComplete.DatasetAdorned.ViewOptionsModel.DataDisplayModeOptions;
             switch (displaymode)
             {
+                case DisplayModeOptions.Graph:
                 case DisplayModeOptions.GraphAndTable:
                 case DisplayModeOptions.ResultTrace:
                     {
