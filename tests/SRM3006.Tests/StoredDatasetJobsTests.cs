@@ -35,7 +35,8 @@ namespace SRM3006.Tests
         /// A database saved as the user saves one (New, Read Device Memory, all checked, Save; the
         /// second device read into the opened database): the stand-in's own measurements (serial
         /// A-0042: a spectrum with two datasets, a level measurement, a screenshot) and those of
-        /// its example file (B-1234: a spectrum, a scope measurement, a screenshot).
+        /// its example file (B-1234: a spectrum, a scope measurement, a safety evaluation in V/m, a
+        /// screenshot).
         /// </summary>
         public sealed class StoredDatabase
         {
@@ -183,6 +184,12 @@ namespace SRM3006.Tests
                 Assert.True(host.Invoke(() => Shows(chart.Axes.Left, -100.0, -20.0)));
                 Assert.True(host.Invoke(() => Shows(chart.Axes.Bottom, 700.0, 1000.0)));
                 Assert.Equal(new[] { "Act", "Max" }, host.Invoke(() => ShownTraces(chart)));
+
+                // A safety evaluation in V/m, reference 10 V/m and range 60 dB: its bars on a
+                // (logarithmic) axis from 10 mV/m to 10 V/m.
+                Select(host, "B-1234", 3, 0);
+                TChart safety = Shown<TChart>(host);
+                Assert.True(host.Invoke(() => Shows(safety.Axes.Left, 0.01, 10.0)));
             }
         }
 

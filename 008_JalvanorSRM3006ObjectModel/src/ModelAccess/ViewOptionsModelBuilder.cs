@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using Jalvanor.SRM3006.Database.Services;
 using Jalvanor.SRM3006.ObjectModel.Model.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.ModelAdornments.ViewOptions;
@@ -93,15 +95,19 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess
         }
 
         /// <summary>
-        /// Level range of a dataset: from the level axis set on the device, or else from the
-        /// smallest to the largest value of its traces
+        /// Level range of a dataset: from the level axis set on the device (its range in dB below
+        /// the reference, also for a linear unit), or else from the smallest to the largest value
+        /// of its traces
         /// </summary>
         private static void GetLevelRange(ISubMeasurement aSubMeasurement, out float aYmin, out float aYmax)
         {
             IYData yData = aSubMeasurement.SetupCommon.YData;
             if (yData != null && !float.IsNaN(yData.YRef) && !float.IsNaN(yData.YRange) && yData.YRange > 0)
             {
-                aYmin = yData.YRef - yData.YRange;
+                SRMUnit unit = aSubMeasurement.SetupCommon.MeasurementUnit;
+                aYmin = JalvanorConverter.IsLog(unit)
+                    ? JalvanorConverter.ToFloat(yData.YRef, (float)Math.Pow(10, -yData.YRange / 10), unit, unit)
+                    : yData.YRef - yData.YRange;
                 aYmax = yData.YRef;
                 return;
             }
