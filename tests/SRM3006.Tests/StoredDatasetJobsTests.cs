@@ -226,6 +226,8 @@ namespace SRM3006.Tests
                 host.Invoke(() => evaluation.SetIntegration(new IntegrationExtendedModel(true, TraceTypes.Act, 900e6, 1000e6, 0, 0)));
                 host.Invoke(() => evaluation.SetIntegration(new IntegrationExtendedModel(true, TraceTypes.Act, 900e6, 960e6, 0, 0)));
                 Assert.Equal(new[] { " 900.000 000 MHz", " 960.000 000 MHz", "- 32.90 dBm" }, host.Invoke(() => Result(host)));
+                // The result is as wide as its text, sign included.
+                Assert.True(host.Invoke(() => { Label result = Find<Label>(host.Shell, "_labelXResult"); return result.PreferredWidth <= result.Width; }));
 
                 // The upper limit dragged in the graph.
                 TChart chart = Shown<TChart>(host);

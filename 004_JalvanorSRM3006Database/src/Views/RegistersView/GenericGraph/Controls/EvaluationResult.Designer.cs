@@ -56,13 +56,13 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanel1.Controls.Add(this._labelXTitle, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this._labelXParam2, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this._labelXValue1, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this._labelXValue2, 2, 1);
             this.tableLayoutPanel1.Controls.Add(this._labelXParam1, 1, 0);
-            this.tableLayoutPanel1.Controls.Add(this._labelXResult, 6, 0);
+            this.tableLayoutPanel1.Controls.Add(this._labelXResult, 7, 0);
             this.tableLayoutPanel1.Controls.Add(this._labelXValue3, 5, 0);
             this.tableLayoutPanel1.Controls.Add(this._labelXValue4, 5, 1);
             this.tableLayoutPanel1.Controls.Add(this._labelXParam3, 4, 0);
@@ -154,11 +154,11 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
             // 
             // _labelXResult
             // 
+            this._labelXResult.AutoSize = true;
             // 
             // 
             // 
             this._labelXResult.BackgroundStyle.Class = "";
-            this.tableLayoutPanel1.SetColumnSpan(this._labelXResult, 2);
             this._labelXResult.Dock = System.Windows.Forms.DockStyle.Fill;
             this._labelXResult.Font = new System.Drawing.Font("Microsoft Sans Serif", 16F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this._labelXResult.Location = new System.Drawing.Point(272, 3);
