@@ -244,6 +244,9 @@ namespace SRM3006.Tests
                 host.Invoke(() => Find<CheckBox>(Find<Control>(host.Shell, "_databaseIntegrationView"), "_checkBoxXOnOff").Checked = false);
                 host.Invoke(() => Find<CheckBox>(Find<Control>(host.Shell, "_databaseAdditionalResultsView"), "checkBoxX1").Checked = true);
                 Assert.Equal(LanguagePicker.Instance.GetValueForID("ID_DutyCycleText"), host.Invoke(() => Find<Control>(host.Shell, "_labelXTitle").Text));
+                Control additional = host.Invoke(() => Find<Control>(host.Shell, "_databaseAdditionalResultsView"));
+                Assert.All(host.Invoke(() => new[] { Find<DevComponents.DotNetBar.ExpandablePanel>(additional, "_expandablePanel").TitleText, Find<Control>(additional, "labelX1").Text }),
+                    text => Assert.DoesNotContain("ID_", text));
 
                 // The peak table of the spectrum's table: as many peaks as chosen.
                 host.Invoke(() => Find<DevComponents.DotNetBar.TabControl>(host.Shell, "_tabControlDatabase").SelectedTabIndex = 3);
