@@ -65,7 +65,7 @@ namespace Jalvanor.SRM3006.Configuration
                 _settings.UnitList.Clear();
                 foreach (AntennaFactorUnitKeys key in Enum.GetValues(typeof (AntennaFactorUnitKeys)))
                 {
-                    // TE400_Shutdown antennas list every unit except V/m and dBµV/m; all other
+                    // TE400_Shutdown antennas list every unit except dBi and dB/m; all other
                     // antennas list every unit except dBOhms.
                     if (_shownAntenna.Property == FieldType.TE400_Shutdown)
                     {

@@ -249,8 +249,8 @@ namespace Jalvanor.SRM3006.Database
 
         /// <summary>
         /// The measurement type decides which additional result is stored. The trace is stored only
-        /// for the line, bar and single-result table types; for any other type the result is Off
-        /// and aTrace is not used.
+        /// for the spectrum, level recorder, safety and UMTS types; for any other type the result is
+        /// Off and aTrace is not used.
         /// </summary>
         public void OnAdditionalResultsSettingsChanged(bool aIsOn, TraceTypes aTrace)
         {
@@ -258,12 +258,12 @@ namespace Jalvanor.SRM3006.Database
 
             switch (this._objectModelInstance.DisplayViewFrameInfo.Type)
             {
-                case MeasurementType.Spectrum: // Line graph
+                case MeasurementType.Spectrum:
                 case MeasurementType.LevelRecorder:
                     additionalResultSetModel = new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.AdditionalResultSetModel(AdditionalResult.DutyCycle, aIsOn);
                     additionalResultSetModel.TraceType = aTrace;
                     break;
-                case MeasurementType.Safety: // Bar graph
+                case MeasurementType.Safety:
                     additionalResultSetModel = new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.AdditionalResultSetModel(AdditionalResult.Distribution, aIsOn);
                     additionalResultSetModel.TraceType = aTrace;
                     break;

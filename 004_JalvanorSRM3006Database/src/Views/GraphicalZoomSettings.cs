@@ -146,6 +146,8 @@ namespace Jalvanor.SRM3006.Database.Views
                     SelectedUnitAntennaFactor = UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DezibelPerMeter);
                     return;
                 }
+                // This branch was written for dBµV/m; the object model has no such antenna-factor
+                // unit (only dBi, dB/m and dBOhm), so it tests dB/m as the one above does.
                 if (value.ToUpper() ==
                     UnitFlyweightFactory.Instance.GetAntennaFactorUnit(AntennaFactorUnitKeys.DezibelPerMeter).ToString().ToUpper())
                 {

@@ -260,7 +260,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView
 
                         // The separate samples and threshold traces are preferred. Without both of
                         // them, the clear-write trace is used for the samples and for the
-                        // threshold.
+                        // threshold. The object model has no samples or threshold trace type, so
+                        // all three take the clear-write (Act) trace and both branches agree.
                         if (traceSamples != null && traceThreshold != null)
                         {
                             arrSamples = _objectModelInstance.TraceCollectionAccess.

@@ -793,8 +793,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
 
                     case MeasurementType.Scope:
                         {
-                            // Edge is shown only for Level and External triggering. A Date trigger
-                            // or no trigger leaves this cell empty.
+                            // Edge is shown only for SINGLE and MULTI triggering. A TIME trigger, any
+                            // other mode or no trigger leaves this cell empty.
                             switch (triggerModeAsTriggerMode)
                             {
                                 case TriggerMode.SINGLE:
@@ -912,8 +912,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                 {
                     case MeasurementType.Scope:
                         {
-                            // Level and External triggers show the level here, while a Date
-                            // trigger shows the start date in the same cell.
+                            // SINGLE and MULTI triggers show the level here, while a TIME trigger
+                            // shows the start date in the same cell.
                             switch (triggerModeAsTriggerMode)
                             {
                                 case TriggerMode.SINGLE:
@@ -1336,8 +1336,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.DataAccess
                 {
                     case MeasurementType.Scope:
                         {
-                            // Level and External triggers show the delay here, while a Date
-                            // trigger shows the start time in the same cell.
+                            // SINGLE and MULTI triggers show the delay here, while a TIME trigger
+                            // shows the start time in the same cell.
                             switch (triggerModeAsTriggerMode)
                             {
                                 case TriggerMode.SINGLE:
