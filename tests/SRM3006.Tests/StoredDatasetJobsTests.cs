@@ -35,7 +35,8 @@ namespace SRM3006.Tests
         /// A database saved as the user saves one (New, Read Device Memory, all checked, Save; the
         /// second device read into the opened database): the stand-in's own measurements (serial
         /// A-0042: a spectrum with two datasets, a level measurement, a screenshot) and those of
-        /// its example file (B-1234: a spectrum, a scope measurement, a screenshot).
+        /// its example file (B-1234: a spectrum, a scope measurement, a safety evaluation in V/m, a
+        /// screenshot).
         /// </summary>
         public sealed class StoredDatabase
         {
@@ -95,10 +96,11 @@ namespace SRM3006.Tests
                 Assert.Equal(Color.Green, host.Invoke(() => spectrum.Style.TextColor));
                 Assert.Contains("B-1234", host.Invoke(() => GeneralInfo(host)));
 
-                // The level measurement of the other device: its table.
+                // The level measurement of the other device: its table, a column for each of its traces.
                 Select(host, "A-0042", 2, 0);
                 DataGridView table = Shown<DataGridView>(host);
-                Assert.Contains("- 35.20 dBµV/m", host.Invoke(() => TableTexts(table)));
+                Assert.Equal("Marker frequency= 947.600 000 MHz|RMS=- 35.20 dBµV/m|RMS max=- 31.00 dBµV/m|Peak max=- 28.40 dBµV/m",
+                    host.Invoke(() => TableTexts(table)));
                 Assert.Contains("A-0042", host.Invoke(() => GeneralInfo(host)));
 
                 Node broken = Select(host, "B-1234", 2, 0);
@@ -182,6 +184,12 @@ namespace SRM3006.Tests
                 Assert.True(host.Invoke(() => Shows(chart.Axes.Left, -100.0, -20.0)));
                 Assert.True(host.Invoke(() => Shows(chart.Axes.Bottom, 700.0, 1000.0)));
                 Assert.Equal(new[] { "Act", "Max" }, host.Invoke(() => ShownTraces(chart)));
+
+                // A safety evaluation in V/m, reference 10 V/m and range 60 dB: its bars on a
+                // (logarithmic) axis from 10 mV/m to 10 V/m.
+                Select(host, "B-1234", 3, 0);
+                TChart safety = Shown<TChart>(host);
+                Assert.True(host.Invoke(() => Shows(safety.Axes.Left, 0.01, 10.0)));
             }
         }
 
@@ -218,6 +226,8 @@ namespace SRM3006.Tests
                 host.Invoke(() => evaluation.SetIntegration(new IntegrationExtendedModel(true, TraceTypes.Act, 900e6, 1000e6, 0, 0)));
                 host.Invoke(() => evaluation.SetIntegration(new IntegrationExtendedModel(true, TraceTypes.Act, 900e6, 960e6, 0, 0)));
                 Assert.Equal(new[] { " 900.000 000 MHz", " 960.000 000 MHz", "- 32.90 dBm" }, host.Invoke(() => Result(host)));
+                // The result is as wide as its text, sign included.
+                Assert.True(host.Invoke(() => { Label result = Find<Label>(host.Shell, "_labelXResult"); return result.PreferredWidth <= result.Width; }));
 
                 // The upper limit dragged in the graph.
                 TChart chart = Shown<TChart>(host);
@@ -234,6 +244,9 @@ namespace SRM3006.Tests
                 host.Invoke(() => Find<CheckBox>(Find<Control>(host.Shell, "_databaseIntegrationView"), "_checkBoxXOnOff").Checked = false);
                 host.Invoke(() => Find<CheckBox>(Find<Control>(host.Shell, "_databaseAdditionalResultsView"), "checkBoxX1").Checked = true);
                 Assert.Equal(LanguagePicker.Instance.GetValueForID("ID_DutyCycleText"), host.Invoke(() => Find<Control>(host.Shell, "_labelXTitle").Text));
+                Control additional = host.Invoke(() => Find<Control>(host.Shell, "_databaseAdditionalResultsView"));
+                Assert.All(host.Invoke(() => new[] { Find<DevComponents.DotNetBar.ExpandablePanel>(additional, "_expandablePanel").TitleText, Find<Control>(additional, "labelX1").Text }),
+                    text => Assert.DoesNotContain("ID_", text));
 
                 // The peak table of the spectrum's table: as many peaks as chosen.
                 host.Invoke(() => Find<DevComponents.DotNetBar.TabControl>(host.Shell, "_tabControlDatabase").SelectedTabIndex = 3);
@@ -450,9 +463,10 @@ namespace SRM3006.Tests
             }
         }
 
+        /// <summary>The shown columns of a one-row table, "header=value|...".</summary>
         private static string TableTexts(DataGridView grid)
         {
-            return string.Join("|", grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.FormattedValue)));
+            return string.Join("|", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText + "=" + Convert.ToString(grid.Rows[0].Cells[c.Index].FormattedValue)));
         }
 
         private static string GeneralInfo(ProgramHost host)
