@@ -129,13 +129,15 @@ namespace SRM3006.Tests
                 ChooseLan(host);
                 host.Run(() => host.RootWorkItem.Commands["NewDatabase"].Execute(), dialog => ProgramHost.AnswerFileDialog(dialog, Path.Combine(folder, "Voice.srmdb")));
                 ReadDeviceMemory(host);
-                foreach (int node in new[] { 0, 2, 0, 1, 0 })
+                // Saved before the measurement with the second comment and the one after it are shown.
+                Assert.Empty(Select(host, 0, -1));
+                host.Invoke(() => ProgramHost.Click(host.DatabaseMainView, "_btnSelectAll"));
+                Assert.Empty(Act(host, () => ProgramHost.Click(host.DatabaseMainView, "_btnSaveToDatabase")));
+                foreach (int node in new[] { 2, 0, 1, 0 })
                 {
                     Assert.Empty(Select(host, node, -1));
                     if (node < 2) Play(host, DeviceMemoryView(host), node == 0 ? spectrumComment : levelComment);
                 }
-                host.Invoke(() => ProgramHost.Click(host.DatabaseMainView, "_btnSelectAll"));
-                Assert.Empty(Act(host, () => ProgramHost.Click(host.DatabaseMainView, "_btnSaveToDatabase")));
                 Assert.Empty(Act(host, () =>
                 {
                     AdvTree list = host.DatabaseListView("ViewDatabase").ItemList;

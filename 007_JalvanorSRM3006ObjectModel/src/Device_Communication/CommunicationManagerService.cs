@@ -308,11 +308,14 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
         }
 
         /// <summary>
-        /// Reads the voice comment into VoiceCommentSoundData.
+        /// Reads the voice comment into VoiceCommentSoundData. Asked for while a read holds the
+        /// interface open (a dataset that ReadMeasurementsComplete reports is shown), it leaves
+        /// the interface open and the device in remote for that read.
         /// </summary>
         public CommunicationResult ReadVoiceComment(IMeasurementNewAlritra measurement)
         {
             CommunicationResult result = new CommunicationResult();
+            bool readInProgress = _communicationSelector.SelectedInterface.IsOpen;
             ICommunicationInterface commInterface = OpenSelectedInterface();
             try
             {
@@ -324,7 +327,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
                 }
                 measurement.VoiceCommentSoundData = null;
                 Execute(NewList(new GetVoiceCommentCmd(measurement)), commInterface, out error);
-                SwitchRemoteOff(commInterface);
+                if (!readInProgress)
+                {
+                    SwitchRemoteOff(commInterface);
+                }
                 if (measurement.VoiceCommentSoundData == null)
                 {
                     SetFailure(result, error);
@@ -336,7 +342,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
             }
             finally
             {
-                commInterface.Close();
+                if (!readInProgress)
+                {
+                    commInterface.Close();
+                }
             }
         }
 
