@@ -450,6 +450,22 @@ namespace Steema.TeeChart.Styles
             Changed();
         }
 
+        /// <summary>
+        /// Adds the texts of the points by their position on the horizontal axis, when each point
+        /// has one.
+        /// </summary>
+        internal void AddPointTexts(IDictionary<int, string> aTexts)
+        {
+            if (Count == 0 || _labels.Contains(string.Empty))
+            {
+                return;
+            }
+            for (int i = 0; i < Count; i++)
+            {
+                aTexts[GetHorizAxis.CalcXPosValue(_xValues[i])] = _labels[i];
+            }
+        }
+
         public void Clear()
         {
             _xValues.Clear();

@@ -190,6 +190,10 @@ namespace SRM3006.Tests
                 Select(host, "B-1234", 3, 0);
                 TChart safety = Shown<TChart>(host);
                 Assert.True(host.Invoke(() => Shows(safety.Axes.Left, 0.01, 10.0)));
+                // The bars are labelled as the graph names them: the services 0 and 1, Others O and Total T; the
+                // gap setting (NO) is shown as it is.
+                Assert.Equal("0 1 O T|O T", host.Invoke(() => AxisLabels(safety, safety.Axes.Bottom) + "|" + AxisLabels(safety, safety.Axes.Custom.Cast<Steema.TeeChart.Axis>().Single(a => a.Horizontal))));
+                Assert.Contains("Ignoring gaps|OFF", host.Invoke(() => GeneralInfo(host)));
             }
         }
 
@@ -206,6 +210,8 @@ namespace SRM3006.Tests
                 Assert.Equal(new[] { " 781.00 MHz", "- 52.00 dBm" }, host.Invoke(() => MarkerTexts(host)));
 
                 TChart chart = Shown<TChart>(host);
+                // Marker A's name stays off the frequency axis.
+                Assert.StartsWith("700 ", host.Invoke(() => AxisLabels(chart, chart.Axes.Bottom)));
                 host.Invoke(() => Drag(chart, Point(chart, 781, -70), Point(chart, 950, -70)));
                 string[] dragged = host.Invoke(() => MarkerTexts(host));
                 Assert.InRange(Number(dragged[0]), 949, 951);
@@ -401,6 +407,13 @@ namespace SRM3006.Tests
         {
             double tolerance = (maximum - minimum) / 100;
             return Math.Abs(axis.Minimum - minimum) < tolerance && Math.Abs(axis.Maximum - maximum) < tolerance;
+        }
+
+        /// <summary>The labels that a horizontal axis shows.</summary>
+        private static string AxisLabels(TChart chart, Steema.TeeChart.Axis axis)
+        {
+            IDictionary<int, string> labels = (IDictionary<int, string>)typeof(TChart).GetMethod("HorizontalLabels", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chart, new object[] { axis, 10 });
+            return string.Join(" ", labels.Values);
         }
 
         private static string[] ShownTraces(TChart chart)

@@ -390,8 +390,8 @@ namespace Jalvanor.SRM3006.Database.Views.GeneralInfoView
           info.DispCond = aSub.SetupSafety.MeasurementResolution.ToString();
           info.Display = aSub.SetupSafety.DisplayType.ToString();
           // The gap setting is read from IsOthersValueValid on the safety trace collection, not
-          // from the setup. It shows "ON" when that flag is true.
-          info.IgnoringGaps = ((ITraceCollectionSafety)aSub.TraceCollection).IsOthersValueValid ? "ON" : "OFF";
+          // from the setup: that flag is the inverse of the setting.
+          info.IgnoringGaps = ((ITraceCollectionSafety)aSub.TraceCollection).IsOthersValueValid ? "OFF" : "ON";
           info.KNoiseCaptFact = aSub.SetupSafety.NoiseSuppression.NoiseSuppressionRatio.ToString() + " dB";
           info.MeasurementRange = JalvanorConverter.ToLevelString(aSub.SetupSafety.MeasurementRange, aSub.SetupSafety.MeasurementUnit);
           info.NoiseCap = aSub.SetupSafety.NoiseSuppression.NoiseSuppressionOn ? "ON" : "OFF";
@@ -436,7 +436,7 @@ namespace Jalvanor.SRM3006.Database.Views.GeneralInfoView
           info.Display = aSub.SetupSafetyCon.DisplayType.ToString();
           // This is the same as the safety builder, but it reads from the condensed setup and
           // ITraceCollectionSafetyCon, so the collection must implement that interface.
-          info.IgnoringGaps = ((ITraceCollectionSafetyCon)aSub.TraceCollection).IsOthersValueValid ? "ON" : "OFF";
+          info.IgnoringGaps = ((ITraceCollectionSafetyCon)aSub.TraceCollection).IsOthersValueValid ? "OFF" : "ON";
           info.KNoiseCaptFact = aSub.SetupSafetyCon.NoiseSuppression.NoiseSuppressionRatio.ToString() + " dB";
           info.MeasurementRange = JalvanorConverter.ToLevelString(aSub.SetupSafetyCon.MeasurementRange, aSub.SetupSafetyCon.MeasurementUnit);
           info.NoiseCap = aSub.SetupSafetyCon.NoiseSuppression.NoiseSuppressionOn ? "ON" : "OFF";
