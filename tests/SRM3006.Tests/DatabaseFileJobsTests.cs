@@ -230,7 +230,7 @@ namespace SRM3006.Tests
         private static void ExportCsv(ProgramHost host, string folder, bool oneFile = false)
         {
             host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckAllItems(); list.SetFocus(true); });
-            Assert.Equal(Text("ID_ExportFinishSuccess"), host.RunAnswering(() => Click(host, "_btnExportToFile"), Wizard("ExportDbToCsvView",
+            Assert.Equal("The datasets were exported.", host.RunAnswering(() => Click(host, "_btnExportToFile"), Wizard("ExportDbToCsvView",
                 form =>
                 {
                     Field<RadioButton>(form, "_semicolonColumnSeparator").Checked = true;

@@ -272,7 +272,7 @@ namespace SRM3006.Tests
             List<string> messages = Act(host, () => ProgramHost.Click(view, "_button1"));
             bool[] playPause = host.Invoke(() => new[] { ProgramHost.Field<ButtonItem>(view, "_button1").Enabled, ProgramHost.Field<ButtonItem>(view, "_button2").Enabled });
             if (messages.Count > 0)
-                Assert.StartsWith(LanguagePicker.Instance.GetValueForID("ID_CouldNotPlayVoiceCommentCaption"), Assert.Single(messages));
+                Assert.StartsWith("Playing the voice comment failed: The voice comment could not be played." + Environment.NewLine, Assert.Single(messages));
             Assert.Equal(new[] { messages.Count > 0, messages.Count == 0 }, playPause);
             Assert.Equal(comment, host.Invoke(() => ((MemoryStream)Oms(host).VoiceComment).ToArray()));
         }
