@@ -12,13 +12,14 @@ namespace Jalvanor.SRM3006.FwUpdateUtils
         /// </summary>
         public bool CreateZip(string zipFileName, string metafileFilename, string readmeFilename, string bootloaderFilename, string fwFilename)
         {
+            ZipOutputStream zs = null;
             try
             {
                 if (String.IsNullOrEmpty(metafileFilename))
                     return false;
 
                 // A null stream from CreateZipFile also counts as failure.
-                ZipOutputStream zs = CreateZipFile(zipFileName);
+                zs = CreateZipFile(zipFileName);
                 if (zs == null)
                     return false;
 
@@ -34,12 +35,23 @@ namespace Jalvanor.SRM3006.FwUpdateUtils
                     AddEntryToZip(zs, fwFilename);
                 
                 // The zip is only completed on the success path; after an exception the output
-                // file is left open and incomplete.
+                // file is closed but left incomplete.
                 CloseZipFile(zs);
                 return true;
             }
             catch (Exception)
             {
+                if (zs != null)
+                {
+                    try
+                    {
+                        zs.IsStreamOwner = true;
+                        zs.Close();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
                 return false;
             }
         }
