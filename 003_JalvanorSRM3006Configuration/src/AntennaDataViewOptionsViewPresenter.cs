@@ -92,8 +92,8 @@ namespace Jalvanor.SRM3006.Configuration
                 SetGraphicalZoomValues(e.Item, e.ChangedEntry);
                 // The ranges just computed become what SetDefaultSettings restores, so this must
                 // follow the zoom update.
-                SetResetValues(); // set Reset Values
                 SetSelectedUnit(_settings.SelectedUnitAntennaFactor.ToString());
+                SetResetValues(); // set Reset Values
             }
             // Runs even for a null item, so the view is cleared when nothing or several antennas
             // are selected.
@@ -408,8 +408,16 @@ namespace Jalvanor.SRM3006.Configuration
             if (aProperty == FieldType.TE400_Shutdown)
             {
                 // Only TE400_Shutdown forces dBOhms; other antennas keep whatever unit is already
-                // selected.
+                // selected unless it is dBOhms, which they do not list.
                 _settings.SelectedUnitAntennaFactor = new UnitDezibelOhms();
+            }
+            else if (_settings.SelectedUnitAntennaFactor.ToString() ==
+                     UnitFlyweightFactory.Instance.GetAntennaFactorUnit(
+                             AntennaFactorUnitKeys.DezibelOhms).ToString())
+            {
+                _settings.SelectedUnitAntennaFactor =
+                        UnitFlyweightFactory.Instance.GetAntennaFactorUnit(
+                                AntennaFactorUnitKeys.DezibelPerMeter);
             }
             SetVerticalSettings(_settings.SelectedUnitAntennaFactor);
             // Fallback frequency axis is 9 kHz to 6 GHz.
