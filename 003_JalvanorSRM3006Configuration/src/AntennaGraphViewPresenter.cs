@@ -116,10 +116,10 @@ namespace Jalvanor.SRM3006.Configuration
             IAntenna oldItem = _actualItem;
 
             // Zero or several selected items clear the graph with null item and settings. The old
-            // item stays registered in this case, so a later single selection that differs
-            // deregisters it then.
+            // item is deregistered in this case.
             if (e.Items.Count > 1 || e.Items.Count <= 0)
             {
+                DeRegisterItem(oldItem);
                 ShowItem(null, null);
                 _actualItem = null;
                 return;
