@@ -104,10 +104,11 @@ namespace Jalvanor.SRM3006.Configuration
             ICable lastItem = _actualItem;
 
             // Only a single selected cable is graphed; none or several clear the view. The handler
-            // stays on the previous cable in this case, and a later selection of that same cable
-            // skips registering, since lastItem is already null.
+            // is removed from the previous cable in this case, and a later selection registers
+            // again, since lastItem is then null.
             if (e.Items.Count > 1 || e.Items.Count <= 0)
             {
+                DeRegisterItem(lastItem);
                 this.View.ShowItem(null, null);
                 _actualItem = null;
                 return;
