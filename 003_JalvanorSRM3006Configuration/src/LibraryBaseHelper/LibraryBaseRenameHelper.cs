@@ -50,7 +50,7 @@ namespace Jalvanor.SRM3006.Configuration.LibraryBaseHelper
             LibraryBaseInterchangeManager.RemoveToBeDeletedItemsFromItems(itemsToBeModified, itemsToBeDeleted);
             // Its result is overwritten right away; only the outcome of the rename decides what is
             // returned.
-            bool returnValue = libraryBase.TryRemoveItems(itemsToBeModified);
+            bool returnValue = libraryBase.TryRemoveItems(itemsToBeDeleted);
 
             returnValue = libraryBase.TryRenameItem(item, value);
 
