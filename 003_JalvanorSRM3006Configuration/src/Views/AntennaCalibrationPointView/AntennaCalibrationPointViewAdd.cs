@@ -194,8 +194,8 @@ namespace Jalvanor.SRM3006.Configuration.Views.AntennaCalibrationPointView
   
             // calculates view data depending of unit (there are 3 different options)
             this.tbFactorValue.Text = this.GetCalValueForSpecificUnit(this.ActualEntry.CalValue.ToString(), 
-                this.ActualEntry.AntennaFactorUnit, this.tbFrequencyValue.Text, 
-                this.cbFrequencyUnit.SelectedItem, shownUnit).ToString();
+                shownUnit, this.tbFrequencyValue.Text, 
+                this.cbFrequencyUnit.SelectedItem, this.ActualEntry.AntennaFactorUnit).ToString();
             
             //GetCalValueForSpecificUnit may return different unit than the assigned one
             this.ShowFactorLabelForSpecificUnit();
@@ -388,7 +388,10 @@ namespace Jalvanor.SRM3006.Configuration.Views.AntennaCalibrationPointView
             // new one. Swapping these steps would convert from the new unit to itself. On the
             // first selection _rememberCalUnit is null.
             lblFactorUnit.Text = GetSelectedAntennaFactorUnit().ToString(); 
-            ShowFrequencyData(this.ActualEntry);
+            if (string.IsNullOrEmpty(this.tbFrequencyValue.Text))
+            {
+                ShowFrequencyData(this.ActualEntry);
+            }
 
             this.ShowFactorLabelForSpecificUnit();
             this.ShowCalValueForSpecificUnit();
