@@ -253,7 +253,7 @@ namespace Jalvanor.SRM3006.Configuration.Views
                 return true;
             }
             errorText = _actualItem.SetupSequences.GetLastError();
-            return true;
+            return false;
         }
 
         internal bool ChangeInfoText(string InfoText, ObjectModel.Lib_Konfig.CategoryMeasurementRoutine.Interfaces.ISetupSequenceEntry entry,
