@@ -119,7 +119,11 @@ namespace Jalvanor.SRM3006.Database
                 // still be null here; the table data is rebuilt only when a dataset is loaded.
                 if (_objectModelInstance != null)
                     if (_objectModelInstance.ObjectModelState == ModelState.datasetLoaded)
+                    {
                         _genericTableData = new GenericTableData(((IObjectModelServiceDatasetAccess)_objectModelInstance).DatasetCompleteActive);
+                        if (_tableEnable)
+                            ShowNewDataset();
+                    }
                 // Runs even when no dataset is loaded, so the view's own texts follow the language
                 // change either way.
                 View.LocalizeThis();
