@@ -1705,6 +1705,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                                                                     aDatabaseIdxRowSrc = null;
                                                             break;
                                                     }
+                                                    break;
                                                  }
                                               }
                                           }
