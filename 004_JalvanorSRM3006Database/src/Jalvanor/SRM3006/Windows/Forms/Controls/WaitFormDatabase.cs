@@ -117,6 +117,7 @@ namespace Jalvanor.SRM3006.Windows.Forms.Controls
       _timer = new System.Timers.Timer();
       _timer.Elapsed += _timer_Elapsed;
       _timer.Interval = TimerInterval;
+      _timer.SynchronizingObject = this;
       _timer.Start();
       }
 
@@ -401,8 +402,8 @@ namespace Jalvanor.SRM3006.Windows.Forms.Controls
     private delegate void ShowWaitForm();
     private  void ShowMe()
       {
-      // ShowMe is called from the timer's thread-pool thread, so the call is marshalled to the UI
-      // thread. A failure there is only logged.
+      // The timer raises its ticks on the UI thread (SynchronizingObject); a call from another
+      // thread is marshalled to the UI thread. A failure there is only logged.
       if (InvokeRequired)
         {
         ShowWaitForm delegateWaitForm = ShowMe;
