@@ -498,8 +498,8 @@ namespace Jalvanor.SRM3006.Database
 
                     foreach (string _fileName in _fileNames)
                     {
-                        if ((Path.GetExtension(_fileName) != "." + Defaults.DefaultDatasetExtension)
-                            || (Path.GetExtension(_fileName) != "." + Defaults.DefaultAudioFileExtension))
+                        if ((Path.GetExtension(_fileName) == "." + Defaults.DefaultDatasetExtension)
+                            || (Path.GetExtension(_fileName) == "." + Defaults.DefaultAudioFileExtension))
                         {
                             _zipExpFilenamesOfInterest.Add(_fileName);
                             _numberOfFilesToExport++;
