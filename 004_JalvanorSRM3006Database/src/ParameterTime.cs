@@ -93,7 +93,7 @@ namespace Jalvanor.SRM3006.Database
 
             if ((e.KeyChar == (char)Keys.Escape))
             {
-                this.SaveValuesAndClose();
+                this.Close();
             }
         }
 
