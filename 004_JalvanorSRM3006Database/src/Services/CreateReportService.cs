@@ -298,10 +298,13 @@ namespace Jalvanor.SRM3006.Database.Services
                     }
                     catch (Exception ex)
                     {
-                        // Any exception in report creation is caught here and dropped, so a
-                        // failing step ends that notification quietly without an error message to
-                        // the user.
+                        // Any exception in report creation is caught here; the run is marked as
+                        // cancelled so later steps skip it, and the user is shown the error.
                         string error = ex.Message;
+                        _reportcancelled = true;
+                        string errortitle = LanguagePicker.Instance.GetValueForID("ID_ReporterrorTitle");
+                        MessageBoxView errorview = new MessageBoxView(error, errortitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        errorview.ShowDialog();
                     }
                     break;
                 default:
