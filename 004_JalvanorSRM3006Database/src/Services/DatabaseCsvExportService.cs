@@ -246,6 +246,10 @@ namespace Jalvanor.SRM3006.Database.Services
                                             ErrorHandler(_objectModelService.DatasetComplete.MeasurementFrame);
                                         }
                                     }
+                                    if (!_exportsuccess)
+                                    {
+                                        _exportError = ExportError.Error;
+                                    }
                                     break;
                                 }
                             case "FinishExportCsv":
@@ -302,6 +306,15 @@ namespace Jalvanor.SRM3006.Database.Services
             }
             catch (Exception)
             {
+                _exportError = ExportError.Error;
+                _exportsuccess = false;
+                if (e != null && e.Comment == "FinishExportCsv")
+                {
+                    _sb = new StringBuilder();
+                    _exportError = ExportError.NoError;
+                    _errorcounter = 0;
+                    _errorindex = 0;
+                }
             }
         }
 
