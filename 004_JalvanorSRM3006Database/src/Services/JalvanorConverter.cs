@@ -736,12 +736,12 @@ namespace Jalvanor.SRM3006.Database.Services
                 // The number of visible decimals grows as the percent value gets smaller. A
                 // negative value takes the first branch.
                 if (aValue < 1.0E-8f)
-                    return aValue.ToString("0.### ### ### ### %");
+                    return aValue.ToString("0.### ### ### ### '%'");
                 else
                     if (aValue < 1.0E-5f)
-                        return aValue.ToString("0.### ### ### %");
+                        return aValue.ToString("0.### ### ### '%'");
                     else
-                        return aValue.ToString("0.### ### %");
+                        return aValue.ToString("0.### ### '%'");
 
             }
             else
