@@ -664,7 +664,7 @@ namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
                 IList<ObjectModel.Model.Interfaces.TraceTypes> measdata = _N5G.ResultTypesUsed;
 
                 // This starting value is replaced by every branch below, including the fallback to
-                // 0.
+                // the full column count.
                 Int32 counter = signalsused + 3 + 1;
                 Int32 tempcounter = 0;
                 Int32 counterinner = 0;
@@ -722,7 +722,7 @@ namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
                 }
                 else
                 {
-                    counter = 0;
+                    counter = columnsattributes.Count;
                 }
 
                 foreach (KeyValuePair<String, Boolean> kvp in columnsattributes)
@@ -1269,7 +1269,7 @@ namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
                     {
                         String delta1 = ((SRMUserControls.GlobalizedPropertyDescriptor)propertydescriptorcollection1["NumberOfMarkers"]).DisplayDependentName(markertextfielddata.LineHeader(3));
                         String deltaa = propertydescriptorcollection1["LevelDeltaMarker"].DisplayName;
-                        // With a logarithmic display unit, the delta row shows marker 2 as a
+                        // With a linear display unit, the delta row shows marker 2 as a
                         // percentage of marker 1, and "-" in the labels becomes "/". Example:
                         // levels 2 and 4 give 100*2/4 = "50.0 %". Otherwise it shows the level
                         // difference in dB, e.g. -20.5 minus -30 gives "9.50 dB".
