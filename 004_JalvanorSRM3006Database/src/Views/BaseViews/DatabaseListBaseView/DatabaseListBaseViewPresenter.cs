@@ -612,7 +612,7 @@ namespace Jalvanor.SRM3006.Database.Views.BaseViews.DatabaseListBaseView
                             // shall retrieve all child nodes
                             if (entry.Parent != null)
                             {
-                                _databaseIdxRowSrc = (IDatabaseIdxRow)entry.Parent;
+                                _databaseIdxRowSrc = (IDatabaseIdxRow)entry.Parent.Tag;
                             }
                         }
                     }
