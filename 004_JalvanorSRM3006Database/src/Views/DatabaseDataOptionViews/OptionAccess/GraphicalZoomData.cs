@@ -436,13 +436,13 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
                 {
                     // Log result unit: the upper limit becomes Ymin times 100. Per the existing
                     // note this factor is 40 dB, so Ymin 2 gives Ymax 200.
-                    Ymax = JalvanorConverter.ToFloat(Ymin * 100, 1, displayLevelUnit, resultLevelUnit);              // 100mal Faktor = 40 dB
+                    Ymax = Ymin * 100;              // 100mal Faktor = 40 dB
                 }
                 else
                 {
-                    // Linear result unit: 100 is added, so Ymin 2 gives Ymax 102 before the unit
-                    // conversion.
-                    Ymax = JalvanorConverter.ToFloat(Ymin + 100, 1, displayLevelUnit, resultLevelUnit);              // 100mal Faktor = 40 dB
+                    // Linear result unit: 100 is added, so Ymin 2 gives Ymax 102, both in the
+                    // result unit.
+                    Ymax = Ymin + 100;              // 100mal Faktor = 40 dB
                 }
             }
             // Mirror of the Ymin rule. When only the upper limit was changed and it is at or below
