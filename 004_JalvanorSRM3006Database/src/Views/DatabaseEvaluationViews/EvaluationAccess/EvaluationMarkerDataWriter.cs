@@ -540,7 +540,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationAcce
             double _deltaX = _displayViewFrameInfo.DeltaX;
             IList<float> _traceData = _objectModelInstance.TraceCollectionAccess.getTraceAsFloats(_trace);
             int _firstIndex = 0;
-            int _lastIndex = _traceData.Count - 1;
+            int _lastIndex = (_traceData != null) ? _traceData.Count - 1 : 0;
             if ((_trace != null) && (_traceData != null))
             {
                 _peaks = new List<ItsEVAL_MEAS_POINT>();
