@@ -165,7 +165,9 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
                 }
                 else
                 {
+                    _changedByCode          = true;
                     _checkBoxXOnOff.Checked = false;
+                    _changedByCode          = false;
                     _checkBoxXOnOff.Enabled = false;
                 }
             }
@@ -318,7 +320,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
                     // here explicitly, since the flag suppresses the normal handler.
                     comboBoxEx1.SelectedItem = comboBoxEx1.Items[0];
 
-                    _newSettings                     = new IntegrationExtendedModel(_newSettings.IsOn, (TraceTypes)comboBoxEx1.SelectedItem, _newSettings.FintMin, _newSettings.FintMax, _newSettings.FintCent, _newSettings.FintSpan);
+                    _newSettings                     = new IntegrationExtendedModel(_checkBoxXOnOff.Checked, (TraceTypes)comboBoxEx1.SelectedItem, _integrationViewData.FintMin, _integrationViewData.FintMax, _integrationViewData.FintCent, _integrationViewData.FintSpan);
                     if (SettingsChanged != null)
                     {
                         SettingsChanged(this, new EventArgs());
@@ -362,9 +364,9 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
         {
             if (!_changedByCode)
             {
-                // A toggle is reported only when it differs from the IsOn value last passed to
-                // Show. Toggling back to that value updates neither _newSettings nor the
-                // listeners.
+                // A toggle is reported only when it differs from the IsOn that the data reads
+                // from the model. A reported toggle is stored there, so toggling back is reported
+                // as well.
                 if (SettingsChanged != null && _checkBoxXOnOff.Checked != _integrationViewData.IsOn)
                 {
                     _newSettings = new IntegrationExtendedModel(_checkBoxXOnOff.Checked, _newSettings.TraceType, _newSettings.FintMin, _newSettings.FintMax, _newSettings.FintCent, _newSettings.FintSpan);
