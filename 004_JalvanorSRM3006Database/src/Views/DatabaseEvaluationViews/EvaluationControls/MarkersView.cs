@@ -252,7 +252,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
 				// rather than the stored one.
 				aMarker = new TraceMarkerModel(
 					new MarkerModel(aMarker.Name, aMarker.X, aMarker.Y, checkBox.Checked),
-					(TraceTypes) comboBox.SelectedItem);
+					comboBox.SelectedItem == null ? aMarker.Trace : (TraceTypes) comboBox.SelectedItem);
 
 				// The lock stays set while the host handles the event, so if a handler changes a
 				// checkbox back here, that change is not reported again.
