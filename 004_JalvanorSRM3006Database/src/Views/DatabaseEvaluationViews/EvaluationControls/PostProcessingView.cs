@@ -267,7 +267,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
             // The height is updated only when someone is subscribed to the event.
             if (OnControlHeightChanged != null)
             {
-                ControlHeight = _expandablePanel.Size.Height;
+                ControlHeight = _expandablePanel.Expanded ? _expandablePanelTableLayoutPanel.Size.Height + defaultSize : defaultSize;
                 OnControlHeightChanged(sender, e);
             }
         }
@@ -310,8 +310,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseEvaluationViews.EvaluationCont
                     _currentFactor = 1; //Neuer Faktor für Extrapolation
                 }
                 
-                // The text box is not refreshed here, so the displayed factor keeps its earlier
-                // value.
+                // The text box is refreshed so the displayed factor matches the value in use.
+                _textBoxXFactorValue.Text = _currentFactor.ToString("### ##0.### ###").Trim();
                 if (SettingsChanged != null)
                 {
                     SettingsChanged(this, new EventArgs());
