@@ -86,9 +86,9 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseInfoView.Controls
 
         public System.Drawing.Bitmap getImage()
         {
-            // Returns null when there is no picture, and throws if the picture is an Image that is
-            // not a Bitmap.
-            return ((System.Drawing.Bitmap)Image);
+            // Returns null when there is no picture, and a Bitmap copy if the picture is an Image
+            // that is not a Bitmap.
+            return Image == null ? null : ((Image as System.Drawing.Bitmap) ?? new System.Drawing.Bitmap(Image));
         }
 
         public String getPath()
