@@ -27,6 +27,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
         {
             if (disposing)
             {
+                Jalvanor.SRM3006.ObjectModel.Miscellaneous.SRMUserSettings.Instance.FormatSettingsChanged -= Instance_FormatSettingsChanged;
                 if (_presenter != null && _presenter.WorkItem != null)
                 {
                     _presenter.WorkItem.Items.Remove(this);
@@ -111,7 +112,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
             tableLayoutPanel1.Controls.Add(_databaseInfoPanel, 0, 0);
 
             // The subscription to this singleton's event keeps the view reachable until it is
-            // removed, and this code never removes it.
+            // removed, which happens in Dispose.
             Jalvanor.SRM3006.ObjectModel.Miscellaneous.SRMUserSettings.Instance.FormatSettingsChanged += Instance_FormatSettingsChanged;
         }
 
