@@ -225,7 +225,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
                             {
                                 getNext();
                                 // getNext may have set the current row to null at the end of the
-                                // list. This dereference assumes another parent still follows.
+                                // list, in which case no further parent follows.
+                                if (_databaseIdxRowCurrent == null)
+                                {
+                                    break;
+                                }
                                 if (_databaseIdxRowCurrent.DatasetIdAsDatasetId.SubIndex == 0)
                                 {
                                     _objectModelService.VoiceComment =
