@@ -402,7 +402,6 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
 				string caption = _communicationResult.Message.Caption;
 				string text = _communicationResult.Message.Text;
 				ShowErrorMessage(caption, text);
-                RegisterDatabaseEvents();
 			}
 
 			// The calibration check runs even after a partial read failure.
@@ -1047,7 +1046,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace.DatabaseMainView
             RegisterCommunicationServiceEvents(commManager);
 
             _communicationResult = commManager.ReadScreenshots(screenshots, out aFailedScreenshots);
-            _showNotCorrectReadOutMeasurements = !_communicationResult.Result || aFailedScreenshots.Count > 0;
+            _showNotCorrectReadOutMeasurements = _showNotCorrectReadOutMeasurements || !_communicationResult.Result || aFailedScreenshots.Count > 0;
             if (!_communicationResult.Result)
             {
                 if (this.UserCanceled)
