@@ -44,6 +44,8 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseWorkspace
 		{
 			if (disposing)
 			{
+				SRMUserSettings.Instance.FormatSettingsChanged -= new System.EventHandler(Instance_FormatSettingsChanged);
+
 				if (_presenter != null)
 				{
 					_presenter.Dispose();
