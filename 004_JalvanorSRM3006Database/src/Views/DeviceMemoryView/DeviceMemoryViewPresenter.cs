@@ -217,8 +217,12 @@ namespace Jalvanor.SRM3006.Database.Views.DeviceMemoryView
             case ServiceState.idle:
             case ServiceState.loadingActiveDataset:
               // In the idle and loading states the target comes from the UI selection. A selected
-              // child node resolves to its parent measurement. A null SelectedNode would throw
-              // here.
+              // child node resolves to its parent measurement. Without a selected node nothing is
+              // read.
+              if (((DeviceMemoryView)View).ItemList.SelectedNode == null)
+              {
+                break;
+              }
               node = ((DeviceMemoryView)View).ItemList.SelectedNode.Parent;
               if (node == null)
               {
@@ -386,16 +390,20 @@ namespace Jalvanor.SRM3006.Database.Views.DeviceMemoryView
       if ((measurementFrame.MeasurementFrameInfo.VoiceCommentAvailable == true) &&
           (measurementFrame.Comments.VoiceComment == null) )
       {
-        // If no node matches, the loop leaves the last node visited in measurementNewAlritraAtIndex.
-        // With an empty list it stays null.
+        // If no node matches, measurementNewAlritraAtIndex stays null and nothing is read.
         foreach (DevComponents.AdvTree.Node actIndexNode in ((DeviceMemoryView)View).ItemList.Nodes)
         {
-          measurementNewAlritraAtIndex = (IMeasurementNewAlritra)actIndexNode.Tag;
-          if (measurementNewAlritraAtIndex.Info.Index == measurementFrame.DatasetIdLong.Index)
+          IMeasurementNewAlritra candidate = (IMeasurementNewAlritra)actIndexNode.Tag;
+          if (candidate.Info.Index == measurementFrame.DatasetIdLong.Index)
           {
             // We found the observed measurement
+            measurementNewAlritraAtIndex = candidate;
             break;
           }
+        }
+        if (measurementNewAlritraAtIndex == null)
+        {
+          return;
         }
 
         // Read voice comment
