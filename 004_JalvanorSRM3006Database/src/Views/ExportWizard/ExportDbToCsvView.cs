@@ -91,6 +91,9 @@ namespace Jalvanor.SRM3006.Database.Views.ExportWizard
 
         private bool _exportToSingleFileEnabled = true;
 
+        // Existing file picked in the save dialog; it is replaced only when Finish is clicked.
+        private string _fileToReplace;
+
         #endregion
 
 
@@ -410,6 +413,17 @@ namespace Jalvanor.SRM3006.Database.Views.ExportWizard
 				oneFile = false;
 			}
 
+            if (oneFile && _fileToReplace == selectedFolder && File.Exists(selectedFolder))
+            {
+                try
+                {
+                    File.Delete(selectedFolder);
+                }
+                catch (Exception)
+                {
+                }
+            }
+
             return true;
         }
 
@@ -603,19 +617,9 @@ namespace Jalvanor.SRM3006.Database.Views.ExportWizard
 					if (file.Length > 0)
 					{
 						_lblSelectedFolderName.Text = file;
-                        if (File.Exists(_lblSelectedFolderName.Text))
-                        {
-                            try
-                            {
-                                // An existing file at the chosen save path is deleted as soon as
-                                // it is picked, before Finish and even if the wizard is cancelled
-                                // later. A failed delete is ignored and the path is still kept.
-                                File.Delete(_lblSelectedFolderName.Text);
-                            }
-                            catch (Exception)
-                            {
-                            }
-                        }
+                        // An existing file at the chosen save path is remembered and deleted only
+                        // on Finish. A failed delete is ignored and the path is still kept.
+                        _fileToReplace = File.Exists(_lblSelectedFolderName.Text) ? _lblSelectedFolderName.Text : null;
 					}
 				}
 			}
