@@ -234,7 +234,7 @@ namespace Jalvanor.SRM3006.Database.Views.ImportWizard
             }
             // The Next button state depends on whether the label text names an existing directory
             // (folder mode) or file (single-file mode). Empty text counts as not existing.
-            wizardPageDirectoryChoice.NextButtonEnabled = lPathExists ? DevComponents.DotNetBar.eWizardButtonState.Auto : DevComponents.DotNetBar.eWizardButtonState.True;
+            wizardPageDirectoryChoice.NextButtonEnabled = lPathExists ? DevComponents.DotNetBar.eWizardButtonState.Auto : DevComponents.DotNetBar.eWizardButtonState.False;
         }
 
 
