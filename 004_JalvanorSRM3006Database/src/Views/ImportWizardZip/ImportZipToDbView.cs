@@ -198,6 +198,7 @@ namespace Jalvanor.SRM3006.Database.Views.ImportWizardZip
             if (!string.IsNullOrEmpty(_zipImportDbFilename))
             {
                 _importItemsList.PrepareToDisplayMeasurements();
+                _listedNodes.Clear();
 
             var dbIdx = oms.loadDatabaseIdx(_zipImportDbFilename);
             for (int i = 0; i < dbIdx.DatabaseIdxList.Count; i++)
