@@ -60,16 +60,16 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.Controls {
 
             // Each value label is moved to x = myWidth and keeps its current y.
             System.Drawing.Rectangle myRect = labelDateValue.Bounds;
-            labelDateValue.SetBounds (myWidth, myRect.Y, myRect.Height, myRect.Width);
+            labelDateValue.SetBounds (myWidth, myRect.Y, myRect.Width, myRect.Height);
 
             myRect = labelTimeValue.Bounds;
-            labelTimeValue.SetBounds (myWidth, myRect.Y, myRect.Height, myRect.Width);
+            labelTimeValue.SetBounds (myWidth, myRect.Y, myRect.Width, myRect.Height);
 
             myRect = labelSiteValueLat.Bounds;
-            labelSiteValueLat.SetBounds (myWidth, myRect.Y, myRect.Height, myRect.Width);
+            labelSiteValueLat.SetBounds (myWidth, myRect.Y, myRect.Width, myRect.Height);
 
             myRect = labelSiteValueLong.Bounds;
-            labelSiteValueLong.SetBounds(myWidth, myRect.Y, myRect.Height, myRect.Width);
+            labelSiteValueLong.SetBounds(myWidth, myRect.Y, myRect.Width, myRect.Height);
             // The control height follows the table so the header takes exactly the height of its
             // content.
             myRect = this.Bounds;
@@ -85,6 +85,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.Controls {
             labelDateValue.Text = string.Empty;
             labelTimeValue.Text = string.Empty;
             labelSite.Text = string.Empty;
+            labelSiteValueLat.Text = string.Empty;
+            labelSiteValueLong.Text = string.Empty;
          }
       }
 
