@@ -26,9 +26,6 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
 			int vHeight = 0;
 			if (_evaluationResultData.Available)
 			{
-				// Height follows the auto-sized table plus its margins, which the designer sets to
-				// zero.
-				vHeight = tableLayoutPanel1.Margin.Top + tableLayoutPanel1.Height + tableLayoutPanel1.Margin.Bottom;
 				this._labelXTitle.Text = _evaluationResultData.EvaluationResultTitle;
 
 				this._labelXParam1.Text = _evaluationResultData.EvaluationParam1Name;
@@ -50,6 +47,11 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
 				this._labelXValue4.Text = _evaluationResultData.EvaluationParam4;
 
 				this._labelXResult.Text = _evaluationResultData.EvaluationResult;
+
+				// Height follows the auto-sized table plus its margins, which the designer sets to
+				// zero.
+				tableLayoutPanel1.PerformLayout();
+				vHeight = tableLayoutPanel1.Margin.Top + tableLayoutPanel1.Height + tableLayoutPanel1.Margin.Bottom;
 			}
 			// Unavailable data leaves height 0, hiding the panel while the labels keep their
 			// previous texts.
