@@ -361,12 +361,12 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
 
         private void CalculateBarWidth()
         {
-            if (Xstop - Xstart > 0)
+            if (tChart1.Axes.Top.Maximum - tChart1.Axes.Top.Minimum > 0)
             {
                 // The bar-width inputs are the visible index count, the pixel width from the
                 // bottom axis start to the secondary axis end, and the left-axis pixel height.
                 // Nothing is recalculated when the visible range is empty or inverted.
-                int numberOfMeasResults = Convert.ToInt32(Xstop - Xstart);
+                int numberOfMeasResults = Convert.ToInt32(tChart1.Axes.Top.Maximum - tChart1.Axes.Top.Minimum);
                 int axisBottomSizeInPixels = _axisSecondaryX.IEndPos - tChart1.Axes.Bottom.IStartPos;
                 int tchartSizeInPixels = tChart1.Axes.Left.IAxisSize;
                 int numberOfSecondaryValues = _genericGraphData.NumberOfSecondaryValues;
