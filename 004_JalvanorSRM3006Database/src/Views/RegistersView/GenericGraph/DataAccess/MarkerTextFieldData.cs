@@ -120,7 +120,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                                     }
                                 }
 
-                                // This branch does not end in "s", which is how GetXdisplayValue
+                                // This branch does not end in " s", which is how GetXdisplayValue
                                 // tells the clock format apart.
                                 _xvalueFormat = "HH:mm:ss" + _xvalueFormat;
                             }
@@ -502,7 +502,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.DataAccess
                 case MeasurementType.Spectrum:
                     return JalvanorConverter.FormatToMarkerFrequency(aMarkerXvalue, this.Rbw);
                 case MeasurementType.Scope:
-                    if (_xvalueFormat.EndsWith("s"))
+                    if (_xvalueFormat.EndsWith(" s"))
                     {
                         return aMarkerXvalue.ToString(_xvalueFormat);
                     }
