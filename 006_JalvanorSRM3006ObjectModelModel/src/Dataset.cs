@@ -547,22 +547,36 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
 		{
 			// The valid ranges are: delay from -90 to 200 (percent), time span at least 1e-9, and
 			// time resolution from 1e-9 to 5400.
+			bool valuesValid = true;
 			if (!CheckValidTriggerDelay(triggerDelay))
 			{
-				new TriggerData();
+				valuesValid = false;
 			}
 
 			if (!CheckValidTimeSpan(timeSpan))
 			{
-				new TriggerData();
+				valuesValid = false;
 			}
 
 			if (!CheckValidTimeResolution(timeResolution))
 			{
-				new TriggerData();
+				valuesValid = false;
 			}
 
-			// The arguments are always stored as given, whatever the range checks above returned.
+			if (!valuesValid)
+			{
+				// Out-of-range values give the same neutral state as the default constructor.
+				_triggermode = TriggerMode.NONE;
+				_triggerLevel = 0;
+				_triggerDelay = 0;
+				_triggerEdge = TriggerEdge.NONE;
+				_triggerDate = new DateTime();
+				_timeSpan = 0;
+				_timeResolution = 0;
+				return;
+			}
+
+			// The arguments are stored as given when all range checks above pass.
 			_triggermode = triggerMode;
 			_triggerLevel = triggerLevel;
 			_triggerDelay = triggerDelay;
