@@ -74,6 +74,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
             aTraceCollectionSafety_ConAlritra.SweepTime))
         {
             ITraceSafetyCon trace = null;
+            this._groupNameToIndexMap = new List<string>();
 
             // Setup Safety Condensed
             try
