@@ -201,15 +201,15 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.N5G
         /// <param name="scs">the sub carrier spacing scs</param>
         public bool TrySetScs(double scs)
         {
-            // The value is stored before it is checked, so a rejected spacing stays in place. Only
-            // 15000 and 30000 pass, and a rejection leaves LastError unchanged.
-            this._scs = scs;
+            // Only 15000 and 30000 pass. A rejected spacing is not stored and sets LastError.
 
             //constants for scs
-            if (_scs == 15000 || _scs == 30000)
+            if (scs == 15000 || scs == 30000)
             {
+                this._scs = scs;
                 return true;
             }
+            LastError = LanguagePicker.Instance.GetValueForID("ID_InvalidValue");
             return false;
         }
 
@@ -443,8 +443,12 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.N5G
             set
             {
                 // Only this internal setter can replace the collection. The parent of the new
-                // collection is not set here.
+                // collection is set to this instance.
                 _traceCollection = value;
+                if (value != null)
+                {
+                    value.Parent = this;
+                }
             }
         }
 
@@ -570,12 +574,20 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.N5G
             clonedItem.NoiseCapData = this.NoiseCapData.Clone() as
                 NoiseCapData;
             clonedItem.SetFrequencyCenter(FrequencyCenter);
-            // SetScs throws if the stored spacing is neither 15000 nor 30000. CommonValues and
-            // NoOfSignalsUsed are not copied to the clone.
-            clonedItem.SetScs(Scs);
+            // A spacing that was never set stays at its default in the clone.
+            if (Scs != 0)
+            {
+                clonedItem.SetScs(Scs);
+            }
             clonedItem.SetSensitivity(Sensitivity);
             clonedItem.TraceCollection = this.TraceCollection.Clone() as
                 ITraceCollectionN5GAlritra;
+            SubMeasurementN5GAlritra clonedN5G = clonedItem as SubMeasurementN5GAlritra;
+            if (clonedN5G != null)
+            {
+                clonedN5G._noOfSignalsUsed = _noOfSignalsUsed;
+                clonedN5G._commonValues = new List<ITraceCommonValueN5GAlritra>(_commonValues);
+            }
             return clonedItem;
         }
         #endregion
