@@ -395,7 +395,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
         private int _offsetLteTDD;
         private int _offsetN5G;
         /// <summary>
-        /// Last table-entry shift of the condensed safety layout, (n-1)*5 for n entries and 0 for
+        /// Last table-entry shift of the condensed safety layout, (n-1)*5 for n entries and -5 for
         /// none. TraceSpecificSafety_Con reuses it.
         /// </summary>
         private int offsetSafetyCondensed;
@@ -2056,8 +2056,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
         /// </summary>
         private bool TraceCommonSafety_Con(ISubMeasurementSafety_ConAlritra safetyCon)
         {
-            // Reset first because the field outlives a call. With zero entries it must be 0, which
-            // puts the used-trace count at field 53.
+            // Reset first because the field outlives a call. With zero entries it becomes -5, which
+            // puts the used-trace count at field 48.
             offsetSafetyCondensed = 0;
             uint sweepCount;
             if (!uint.TryParse(Fields[SweepCounterIndexSafety_Con], out sweepCount))
@@ -2137,6 +2137,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
                 ITraceCommonSafety_ConValueAlritra traceCommonSafetyConValue = new TraceCommonSafety_ConValueAlritra(Fields[tabServiceNameIndex],
                     tabFMin, tabFMax, tabRBW, tabGroupIndex);
                 safetyCon.CommonValues.Add(traceCommonSafetyConValue);
+            }
+            if (noOfValues == 0)
+            {
+                offsetSafetyCondensed = 0 - singleValueLenght;
             }
             // For n entries this reads field 53+(n-1)*5; for 2 entries that is field 58.
             if (!int.TryParse(Fields[NoOfUsedTracesIndexSafety_Con + offsetSafetyCondensed], out _noOfUsedTraces))
@@ -2488,10 +2492,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
                 #endregion single trace
 
                 #region New trace
-                // Uses the value count of the last signal for every signal of the trace, so the
-                // jump is only right when all signals carry equally many values. For example, 2
+                // The signal positions already moved past every signal of this trace, so their
+                // distance from the signal count field gives this trace's length. For example, 2
                 // signals of 3 values give 2*(3+4) = 14, and trace 50 is followed by 50+14+5 = 69.
-                int count = noOfSigUsed*(noOfValues*jump + offsetPerSig);
+                int count = signalTypeIndex - noOfSignalsUsedIndex - 1;
 
                 traceIndex = traceIndex + count + multipleMessurementTraceLenght;
                 overdrivenIndex = overdrivenIndex + count + multipleMessurementTraceLenght;
