@@ -31,8 +31,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
         private readonly StringBuilder itemsWithError = new StringBuilder();
 
         /// <summary>
-        /// Invalid items gathered by FilterConfiguration. This list is never cleared, so entries
-        /// from earlier calls are removed from later clones too.
+        /// Invalid items gathered by FilterConfiguration. The list is cleared at the start of
+        /// each call.
         /// </summary>
         List<IItemLongNameBase> _errorItems = new List<IItemLongNameBase>();
 
@@ -42,7 +42,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
         /// <returns></returns>
         public ILibraryBase getFilteredConfiguration
         {
-            // Each read builds a new filtered clone, and each read also adds to _errorItems.
+            // Each read builds a new filtered clone.
             get { return this.FilterConfiguration(this); }
         }
 
@@ -294,6 +294,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
             // Items are removed from the clone only, so the configuration passed in is not
             // changed.
             ILibraryBase clone = (ILibraryBase)configuration.Clone();
+            this._errorItems.Clear();
 
             foreach (IAntenna item in configuration.Antennas)
             {
@@ -320,7 +321,11 @@ namespace Jalvanor.SRM3006.ObjectModel.Lib_Konfig
                 this.clearConfigFromErrorItems(item);
             }
 
-            // Invalid measurement routines are never collected, so they stay in the clone.
+            foreach (IMeasurementRoutine item in configuration.MeasurementRoutines)
+            {
+                this.clearConfigFromErrorItems(item);
+            }
+
             foreach (IItemLongNameBase item in this._errorItems)
                 clone.RemoveItem(item);
 
