@@ -104,11 +104,11 @@ namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units.AntennaFactorConverter
             }
             else if(from.GetType() == typeof(UnitDezibelOhms) && to.GetType() == typeof(UnitDezibelPerMeter))
             {
-                // This uses the same expression as dB(1/m) to dBOhms, applied to a dBOhms input.
+                // This applies the dBi-to-dB(1/m) formula to the negated dBOhms input.
                 double firstPart = 20 * Math.Log(megaHerzValue, 10);
-                double secondPart = (-value + _AntFactorConst);
+                double secondPart = (value + _AntFactorConst);
 
-                double Answer = -(firstPart + secondPart);
+                double Answer = firstPart + secondPart;
 
                 return Answer;
             }
