@@ -58,8 +58,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units.SoundLevelUnit
         /// <returns></returns>
         private static double GetUnitValueFromBaseValue(double value, ISoundLevelUnit from)
         {
-            // The parameter is the target unit despite its name. A unit not listed here, including
-            // RawValue, yields 0.
+            // The parameter is the target unit despite its name. A unit not listed here yields 0.
             Type fromType = from.GetType();
             double valueInTargetUnit = 0;
 
@@ -69,6 +68,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units.SoundLevelUnit
                 valueInTargetUnit = Math.Sqrt(value);
             else if (fromType == typeof(UnitDezibelA))
                 valueInTargetUnit = SrmUnitConverter.kdB * Math.Log(value);
+            else if (fromType == typeof(UnitRawValue))
+                valueInTargetUnit = value;
 
             return valueInTargetUnit;
         }
