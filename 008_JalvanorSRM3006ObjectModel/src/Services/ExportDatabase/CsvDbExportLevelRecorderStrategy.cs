@@ -204,8 +204,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
 
         /// <summary>
         /// Each row starts with an empty first column, then a value and a noise flag for each
-        /// trace. A trace with no sample at this index contributes only a single separator, not
-        /// two.
+        /// trace. A trace with no sample at this index contributes two separators with empty
+        /// columns.
         /// </summary>
         private string GetTabTraceValueLine(ISubMeasurementLevelRecorder umts, int numberTraces, int traceValIndex)
         {
@@ -216,7 +216,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
             {
                 if (traceValIndex >= traceCollection[j].Count)
                 {
-                    retVal = retVal + _sep;
+                    retVal = retVal + _sep + _sep;
                 }
                 else
                 {
