@@ -1363,10 +1363,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
             for (var i = 0; i < numberTraces; i++)
             {
                 // When a trace has fewer values than this row index, no value is written for it.
-                // Separators are appended instead.
+                // One separator is appended instead, leaving an empty cell.
                 if (traceValIndex >= coll[i].Count)
                 {
-                    result += _sep + _sep + _sep;
+                    result += _sep;
                 }
                 else
                 {
