@@ -1638,12 +1638,11 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
 			strOut = strOut + _sep + coll.CellId[traceValIndex] + _sep + coll.NoOfAntennas[traceValIndex] + _sep + CsvDbImportExportValueConverter.GetYesNoString(coll.IsSelected[traceValIndex]);
 			for (i = 0; i < numberTraces; i++)
 			{
-				// Traces shorter than this row are skipped. The skip writes three separators where
-				// a value writes one, so any later values in the same row land two cells further
-				// right.
+				// Traces shorter than this row are skipped. The skip writes one separator, as a
+				// value does, so later values in the same row stay in their columns.
 				if (traceValIndex >= coll[i].Count)
 				{
-					strOut = strOut + _sep + _sep + _sep;
+					strOut = strOut + _sep;
 					continue;
 				}
 				strOut = strOut + _sep + CsvDbImportExportValueConverter.WriteValue(coll[i][traceValIndex].TraceValue, _provider);
