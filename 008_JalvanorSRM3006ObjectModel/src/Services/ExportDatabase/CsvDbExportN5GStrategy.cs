@@ -2201,7 +2201,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
                 // checked before it is indexed.
                 if (traceValIndex >= trace[i].Count)
                 {
-                    output += _sep + _sep + _sep;
+                    output += _sep;
                 }
                 else
                 {
