@@ -316,13 +316,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
 
             for (int tracecount = 0; tracecount < numberTraces; tracecount++)
             {
-                // A trace with fewer entries gets six separators, the width of the detail columns,
-                // so the columns stay aligned.
+                // A trace with fewer entries adds nothing, as each detail line is a full,
+                // CRLF-terminated line of its own.
                 if (traceValIndex >= tracecollection[tracecount].Count)
                 {
-                    stringOutput = stringOutput + this._sep + this._sep +
-                                   this._sep +
-                                   this._sep + this._sep + this._sep;
                     continue;
                 }
 
@@ -872,10 +869,11 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
 
             for (int tracecount = 0; tracecount < numberTraces; tracecount++)
             {
-                // This checks against the raw Count, not the count without summary entries. A
+                // This checks against the count without the trailing summary entries. A
                 // shorter trace is padded with two separators so the later trace columns stay
                 // aligned.
-                if (traceValIndex >= tracecollection[tracecount].Count)
+                if (traceValIndex >= tracecollection[tracecount].Count -
+                                     (tracecollection.IsOthersValueValid ? 2 : 1))
                 {
                     stringOutput = stringOutput + this._sep + this._sep;
                     continue;
