@@ -346,13 +346,17 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
             var traceValue = string.Empty;
             for (var k = 0; k < numberTraces; k++)
             {
-                // The count check uses the full Count, others and total included, so a short trace
-                // may still print its trailing others or total entries in the last rows.
-                if (traceValIndex >= traceAsValuesColl[k].Count)
+                // The count check leaves out the trailing others and total entries, so a short
+                // trace only prints its regular values.
+                if (traceValIndex >= traceAsValuesColl[k].Count - (traceAsValuesColl.IsOthersValueValid ? 2 : 1))
                 {
-                    // Seven separators keep the columns aligned for a missing trace: the leading
-                    // separator, the four service columns and the two value columns.
-                    traceValue += _sep + _sep + _sep + _sep + _sep + _sep + _sep;
+                    // The separators keep the columns aligned for a missing trace: the leading
+                    // separator and the value columns, plus the four service columns for the first trace.
+                    traceValue += _sep + _sep;
+                    if (0 == k)
+                    {
+                        traceValue += DummySeparators();
+                    }
                 }
                 else
                 {
