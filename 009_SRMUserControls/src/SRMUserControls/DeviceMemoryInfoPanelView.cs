@@ -142,7 +142,7 @@ namespace SRMUserControls
             }
             set
             {
-                if (value == null)
+                if (value != null)
                     _deviceMemoryInfo = value;
             }
         }
