@@ -87,10 +87,11 @@ namespace Jalvanor.SRM3006.Configuration.Views
             ObjectModel.Lib_Konfig.CategoryMeasurementRoutine.Interfaces.IMeasurementRoutine oldItem = _actualItem;
 
             // Anything other than exactly one selected item, including zero or a multi-selection,
-            // clears the view and the current routine. The old routine stays subscribed to
+            // clears the view and the current routine. The old routine is unsubscribed from
             // OnItemChanged here.
             if (e.Items.Count != 1)
             {
+                DeRegisterItem(oldItem);
                 View.ShowItem(null);
                 _actualItem = null;
                 return;
