@@ -61,11 +61,12 @@ namespace Jalvanor.SRM3006.Configuration {
 
             if (e.Items.Count != 0)
             {
+                DeRegisterItem(_actualItem);
                 _actualItem = (IServiceTable)e.Items[0];
             }
-            // _actualItem is set before the event goes through the filter, so the filtered handler
-            // unhooks the new item and not the one shown before. When the selection is empty,
-            // _actualItem keeps the previous table.
+            // _actualItem is set before the event goes through the filter, so the table shown
+            // before is unhooked here and the filtered handler unhooks the new one. When the
+            // selection is empty, _actualItem keeps the previous table.
             _eventFilterCab.HandleOriginalEvent(sender, e);
         }
 
