@@ -299,8 +299,7 @@ namespace Jalvanor.SRM3006.Configuration.Views
             {
                 return false;
             }
-            _presenter.ForceStoringConditionChange(condition, entry, measureTime, numberOfRuns, out errorText);
-            return true;
+            return _presenter.ForceStoringConditionChange(condition, entry, measureTime, numberOfRuns, out errorText);
         }
 
         private void _btnUp_Click(object sender, EventArgs e)
