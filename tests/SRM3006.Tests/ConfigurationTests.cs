@@ -289,13 +289,14 @@ namespace SRM3006.Tests
                 Assert.Equal("GSM", table.LongName);
                 Assert.Equal("GSM", host.Invoke(() => header.Rows[0].Cells[1].Value));
 
-                // confirmed, the setup goes, and so does the routine that is left without a step
+                // confirmed, the setup stays (it only loses its link), its step goes, and so does
+                // the routine that is left without a step
                 string invalid = null;
                 AnswerDialogs(host, confirm => Close(confirm), empty => { invalid = ListedItems(empty, "_lbInvalidItems"); Close(empty); });
                 host.Invoke(() => header.Rows[0].Cells[1].Value = "UMTS");
                 Assert.Equal("UMTS", table.LongName);
                 Assert.Equal("Roof survey", invalid);
-                Assert.Empty(library.Setups);
+                Assert.Equal("Level", library.Setups.Cast<IItemLongNameBase>().Single().LongName);
                 Assert.Empty(library.MeasurementRoutines);
             }
         }
