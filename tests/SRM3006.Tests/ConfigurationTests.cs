@@ -159,6 +159,16 @@ namespace SRM3006.Tests
                 host.Idle();
                 Assert.Equal("0.005 MHz", host.Invoke(() => ZoomMinimum(options)));
                 Assert.Equal(0.005, host.Invoke(() => chart.Axes.Bottom.Minimum), 6);
+
+                // a TE400 shutdown antenna is shown in dBOhm, also after a reset; the antenna
+                // shown next leaves dBOhm, which it does not list
+                SelectItem<IAntenna>(host, workItem, "AntennaListView", "TE400");
+                host.Invoke(() => ProgramHost.Click(options, "_btnDefault"));
+                host.Idle();
+                Assert.Equal("dBOhm", host.Invoke(() => chart.Axes.Left.Title.Caption));
+                SelectItem<IAntenna>(host, workItem, "AntennaListView", "Dipole");
+                Assert.Equal("dB/m", host.Invoke(() => chart.Axes.Left.Title.Caption));
+                Assert.Equal("dB/m", host.Invoke(() => unit.Text));
             }
         }
 
