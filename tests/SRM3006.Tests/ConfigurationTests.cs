@@ -197,6 +197,19 @@ namespace SRM3006.Tests
                 Assert.Equal(55f, added.CalValue);
                 Assert.Equal("dB/m", added.AntennaFactorUnit.ToString());
 
+                // after a point is added, a newly typed frequency stays when the input type changes
+                AnswerDialogs(host, dialog =>
+                {
+                    EnterPoint(dialog, "300", "btnAdd");
+                    Find<TextBox>(dialog, "tbFrequencyValue").Text = "400";
+                    Find<ComboBox>(dialog, "cbInputType").SelectedIndex = 0;
+                    Find<Button>(dialog, "btnEdit").PerformClick();
+                });
+                Press(host, workItem, "_addButton");
+                added = host.Invoke(() => dipole.CalibrationPoints.Cast<IAntennaCalibrationPointEntry>().Last());
+                Assert.Equal(400e6, added.Frequency.Convert(added.FrequencyUnit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz)));
+                Assert.Equal("dBi", added.AntennaFactorUnit.ToString());
+
                 // a TE400 shutdown antenna is shown in dBOhm: the dialog offers the transfer impedance
                 SelectItem<IAntenna>(host, workItem, "AntennaListView", "TE400");
                 AnswerDialogs(host, dialog => { inputType = Find<ComboBox>(dialog, "cbInputType").Text; Close(dialog); });
