@@ -446,7 +446,7 @@ namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
             {
                 IList<ObjectModel.Model.Interfaces.TraceTypes> Measdata = _lte.ResultTypesUsed;
 
-                Int32 counter = 0;
+                Int32 counter = Columnsattributes.Count;
                 Int32 tempcounter = 0;
                 Int32 counterinner = 0;
                 String Primary = String.Empty;
@@ -563,7 +563,7 @@ namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
             {
                 IList<ObjectModel.Model.Interfaces.TraceTypes> measdata = _lteTDD.ResultTypesUsed;
 
-                Int32 counter = 0;
+                Int32 counter = columnsattributes.Count;
                 Int32 tempcounter = 0;
                 Int32 counterinner = 0;
                 String Primary = String.Empty;
