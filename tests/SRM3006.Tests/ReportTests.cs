@@ -64,5 +64,42 @@ namespace SRM3006.Tests
                 Assert.False(File.Exists(Path.Combine(reportDirectory, "logo.png")));
             }
         }
+
+        /// <summary>
+        /// A 5G measurement of two signals with all seven statistics: its table has 17 columns, more
+        /// than a page holds, and a signal count that no split case covers.
+        /// </summary>
+        [Fact]
+        public void D12_ReportOfAWide5GTableHoldsTheTable()
+        {
+            string dir = TestFolders.Create();
+            string report = Path.Combine(dir, "Report.rtf");
+            string file = Path.Combine(dir, "device.txt");
+            List<string> lines = new List<string> { "[device]", "serial = T-5", "[measurement 1]", "storing = MAN", "date = 2024-06-10",
+                "time = 14:02:31", "[dataset 1.1]", "mode = N5G", "unit = DBM", "setup = 3500000000,30000,NORMAL,NUMBER,0,4,0,OFF",
+                "tracecommon = 5,200,5,2,501,8,YES,502,4,NO" };
+            string[] statistics = { "ACT", "AVG", "MAX", "MIN", "MAX_AVG", "MIN_AVG", "STD" };
+            for (int i = 0; i < statistics.Length; i++)
+                lines.Add("trace = " + statistics[i] + ",NO,-60.5,OK,2,SSS0,YES,-58.25,1,-6" + i + ".5,SSSMAX,NO,-59.5,1,-7" + i + ".25");
+            File.WriteAllLines(file, lines);
+            using (DeviceStandIn device = new DeviceStandIn(file))
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                DatabaseFileJobsTests.SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
+                host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckInPanel(list.ItemList.Nodes[0]); });
+                List<string> messages = host.RunAnswering(() => ProgramHost.Click(host.DatabaseMainView, "_btnReportToRtfFile"), wizard =>
+                {
+                    if (!(wizard is ReportWizard)) return;
+                    ProgramHost.Field<Label>(wizard, "_lblSelectedFileName").Text = report;
+                    ProgramHost.Press(wizard, "ID_ButtonNext");
+                    ProgramHost.Press(wizard, "ID_ButtonSave");
+                });
+
+                Assert.Equal(new[] { LanguagePicker.Instance.GetValueForID("ID_ReportText") + " " + report }, messages);
+                string rtf = File.ReadAllText(report);
+                Assert.Contains("61.50", rtf);
+                Assert.Contains("76.25", rtf);
+            }
+        }
     }
 }
