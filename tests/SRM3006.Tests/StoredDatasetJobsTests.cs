@@ -342,6 +342,8 @@ namespace SRM3006.Tests
             Assert.Equal(26.25, JalvanorConverter.ToFloat(-80.74f, 1f, SRMUnit.dBm, SRMUnit.dBµV), 2);
             Assert.Equal(1.0, JalvanorConverter.ToFloat(120f, 1f, SRMUnit.dBµV_per_m, SRMUnit.V_per_m), 4);
             Assert.Equal(46.99, JalvanorConverter.ToFloat(0f, 1f, SRMUnit.dBm, SRMUnit.dBmV), 2);
+            // A small exposure in percent, as the zoom panel shows it: the value itself, not a hundredfold.
+            Assert.Equal("0.005  %", JalvanorConverter.ToLevelLongStringForZoom(0.005f, SRMUnit.Percent));
         }
 
         // ----- the program, the database and the rows -----
