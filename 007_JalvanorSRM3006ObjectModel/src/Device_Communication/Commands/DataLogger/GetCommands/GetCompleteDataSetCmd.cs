@@ -2639,7 +2639,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
                 #endregion single trace
 
                 #region New trace
-                int count = noOfSigUsed*(noOfValues*jump + offsetPerSig);
+                int count = signalTypeIndex - noOfSignalsUsedIndex - 1;
 
                 traceIndex = traceIndex + count + multipleMessurementTraceLenght;
                 overdrivenIndex = overdrivenIndex + count + multipleMessurementTraceLenght;
@@ -2777,7 +2777,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.DataLogger.
                 #endregion single trace
 
                 #region New trace
-                int count = noOfSigUsed * (noOfValues * jump + offsetPerSig);
+                int count = signalTypeIndex - noOfSignalsUsedIndex - 1;
 
                 traceIndex = traceIndex + count + multipleMessurementTraceLenght;
                 overdrivenIndex = overdrivenIndex + count + multipleMessurementTraceLenght;
