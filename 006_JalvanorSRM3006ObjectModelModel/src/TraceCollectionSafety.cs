@@ -40,7 +40,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
                                                               aTraceCollectionSafetyAlritra.SweepTime))
         {
             // Any exception ends construction silently and keeps the traces added so far. If it
-            // happens before the service list is built, ServiceInfoList stays null.
+            // happens before the service list is built, ServiceInfoList stays empty.
+            _serviceInfoList = new List<IServiceInfo>();
             try
             {
                 // Others values are only treated as valid when the sub-measurement was not
