@@ -17,6 +17,8 @@ using Jalvanor.SRM3006.Database.Views.GeneralInfoView;
 using Jalvanor.SRM3006.Infrastructure.Interface;
 using Jalvanor.SRM3006.Infrastructure.Interface.Services;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Common.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Lte.Interfaces;
+using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Safety.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Spectrum.Interfaces;
 using Jalvanor.SRM3006.ObjectModel.Device_Communication;
 using Jalvanor.SRM3006.ObjectModel.Miscellaneous;
@@ -177,7 +179,9 @@ namespace SRM3006.Tests
 
         /// <summary>
         /// The device's reply for a spectrum with two traces is parsed into its sub-measurement;
-        /// a reply with a field too few is refused.
+        /// a reply with a field too few is refused. A condensed safety reply without table
+        /// entries and an LTE reply whose first trace's signals carry 2 and 1 values are read
+        /// whole.
         /// </summary>
         [Fact]
         public void SpectrumReplyIsParsedIntoItsSubMeasurement_AReplyWithAWrongFieldCountIsRefused()
@@ -196,6 +200,17 @@ namespace SRM3006.Tests
                     "trace = MAX,NO : -78 -55.5 -77.75"
                 });
             }
+            lines.AddRange(new[]
+            {
+                "[measurement 3]", "storing = MAN", "date = 2024-06-10", "time = 14:02:31",
+                "[dataset 3.1]", "mode = SAFETY_CONDENSED", "unit = DBM", "setup = YES,AUTO,0,NUMBER,0,4,0,OFF,0,60,CONDENSED,TABLE",
+                "tracecommon = 3,500,3,1,0", "trace = ACT,NO,1.5,OK,0.25,OK,0", "trace = MAX,NO,2.5,OK,0.5,LOW,0",
+                "[measurement 4]", "storing = MAN", "date = 2024-06-10", "time = 14:02:31",
+                "[dataset 4.1]", "mode = LTE", "unit = DBM", "setup = 2140000000,10000000,NUMBER,0,4,0,OFF,0,OFF,NORMAL,SYNC",
+                "tracecommon = 5,200,5,2,101,2,YES,102,1,NO",
+                "trace = ACT,NO,-60.5,OK,2,PSS,YES,-58.25,2,-61.5,-70.25,SSS,NO,-59.5,1,-62",
+                "trace = MAX,YES,-55,LOW,2,PSS,YES,-53,2,-56.5,-65,SSS,NO,-54,2,-57,-66"
+            });
             string file = Path.Combine(TestFolders.Create(), "device.txt");
             File.WriteAllLines(file, lines);
             using (DeviceStandIn device = new DeviceStandIn(file))
@@ -218,6 +233,12 @@ namespace SRM3006.Tests
                 Assert.Equal(1000000000.0, spectrum.FrequencyMax);
                 Assert.Equal(new[] { -81.5f, -60.25f, -79f }, spectrum.TraceCollection.GetTrace(TraceType.Act).TraceValues.Select(v => v.TraceBaseValue));
                 Assert.Equal(new[] { -78f, -55.5f, -77.75f }, spectrum.TraceCollection.GetTrace(TraceType.Max).TraceValues.Select(v => v.TraceBaseValue));
+
+                ISubMeasurementSafety_ConAlritra safety = (ISubMeasurementSafety_ConAlritra)measurements[2].GetSubmeasurement(1);
+                Assert.Equal(new[] { 1.5f, 2.5f }, safety.TraceCollection.Traces.Select(t => t.TotalValue));
+                ISubMeasurementLteAlritra lte = (ISubMeasurementLteAlritra)measurements[3].GetSubmeasurement(1);
+                Assert.Equal(new[] { -61.5f, -70.25f, -62f, -56.5f, -65f, -57f, -66f },
+                    lte.TraceCollection.Traces.SelectMany(t => t.TraceValues).Select(v => v.TraceBaseValue));
             }
         }
 
