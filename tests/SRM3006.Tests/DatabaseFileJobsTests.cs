@@ -196,6 +196,11 @@ namespace SRM3006.Tests
                         "trace = AVG,NO,-61,OK,2,RS_0,YES,-59,1,-62.5,RS_SUM,YES,-57,1,-60" },
                 new[] { "N5G", "setup = 3500000000,30000,NORMAL,NUMBER,0,4,0,OFF", "tracecommon = 5,200,5,2,501,8,YES,502,4,NO",
                         "trace = ACT,NO,-60.5,OK,2,SSS0,YES,-58.25,2,-61.5,-70.25,SSSMAX,NO,-59.5,2,-62,-71.5" },
+                // a signal with fewer values than the next one: the later values stay in their columns
+                new[] { "LTE", "setup = 2140000000,10000000,NUMBER,0,4,0,OFF,0,OFF,NORMAL,SYNC", "tracecommon = 5,200,5,2,101,2,YES,102,1,NO",
+                        "trace = ACT,NO,-60.5,OK,2,PSS,YES,-58.25,1,-61.5,SSS,NO,-59.5,2,-62,-71.5" },
+                new[] { "N5G", "setup = 3500000000,30000,NORMAL,NUMBER,0,4,0,OFF", "tracecommon = 5,200,5,2,501,8,YES,502,4,NO",
+                        "trace = ACT,NO,-60.5,OK,2,SSS0,YES,-58.25,1,-61.5,SSSMAX,NO,-59.5,2,-62,-71.5" },
             };
             for (int index = 1; index <= datasets.Length; index++)
             {
