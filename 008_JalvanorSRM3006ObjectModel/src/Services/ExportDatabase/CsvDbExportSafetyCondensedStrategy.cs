@@ -870,12 +870,14 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ExportDatabase
             for (int tracecount = 0; tracecount < numberTraces; tracecount++)
             {
                 // This checks against the count without the trailing summary entries. A
-                // shorter trace is padded with two separators so the later trace columns stay
-                // aligned.
+                // shorter trace is padded with two separators, the first trace with one more for
+                // its group name column, so the later trace columns stay aligned.
                 if (traceValIndex >= tracecollection[tracecount].Count -
                                      (tracecollection.IsOthersValueValid ? 2 : 1))
                 {
                     stringOutput = stringOutput + this._sep + this._sep;
+                    if (tracecount == 0)
+                        stringOutput += this.DummySeparators();
                     continue;
                 }
 
