@@ -452,11 +452,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
                 if (JalvanorConverter.IsLog(_objectModelInstance.ViewOptions.ResultUnitLevel))
                 {
                     // Log result unit: Ymin becomes Ymax divided by 100, so Ymax 200 gives Ymin 2.
-                    Ymin = JalvanorConverter.ToFloat(Ymax / 100, 1, displayLevelUnit, resultLevelUnit);              // 100mal Faktor = 40 dB
+                    Ymin = Ymax / 100;              // 100mal Faktor = 40 dB
                 }
                 else
                 {
-                    Ymin = JalvanorConverter.ToFloat(Ymax - 100, 1, displayLevelUnit, resultLevelUnit);              // 100mal Faktor = 40 dB
+                    Ymin = Ymax - 100;              // 100mal Faktor = 40 dB
                 }
             }
             // und genau den Fall wie die CE_Adapter_RBW.exe macht : zwirschen 0.0 und 0.0, kommt er hier rein
