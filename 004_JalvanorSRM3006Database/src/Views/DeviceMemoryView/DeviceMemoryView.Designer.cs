@@ -43,6 +43,7 @@ using IDeviceMemory = Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfa
 
         protected override void Dispose(bool disposing) {
             if (disposing) {
+                SRMUserSettings.Instance.FormatSettingsChanged -= new EventHandler(Instance_FormatSettingsChanged);
                 if (_presenter != null && _presenter.WorkItem != null) {
                     _presenter.WorkItem.Items.Remove(this);
                 }
