@@ -123,10 +123,11 @@ namespace SRM3006.Tests
         {
             string dir = TestFolders.Create();
             string zip = Path.Combine(dir, "Backup.zip");
-            Func<Action<Form>> backup = () => Wizard("ExportDbZipToCsvView", form =>
+            string other = Path.Combine(dir, "Other.zip");
+            Func<string, Action<Form>> backup = file => Wizard("ExportDbZipToCsvView", form =>
             {
                 Field<RadioButton>(form, "_rbCheckedDatasets").Checked = true;
-                Field<Label>(form, "_lblSelectedFileName").Text = zip;   // as the save dialog sets it
+                Field<Label>(form, "_lblSelectedFileName").Text = file;   // as the save dialog sets it
                 ProgramHost.Press(form, "ID_ButtonSave");
             });
             using (DeviceStandIn device = new DeviceStandIn())
@@ -134,26 +135,32 @@ namespace SRM3006.Tests
             {
                 SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
                 List<string> saved = Datasets(host);
-                Assert.StartsWith(Text("ID_msgNoDatasetSelected1a"), host.RunAnswering(() => host.Execute("ZipExportDb"), backup()).Single());
+                Assert.StartsWith(Text("ID_msgNoDatasetSelected1a"), host.RunAnswering(() => host.Execute("ZipExportDb"), backup(zip)).Single());
                 Assert.False(File.Exists(zip));
 
                 host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckInPanel(list.ItemList.Nodes[1]); list.CheckInPanel(list.ItemList.Nodes[2]); });
-                Assert.Equal(new[] { Text("ID_BackupSuccess") }, host.RunAnswering(() => host.Execute("ZipExportDb"), backup()));
+                Assert.Equal(new[] { Text("ID_BackupSuccess") }, host.RunAnswering(() => host.Execute("ZipExportDb"), backup(zip)));
                 using (ZipFile file = new ZipFile(zip))
                 {
                     Assert.Equal(new[] { "A.srmdb", "AData/2_0.wav", "AData/2_1_0.srmds", "AData/S3_1_0.srmds" },
                                  file.Cast<ZipEntry>().Select(e => e.Name.Replace('\\', '/')).OrderBy(n => n, StringComparer.Ordinal));
                 }
+                host.Invoke(() => host.DatabaseListView("ViewDatabase").CheckInPanel(host.DatabaseListView("ViewDatabase").ItemList.Nodes[0]));
+                Assert.Equal(new[] { Text("ID_BackupSuccess") }, host.RunAnswering(() => host.Execute("ZipExportDb"), backup(other)));
 
                 NewDatabase(host, Path.Combine(dir, "B.srmdb"));
                 string unpacked = null;
+                Action<Form, string> open = (form, archive) =>
+                {
+                    Field<Label>(form, "_lblSelectedFolderName").Text = archive;   // as the open dialog sets it
+                    form.GetType().GetMethod("CheckNextButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                    ProgramHost.Press(form, "ID_ButtonNext");
+                };
                 Assert.Empty(host.RunAnswering(() => host.Execute("ZipImportDb"), Wizard("ImportZipToDbView",
-                    form =>
-                    {
-                        Field<Label>(form, "_lblSelectedFolderName").Text = zip;   // as the open dialog sets it
-                        form.GetType().GetMethod("CheckNextButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                        ProgramHost.Press(form, "ID_ButtonNext");
-                    },
+                    form => open(form, other),
+                    // back, and another archive chosen: only its rows are listed and restored
+                    form => ProgramHost.Press(form, "ID_ButtonBack"),
+                    form => open(form, zip),
                     form =>
                     {
                         unpacked = Field<string>(form, "_zipImportDbDir");
