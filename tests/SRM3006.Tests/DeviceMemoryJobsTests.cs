@@ -175,6 +175,31 @@ namespace SRM3006.Tests
                 }, host.Invoke(() => host.DatabaseListView("ViewDatabase").ItemList.Nodes.Cast<Node>().Select(n => string.Join("|",
                     n.Cells[0].Text, n.Cells[1].Text, n.Cells[2].Text, n.Cells[5].Text, n.Nodes.Count)).ToArray()));
             }
+
+            // A measurement that the device sends with a field too few is reported as not read,
+            // also when a screenshot is read with it.
+            string file = Path.Combine(Path.GetDirectoryName(database), "device.txt");
+            File.WriteAllLines(file, new[]
+            {
+                "[device]", "serial = T-3", "[measurement 1]", "storing = MAN", "date = 2024-06-10", "time = 14:02:31",
+                "[dataset 1.1]", "mode = SPECTRUM", "unit = DBM", "setup = 900000000,1000000000,1000000,OFF,0,NUMBER,0,5,-20",
+                "tracecommon = 12,80,5,1,50000000", "trace = ACT,NO : -81.5 -60.25 -79",
+                "[screenshot 2]", "type = SPECTRUM", "storing = MAN", "date = 2024-06-10", "time = 14:05:00",
+                "image = " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example", "screen4.bmp")
+            });
+            using (DeviceStandIn device = new DeviceStandIn(file))
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                device.UseInProgram();
+                host.Execute("ShowDatabase");
+                ChooseLan(host);
+                host.Run(() => host.RootWorkItem.Commands["NewDatabase"].Execute(), dialog => ProgramHost.AnswerFileDialog(dialog, Path.ChangeExtension(file, ".srmdb")));
+                ReadDeviceMemory(host);
+                Assert.Empty(Select(host, 1, -1));
+                host.Invoke(() => ProgramHost.Click(host.DatabaseMainView, "_btnSelectAll"));
+                Assert.Contains(Act(host, () => ProgramHost.Click(host.DatabaseMainView, "_btnSaveToDatabase")),
+                    m => m.StartsWith("Reading the datasets failed: Not all datasets could be read from the device."));
+            }
         }
 
         /// <summary>
