@@ -115,6 +115,34 @@ namespace SRM3006.Tests
                 NewDatabase(host, Path.Combine(dir, "B.srmdb"));
                 ImportCsv(host, file, true);
                 Assert.Equal(saved.Take(3), Datasets(host));
+
+                // an existing file picked in the save dialog stays when the wizard is cancelled; the
+                // export replaces it
+                string picked = Path.Combine(dir, "Picked.csv");
+                File.WriteAllText(picked, "kept");
+                host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckAllItems(); list.SetFocus(true); });
+                foreach (string button in new[] { "ID_ButtonCancel", "ID_ButtonSave" })
+                {
+                    bool typed = false;
+                    host.RunAnswering(() => Click(host, "_btnExportToFile"), form =>
+                    {
+                        if (form.GetType().Name == "MessageBoxForm")
+                            ProgramHost.All<Button>(form).First(b => b.Text == "OK").PerformClick();   // replace it?
+                        else if (form.GetType().Name != "ExportDbToCsvView")
+                        {
+                            if (!typed) form.BeginInvoke(new Action(() => ProgramHost.AnswerFileDialog(form, picked)));
+                            typed = true;
+                        }
+                        else if (Field<Label>(form, "_lblSelectedFolderName").Text == picked)
+                            ProgramHost.Press(form, button);
+                        else if (!Field<RadioButton>(form, "radioButton6").Checked)
+                        {
+                            Field<RadioButton>(form, "radioButton6").Checked = true;
+                            form.BeginInvoke(new Action(() => ProgramHost.Click(form, "_btnBrowseFile")));
+                        }
+                    });
+                    Assert.Equal(button == "ID_ButtonCancel", File.ReadAllText(picked).StartsWith("kept"));
+                }
             }
         }
 
