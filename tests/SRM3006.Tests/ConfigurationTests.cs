@@ -159,6 +159,16 @@ namespace SRM3006.Tests
                 host.Idle();
                 Assert.Equal("0.005 MHz", host.Invoke(() => ZoomMinimum(options)));
                 Assert.Equal(0.005, host.Invoke(() => chart.Axes.Bottom.Minimum), 6);
+
+                // a TE400 shutdown antenna is shown in dBOhm, also after a reset; the antenna
+                // shown next leaves dBOhm, which it does not list
+                SelectItem<IAntenna>(host, workItem, "AntennaListView", "TE400");
+                host.Invoke(() => ProgramHost.Click(options, "_btnDefault"));
+                host.Idle();
+                Assert.Equal("dBOhm", host.Invoke(() => chart.Axes.Left.Title.Caption));
+                SelectItem<IAntenna>(host, workItem, "AntennaListView", "Dipole");
+                Assert.Equal("dB/m", host.Invoke(() => chart.Axes.Left.Title.Caption));
+                Assert.Equal("dB/m", host.Invoke(() => unit.Text));
             }
         }
 
@@ -186,6 +196,19 @@ namespace SRM3006.Tests
                 Assert.Equal(200e6, added.Frequency.Convert(added.FrequencyUnit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz)));
                 Assert.Equal(55f, added.CalValue);
                 Assert.Equal("dB/m", added.AntennaFactorUnit.ToString());
+
+                // after a point is added, a newly typed frequency stays when the input type changes
+                AnswerDialogs(host, dialog =>
+                {
+                    EnterPoint(dialog, "300", "btnAdd");
+                    Find<TextBox>(dialog, "tbFrequencyValue").Text = "400";
+                    Find<ComboBox>(dialog, "cbInputType").SelectedIndex = 0;
+                    Find<Button>(dialog, "btnEdit").PerformClick();
+                });
+                Press(host, workItem, "_addButton");
+                added = host.Invoke(() => dipole.CalibrationPoints.Cast<IAntennaCalibrationPointEntry>().Last());
+                Assert.Equal(400e6, added.Frequency.Convert(added.FrequencyUnit, UnitFlyweightFactory.Instance.GetCombinedSIUnit(CombinedSIUnitKeys.Hertz)));
+                Assert.Equal("dBi", added.AntennaFactorUnit.ToString());
 
                 // a TE400 shutdown antenna is shown in dBOhm: the dialog offers the transfer impedance
                 SelectItem<IAntenna>(host, workItem, "AntennaListView", "TE400");
@@ -289,13 +312,14 @@ namespace SRM3006.Tests
                 Assert.Equal("GSM", table.LongName);
                 Assert.Equal("GSM", host.Invoke(() => header.Rows[0].Cells[1].Value));
 
-                // confirmed, the setup goes, and so does the routine that is left without a step
+                // confirmed, the setup stays (it only loses its link), its step goes, and so does
+                // the routine that is left without a step
                 string invalid = null;
                 AnswerDialogs(host, confirm => Close(confirm), empty => { invalid = ListedItems(empty, "_lbInvalidItems"); Close(empty); });
                 host.Invoke(() => header.Rows[0].Cells[1].Value = "UMTS");
                 Assert.Equal("UMTS", table.LongName);
                 Assert.Equal("Roof survey", invalid);
-                Assert.Empty(library.Setups);
+                Assert.Equal("Level", library.Setups.Cast<IItemLongNameBase>().Single().LongName);
                 Assert.Empty(library.MeasurementRoutines);
             }
         }

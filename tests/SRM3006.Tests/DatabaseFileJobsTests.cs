@@ -115,6 +115,34 @@ namespace SRM3006.Tests
                 NewDatabase(host, Path.Combine(dir, "B.srmdb"));
                 ImportCsv(host, file, true);
                 Assert.Equal(saved.Take(3), Datasets(host));
+
+                // an existing file picked in the save dialog stays when the wizard is cancelled; the
+                // export replaces it
+                string picked = Path.Combine(dir, "Picked.csv");
+                File.WriteAllText(picked, "kept");
+                host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckAllItems(); list.SetFocus(true); });
+                foreach (string button in new[] { "ID_ButtonCancel", "ID_ButtonSave" })
+                {
+                    bool typed = false;
+                    host.RunAnswering(() => Click(host, "_btnExportToFile"), form =>
+                    {
+                        if (form.GetType().Name == "MessageBoxForm")
+                            ProgramHost.All<Button>(form).First(b => b.Text == "OK").PerformClick();   // replace it?
+                        else if (form.GetType().Name != "ExportDbToCsvView")
+                        {
+                            if (!typed) form.BeginInvoke(new Action(() => ProgramHost.AnswerFileDialog(form, picked)));
+                            typed = true;
+                        }
+                        else if (Field<Label>(form, "_lblSelectedFolderName").Text == picked)
+                            ProgramHost.Press(form, button);
+                        else if (!Field<RadioButton>(form, "radioButton6").Checked)
+                        {
+                            Field<RadioButton>(form, "radioButton6").Checked = true;
+                            form.BeginInvoke(new Action(() => ProgramHost.Click(form, "_btnBrowseFile")));
+                        }
+                    });
+                    Assert.Equal(button == "ID_ButtonCancel", File.ReadAllText(picked).StartsWith("kept"));
+                }
             }
         }
 
@@ -123,10 +151,11 @@ namespace SRM3006.Tests
         {
             string dir = TestFolders.Create();
             string zip = Path.Combine(dir, "Backup.zip");
-            Func<Action<Form>> backup = () => Wizard("ExportDbZipToCsvView", form =>
+            string other = Path.Combine(dir, "Other.zip");
+            Func<string, Action<Form>> backup = file => Wizard("ExportDbZipToCsvView", form =>
             {
                 Field<RadioButton>(form, "_rbCheckedDatasets").Checked = true;
-                Field<Label>(form, "_lblSelectedFileName").Text = zip;   // as the save dialog sets it
+                Field<Label>(form, "_lblSelectedFileName").Text = file;   // as the save dialog sets it
                 ProgramHost.Press(form, "ID_ButtonSave");
             });
             using (DeviceStandIn device = new DeviceStandIn())
@@ -134,26 +163,32 @@ namespace SRM3006.Tests
             {
                 SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
                 List<string> saved = Datasets(host);
-                Assert.StartsWith(Text("ID_msgNoDatasetSelected1a"), host.RunAnswering(() => host.Execute("ZipExportDb"), backup()).Single());
+                Assert.StartsWith(Text("ID_msgNoDatasetSelected1a"), host.RunAnswering(() => host.Execute("ZipExportDb"), backup(zip)).Single());
                 Assert.False(File.Exists(zip));
 
                 host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckInPanel(list.ItemList.Nodes[1]); list.CheckInPanel(list.ItemList.Nodes[2]); });
-                Assert.Equal(new[] { Text("ID_BackupSuccess") }, host.RunAnswering(() => host.Execute("ZipExportDb"), backup()));
+                Assert.Equal(new[] { Text("ID_BackupSuccess") }, host.RunAnswering(() => host.Execute("ZipExportDb"), backup(zip)));
                 using (ZipFile file = new ZipFile(zip))
                 {
                     Assert.Equal(new[] { "A.srmdb", "AData/2_0.wav", "AData/2_1_0.srmds", "AData/S3_1_0.srmds" },
                                  file.Cast<ZipEntry>().Select(e => e.Name.Replace('\\', '/')).OrderBy(n => n, StringComparer.Ordinal));
                 }
+                host.Invoke(() => host.DatabaseListView("ViewDatabase").CheckInPanel(host.DatabaseListView("ViewDatabase").ItemList.Nodes[0]));
+                Assert.Equal(new[] { Text("ID_BackupSuccess") }, host.RunAnswering(() => host.Execute("ZipExportDb"), backup(other)));
 
                 NewDatabase(host, Path.Combine(dir, "B.srmdb"));
                 string unpacked = null;
+                Action<Form, string> open = (form, archive) =>
+                {
+                    Field<Label>(form, "_lblSelectedFolderName").Text = archive;   // as the open dialog sets it
+                    form.GetType().GetMethod("CheckNextButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                    ProgramHost.Press(form, "ID_ButtonNext");
+                };
                 Assert.Empty(host.RunAnswering(() => host.Execute("ZipImportDb"), Wizard("ImportZipToDbView",
-                    form =>
-                    {
-                        Field<Label>(form, "_lblSelectedFolderName").Text = zip;   // as the open dialog sets it
-                        form.GetType().GetMethod("CheckNextButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                        ProgramHost.Press(form, "ID_ButtonNext");
-                    },
+                    form => open(form, other),
+                    // back, and another archive chosen: only its rows are listed and restored
+                    form => ProgramHost.Press(form, "ID_ButtonBack"),
+                    form => open(form, zip),
                     form =>
                     {
                         unpacked = Field<string>(form, "_zipImportDbDir");
@@ -196,6 +231,11 @@ namespace SRM3006.Tests
                         "trace = AVG,NO,-61,OK,2,RS_0,YES,-59,1,-62.5,RS_SUM,YES,-57,1,-60" },
                 new[] { "N5G", "setup = 3500000000,30000,NORMAL,NUMBER,0,4,0,OFF", "tracecommon = 5,200,5,2,501,8,YES,502,4,NO",
                         "trace = ACT,NO,-60.5,OK,2,SSS0,YES,-58.25,2,-61.5,-70.25,SSSMAX,NO,-59.5,2,-62,-71.5" },
+                // a signal with fewer values than the next one: the later values stay in their columns
+                new[] { "LTE", "setup = 2140000000,10000000,NUMBER,0,4,0,OFF,0,OFF,NORMAL,SYNC", "tracecommon = 5,200,5,2,101,2,YES,102,1,NO",
+                        "trace = ACT,NO,-60.5,OK,2,PSS,YES,-58.25,1,-61.5,SSS,NO,-59.5,2,-62,-71.5" },
+                new[] { "N5G", "setup = 3500000000,30000,NORMAL,NUMBER,0,4,0,OFF", "tracecommon = 5,200,5,2,501,8,YES,502,4,NO",
+                        "trace = ACT,NO,-60.5,OK,2,SSS0,YES,-58.25,1,-61.5,SSSMAX,NO,-59.5,2,-62,-71.5" },
             };
             for (int index = 1; index <= datasets.Length; index++)
             {

@@ -436,13 +436,13 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
                 {
                     // Log result unit: the upper limit becomes Ymin times 100. Per the existing
                     // note this factor is 40 dB, so Ymin 2 gives Ymax 200.
-                    Ymax = JalvanorConverter.ToFloat(Ymin * 100, 1, displayLevelUnit, resultLevelUnit);              // 100mal Faktor = 40 dB
+                    Ymax = Ymin * 100;              // 100mal Faktor = 40 dB
                 }
                 else
                 {
-                    // Linear result unit: 100 is added, so Ymin 2 gives Ymax 102 before the unit
-                    // conversion.
-                    Ymax = JalvanorConverter.ToFloat(Ymin + 100, 1, displayLevelUnit, resultLevelUnit);              // 100mal Faktor = 40 dB
+                    // Linear result unit: 100 is added, so Ymin 2 gives Ymax 102, both in the
+                    // result unit.
+                    Ymax = Ymin + 100;              // 100mal Faktor = 40 dB
                 }
             }
             // Mirror of the Ymin rule. When only the upper limit was changed and it is at or below
@@ -452,11 +452,11 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseDataOptionViews.OptionAccess
                 if (JalvanorConverter.IsLog(_objectModelInstance.ViewOptions.ResultUnitLevel))
                 {
                     // Log result unit: Ymin becomes Ymax divided by 100, so Ymax 200 gives Ymin 2.
-                    Ymin = JalvanorConverter.ToFloat(Ymax / 100, 1, displayLevelUnit, resultLevelUnit);              // 100mal Faktor = 40 dB
+                    Ymin = Ymax / 100;              // 100mal Faktor = 40 dB
                 }
                 else
                 {
-                    Ymin = JalvanorConverter.ToFloat(Ymax - 100, 1, displayLevelUnit, resultLevelUnit);              // 100mal Faktor = 40 dB
+                    Ymin = Ymax - 100;              // 100mal Faktor = 40 dB
                 }
             }
             // und genau den Fall wie die CE_Adapter_RBW.exe macht : zwirschen 0.0 und 0.0, kommt er hier rein
