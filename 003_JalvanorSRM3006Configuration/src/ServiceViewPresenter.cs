@@ -146,7 +146,7 @@ namespace Jalvanor.SRM3006.Configuration {
                 return false;
             }
 
-            if (!CategoryPresenterHelper.IsLongnameEmpty(value, out errorText))
+            if (!CategoryPresenterHelper.IsLongnameGiven(value, out errorText))
             {
                 return false;
             }
@@ -171,7 +171,7 @@ namespace Jalvanor.SRM3006.Configuration {
                 return false;
             }
 
-            if (!CategoryPresenterHelper.IsShortnameEmpty(value, out errorText))
+            if (!CategoryPresenterHelper.IsShortnameGiven(value, out errorText))
                 return false;
 
             if (!_actualItem.TrySetShortName(value))

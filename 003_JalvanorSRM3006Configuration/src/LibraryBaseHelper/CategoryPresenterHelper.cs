@@ -43,7 +43,7 @@ namespace Jalvanor.SRM3006.Configuration.LibraryBaseHelper
         /// <summary>
         /// true when the long name holds more than blanks
         /// </summary>
-        internal static bool IsLongnameEmpty(string value, out string errorText)
+        internal static bool IsLongnameGiven(string value, out string errorText)
         {
             return IsNameGiven(value, "ID_LongnameEmpty", out errorText);
         }
@@ -51,7 +51,7 @@ namespace Jalvanor.SRM3006.Configuration.LibraryBaseHelper
         /// <summary>
         /// true when the short name holds more than blanks
         /// </summary>
-        internal static bool IsShortnameEmpty(string value, out string errorText)
+        internal static bool IsShortnameGiven(string value, out string errorText)
         {
             return IsNameGiven(value, "ID_ShortnameEmpty", out errorText);
         }

@@ -167,9 +167,9 @@ namespace Jalvanor.SRM3006.Configuration.Views
             {
                 return false;
             }
-            // IsLongnameEmpty returns true when the name is acceptable; when it fails, its error
+            // IsLongnameGiven returns true when the name is acceptable; when it fails, its error
             // text is passed on.
-            if (!Jalvanor.SRM3006.Configuration.LibraryBaseHelper.CategoryPresenterHelper.IsLongnameEmpty(value, out errorText))
+            if (!Jalvanor.SRM3006.Configuration.LibraryBaseHelper.CategoryPresenterHelper.IsLongnameGiven(value, out errorText))
             {
                 return false;
             }
