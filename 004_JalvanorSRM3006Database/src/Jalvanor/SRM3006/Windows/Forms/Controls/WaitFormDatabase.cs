@@ -28,7 +28,7 @@ namespace Jalvanor.SRM3006.Windows.Forms.Controls
     #region private Constants
 
     /// <summary>
-    /// Thirty spokes at 12 degrees each (tmpMultiple) make exactly one full circle, since 30 * 12 =
+    /// Thirty spokes at 12 degrees each (degreesPerSpoke) make exactly one full circle, since 30 * 12 =
     /// 360.
     /// </summary>
     private const Int32 Ticks = 30;
@@ -273,13 +273,13 @@ namespace Jalvanor.SRM3006.Windows.Forms.Controls
         // the indicator appear to rotate.
         _actualTick = (_actualTick + 1) % Ticks;
         int counter = 0;
-        const int tmpMultiple = 12;
-        const int tmpR = 8;
+        const int degreesPerSpoke = 12;
+        const int alphaStep = 8;
         for (int i = _actualTick; i < _actualTick + Ticks; i++)
           {
           // Alpha rises from 0 to 29 * 8 = 232 across the spokes, so the % 255 never wraps within
           // 30 spokes. The first spoke drawn is fully transparent.
-          DrawLine( graphics, GetCoordinate( new PointF( pictureBox1.Size.Height / 2, pictureBox1.Size.Width / 2 ), InnerCircleRadius, i * tmpMultiple ), GetCoordinate( new PointF( pictureBox1.Size.Height / 2, pictureBox1.Size.Width / 2 ), OuterCircleRadius, i * tmpMultiple ), Color.FromArgb( (counter * tmpR) % 255, AnimationColor ), width: 5 );
+          DrawLine( graphics, GetCoordinate( new PointF( pictureBox1.Size.Height / 2, pictureBox1.Size.Width / 2 ), InnerCircleRadius, i * degreesPerSpoke ), GetCoordinate( new PointF( pictureBox1.Size.Height / 2, pictureBox1.Size.Width / 2 ), OuterCircleRadius, i * degreesPerSpoke ), Color.FromArgb( (counter * alphaStep) % 255, AnimationColor ), width: 5 );
           counter++;
           }
 
