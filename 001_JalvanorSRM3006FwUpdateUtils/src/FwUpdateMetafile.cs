@@ -86,51 +86,51 @@ namespace Jalvanor.SRM3006.FwUpdateUtils
             if (!string.IsNullOrEmpty(aDeviceModel))
             {
                 byte[] byteDeviceModel = System.Text.Encoding.ASCII.GetBytes(aDeviceModel);
-                msHashSource.Write(byteDeviceModel, 0, Convert.ToInt32(byteDeviceModel.Length));
+                msHashSource.Write(byteDeviceModel, 0, byteDeviceModel.Length);
             }
 
             // A path that ends in a separator has no file name and is skipped, like an empty path.
             if (!String.IsNullOrEmpty(aFirmwarePath) && !string.IsNullOrEmpty(Path.GetFileName(aFirmwarePath)))
             {
                 byte[] byteFwFile = File.ReadAllBytes(aFirmwarePath);
-                msHashSource.Write(byteFwFile, 0, Convert.ToInt32(byteFwFile.Length));
+                msHashSource.Write(byteFwFile, 0, byteFwFile.Length);
 
                 // The version is hashed only when its file is present.
                 if (!string.IsNullOrEmpty(aFirmwareVersion))
                 {
                     byte[] byteFwVersion = System.Text.Encoding.ASCII.GetBytes(aFirmwareVersion);
-                    msHashSource.Write(byteFwVersion, 0, Convert.ToInt32(byteFwVersion.Length));
+                    msHashSource.Write(byteFwVersion, 0, byteFwVersion.Length);
                 }
             }
 
             if (!String.IsNullOrEmpty(aBootloaderPath) && !string.IsNullOrEmpty(Path.GetFileName(aBootloaderPath)))
             {
                 byte[] byteBlFile = File.ReadAllBytes(aBootloaderPath);
-                msHashSource.Write(byteBlFile, 0, Convert.ToInt32(byteBlFile.Length));
+                msHashSource.Write(byteBlFile, 0, byteBlFile.Length);
 
                 if (!string.IsNullOrEmpty(aBootloaderVersion))
                 {
                     byte[] byteBlVersion = System.Text.Encoding.ASCII.GetBytes(aBootloaderVersion);
-                    msHashSource.Write(byteBlVersion, 0, Convert.ToInt32(byteBlVersion.Length));
+                    msHashSource.Write(byteBlVersion, 0, byteBlVersion.Length);
                 }
             }
 
             if (!String.IsNullOrEmpty(aReadMePath) && !string.IsNullOrEmpty(Path.GetFileName(aReadMePath)))
             {
                 byte[] byteReadmeFile = File.ReadAllBytes(aReadMePath);
-                msHashSource.Write(byteReadmeFile, 0, Convert.ToInt32(byteReadmeFile.Length));
+                msHashSource.Write(byteReadmeFile, 0, byteReadmeFile.Length);
             }
 
             if (!string.IsNullOrEmpty(aMinToolsVersion))
             {
                 byte[] byteToolsVersion = System.Text.Encoding.ASCII.GetBytes(aMinToolsVersion);
-                msHashSource.Write(byteToolsVersion, 0, Convert.ToInt32(byteToolsVersion.Length));
+                msHashSource.Write(byteToolsVersion, 0, byteToolsVersion.Length);
             }
 
             if (!string.IsNullOrEmpty(aMinTsVersion))
             {
                 byte[] byteTsVersion = System.Text.Encoding.ASCII.GetBytes(aMinTsVersion);
-                msHashSource.Write(byteTsVersion, 0, Convert.ToInt32(byteTsVersion.Length));
+                msHashSource.Write(byteTsVersion, 0, byteTsVersion.Length);
             }
 
             msHashSource.Close();

@@ -753,7 +753,7 @@ namespace Jalvanor.SRM3006.Database.Services
                 // ulIndexToCmp itself.
                 if ((_arfsource[c] < rfValToCmp) &&
                     (_arfsource[c] > temprfOutVal) &&
-                    (Math.Abs(lIndexToCmp - (Int32)c) != 0))
+                    (Math.Abs(lIndexToCmp - c) != 0))
 		        {
 			        // if value valid take, save it
 			        blValFound = true;
@@ -827,7 +827,7 @@ namespace Jalvanor.SRM3006.Database.Services
                 // ulIndexToCmp.
                 if ((_arfsource[c] > rfValToCmp) &&
                     (_arfsource[c] < temprfOutVal) &&
-                    (Math.Abs(lIndexToCmp - (Int32)c) != 0))
+                    (Math.Abs(lIndexToCmp - c) != 0))
 		        {
 			        // if value valid take, save it
 			        blValFound = true;

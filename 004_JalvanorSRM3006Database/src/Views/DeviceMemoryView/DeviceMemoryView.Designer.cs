@@ -368,7 +368,7 @@ using IDeviceMemory = Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfa
                 }
                 else {
                     if (singleSubMeasurement != null) {
-                        measurementFrame = new MeasurementFrame((ISubMeasurementAlritra)singleSubMeasurement, 0, true);
+                        measurementFrame = new MeasurementFrame(singleSubMeasurement, 0, true);
                     }
                 }
 
@@ -494,7 +494,7 @@ using IDeviceMemory = Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Interfa
                         else {
                             for (int i = 0; i < node.Nodes.Count; i++) {
                                 Node subNode = node.Nodes[i];
-                                ISubMeasurementAlritra subMeasurement = (ISubMeasurementAlritra)((IMeasurementNewAlritra)subNode.Tag).SubMeasurementsAlritra[i];
+                                ISubMeasurementAlritra subMeasurement = ((IMeasurementNewAlritra)subNode.Tag).SubMeasurementsAlritra[i];
                                 if (subMeasurement.Info.Subindex == aMeasurement.Info.Subindex) {
                                     SetItemTreeNodeElements(subMeasurement, measurement, Color.Red);
                                     break;

@@ -112,7 +112,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph
     /// </summary>
     public float Yvalue(float aMeasuredValue)
     {
-      return Convert.ToSingle(aMeasuredValue);
+      return aMeasuredValue;
     }
 
     public String Format

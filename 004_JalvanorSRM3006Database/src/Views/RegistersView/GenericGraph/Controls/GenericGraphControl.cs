@@ -591,7 +591,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
 
                                     foreach (float temp in traceVirtAsFloat)
                                     {
-                                        var mVal = (float)temp;
+                                        var mVal = temp;
                                         _bars[traceAttributes.TraceType].Add(Convert.ToDouble(i), mVal, _genericGraphData.AxisLabel(i));
                                         i++;
                                     }
@@ -621,7 +621,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericGraph.Controls
                                     float item;
                                     foreach (var temp in traceVirtAsFloat)
                                     {
-                                        item = (float)temp;
+                                        item = temp;
                                         valueList.Add(item);
                                     }
                                     // In line mode the values are added as one list, so each
