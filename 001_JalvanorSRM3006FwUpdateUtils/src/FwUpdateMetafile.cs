@@ -136,8 +136,7 @@ namespace Jalvanor.SRM3006.FwUpdateUtils
             msHashSource.Close();
             // ToArray still works after Close on a MemoryStream.
             byte[] msByte = msHashSource.ToArray();
-            byte[] hash = sha1Hash.ComputeHash(msByte);
-            return hash;
+            return sha1Hash.ComputeHash(msByte);
         }
 
         /// <summary>

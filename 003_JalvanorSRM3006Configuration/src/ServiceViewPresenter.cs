@@ -197,8 +197,7 @@ namespace Jalvanor.SRM3006.Configuration {
         /// </summary>
         internal IServiceTableEntry AddNewServiceTableEntry()
         {
-            IServiceTableEntry newServiceTableEntry = _actualItem.Services.AddNew();
-            return newServiceTableEntry;
+            return _actualItem.Services.AddNew();
         }
         
         [EventSubscription("OnActiveCategoryChanged")]

@@ -721,9 +721,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
 		{
 			// Goes through the full constructor, so the same range checks run again on the copied
 			// values.
-			TriggerData tdata = new TriggerData(Triggermode, TriggerLevel,
+			return new TriggerData(Triggermode, TriggerLevel,
 				TriggerDelay, TriggerEdge, TriggerDate, TimeSpan, TimeResolution);
-			return tdata;
 		}
 
 		/// <summary>

@@ -160,8 +160,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
         public IMeasurementFrameInfo copy()
         {
             IDatasetHeaderLong aDatasetHeaderLongCopy = _datasetHeaderLong.copy();
-            IMeasurementFrameInfo aNewObject = new MeasurementFrameInfo(aDatasetHeaderLongCopy);
-            return aNewObject;
+            return new MeasurementFrameInfo(aDatasetHeaderLongCopy);
         }
 
         /// <summary>

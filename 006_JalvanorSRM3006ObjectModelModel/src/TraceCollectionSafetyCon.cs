@@ -155,8 +155,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
         {
             // aGroupIndex is one-based. Passing 0 or a value above the map's count throws
             // ArgumentOutOfRangeException.
-            string groupName = this._groupNameToIndexMap[aGroupIndex - 1];
-            return groupName;
+            return this._groupNameToIndexMap[aGroupIndex - 1];
         }
 
         /// <summary>

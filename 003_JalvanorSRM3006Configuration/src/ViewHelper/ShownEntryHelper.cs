@@ -161,8 +161,7 @@ namespace Jalvanor.SRM3006.Configuration.ViewHelper
             if (unit == null) return 0.0;
             if (shownUnit == null) return value;
 
-            double retVal = SrmUnitConverter.Convert(value, unit, shownUnit);
-            return retVal;
+            return SrmUnitConverter.Convert(value, unit, shownUnit);
         }
 
         #region TryParsen

@@ -188,8 +188,7 @@ namespace Jalvanor.SRM3006.Configuration.Views
         {
             // Assumes a routine is selected; with _actualItem null this throws instead of
             // returning an error.
-            var sP = _actualItem.SetupSequences.AddNew();
-            return sP;
+            return _actualItem.SetupSequences.AddNew();
         }
 
 

@@ -779,9 +779,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory
 				// parses as 1234.5 whatever the current culture.
 				ci.NumberFormat.NumberDecimalSeparator = ",";
 				ci.NumberFormat.NumberGroupSeparator = ".";
-				IFormatProvider fmt = ci.NumberFormat;
-
-				return fmt;
+				return ci.NumberFormat;
 			}
 		}
 

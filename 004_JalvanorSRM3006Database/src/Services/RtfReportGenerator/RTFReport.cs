@@ -153,8 +153,7 @@ namespace Jalvanor.SRM3006.Database.Services.RtfReportGenerator
             //Create Filename.
             string pos = string.Format("{0:000}", maxfilename + 1);
             // If the highest existing number is 4, pos is "005". A missing directory gives "001".
-            string filename = "SRM-3006-Report_" + DateTime.Now.Year + "-" + string.Format("{0:MM}", DateTime.Now) + "-" + string.Format("{0:dd}", DateTime.Now) + "_" + pos + ".rtf";
-            return filename;
+            return "SRM-3006-Report_" + DateTime.Now.Year + "-" + string.Format("{0:MM}", DateTime.Now) + "-" + string.Format("{0:dd}", DateTime.Now) + "_" + pos + ".rtf";
             }
 
         public void pageformat_portrait(Gios.Word.WordDocument rd)

@@ -279,9 +279,7 @@ namespace Jalvanor.SRM3006.Database.Views.DatabaseView
 
             // Equivalence compares the rows held in Tag, not node identity, so rebuilt nodes for
             // the same row match.
-            bool areEquivalent = ((ObjectModel.Model.Persistency.Interfaces.IDatabaseIdxRow) aNode1.Tag).Equals((ObjectModel.Model.Persistency.Interfaces.IDatabaseIdxRow) aNode2.Tag);
-
-            return areEquivalent;
+            return ((ObjectModel.Model.Persistency.Interfaces.IDatabaseIdxRow) aNode1.Tag).Equals((ObjectModel.Model.Persistency.Interfaces.IDatabaseIdxRow) aNode2.Tag);
         }
 
         /// <summary>

@@ -78,9 +78,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.Lte
         {
             // Because all fields are readonly value types, a copy built from the public getters
             // holds the same state.
-            ITraceCommonLteValueAlritra p = new TraceCommonLteValueAlritra(this.CellId, this.NoOfAntennas, this.IsSelected);
-
-            return p;
+            return new TraceCommonLteValueAlritra(this.CellId, this.NoOfAntennas, this.IsSelected);
         }
 
 		/// <summary>

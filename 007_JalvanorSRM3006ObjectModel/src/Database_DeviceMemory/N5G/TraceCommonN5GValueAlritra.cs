@@ -78,9 +78,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Database_DeviceMemory.N5G
         {
             // Because all fields are readonly value types, a copy built from the public getters
             // holds the same state.
-            ITraceCommonValueN5GAlritra p = new TraceCommonN5GValueAlritra(this.CellId, this.NoOfAntennas, this.IsSelected);
-
-            return p;
+            return new TraceCommonN5GValueAlritra(this.CellId, this.NoOfAntennas, this.IsSelected);
         }
 
 		/// <summary>

@@ -2056,8 +2056,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
         /// <returns>stream</returns>
         internal static Stream GetCommentStreamFromFile(string aVoiceFileName)
         {
-            MemoryStream ret = new MemoryStream(File.ReadAllBytes(aVoiceFileName));
-            return ret;
+            return new MemoryStream(File.ReadAllBytes(aVoiceFileName));
         }
 
         /// <summary>

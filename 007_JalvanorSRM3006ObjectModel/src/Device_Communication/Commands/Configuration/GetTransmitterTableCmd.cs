@@ -53,8 +53,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication.Commands.Configurati
         {
             // Fields are delimited by double quotes instead of the default separator, so the INI
             // block stays whole in one field.
-            var token = new[] { '\"' };
-            return token;
+            return new[] { '\"' };
         }
 
         /// <summary>

@@ -1615,8 +1615,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                                         public string getDatasetFileName (string aFsDatabaseIdxFilename, IDatabaseIdxRow aDatabaseIdxRow) { return _persistencyManager.getDatasetFileName(aFsDatabaseIdxFilename, aDatabaseIdxRow); }
                                         public string getDemodRecAudioFileName(IDatabaseIdxRow aDatabaseIdxRow){
                                             var userTmpIdxFilename = _persistencyManager.getUserTmpIdxFilename(DatasetOutputProcess.DeviceMemorySave, Defaults.DefaultDbFileNameWithExtension);
-                                            var aResultStringName = _persistencyManager.getDemodRecFileName(userTmpIdxFilename, aDatabaseIdxRow);
-                                            return aResultStringName;
+                                            return _persistencyManager.getDemodRecFileName(userTmpIdxFilename, aDatabaseIdxRow);
                                         }
 
                                         public FileStream FsDatabaseIdxActive { get { return _persistencyManager.FsDatabaseIdxActive; } }

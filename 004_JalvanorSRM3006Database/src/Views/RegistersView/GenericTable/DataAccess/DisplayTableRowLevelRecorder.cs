@@ -119,8 +119,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                 // converted between units, never extrapolated. It also uses the short level string
                 // and gets no below-noise marker.
                 var value = JalvanorConverter.ToFloat(base.Std, 1.0f, units.ResultUnitLevel, units.DisplayUnitLevel);
-                var valueString = JalvanorConverter.ToLevelString(value, units.DisplayUnitLevel);
-                return valueString;
+                return JalvanorConverter.ToLevelString(value, units.DisplayUnitLevel);
             }
         }
 

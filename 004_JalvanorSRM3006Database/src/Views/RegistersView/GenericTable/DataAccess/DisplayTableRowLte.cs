@@ -1240,8 +1240,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
       float convertedValue = Jalvanor.SRM3006.Database.Services.JalvanorConverter.ToFloat(aValue, _datasetComplete.DatasetAdorned.EvaluationSetModel.PostprocessingDescriptor.ExtrapolationFactorPostprocessing, viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel);
       // Formatting uses the same display unit as the conversion. Passing a different unit here
       // would label the number with a unit it was not converted to.
-      string strValue = Jalvanor.SRM3006.Database.Services.JalvanorConverter.ToLevelString(convertedValue, viewOptionsModel.DisplayUnitLevel);
-      return strValue;
+      return Jalvanor.SRM3006.Database.Services.JalvanorConverter.ToLevelString(convertedValue, viewOptionsModel.DisplayUnitLevel);
     }
   }
 }

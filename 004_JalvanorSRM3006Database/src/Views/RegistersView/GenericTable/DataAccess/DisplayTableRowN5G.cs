@@ -846,8 +846,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess 
 			float value = JalvanorConverter.ToFloat(aValue, _datasetComplete.DatasetAdorned.EvaluationSetModel.PostprocessingDescriptor.ExtrapolationFactorPostprocessing, vopts.ResultUnitLevel, vopts.DisplayUnitLevel);
 			// The string is built from the display unit, not the result unit, so the number and
 			// its unit always match the chosen view option.
-			string cellString = JalvanorConverter.ToLevelString(value, vopts.DisplayUnitLevel);
-			return cellString;
+			return JalvanorConverter.ToLevelString(value, vopts.DisplayUnitLevel);
 		}		
 	}
 }

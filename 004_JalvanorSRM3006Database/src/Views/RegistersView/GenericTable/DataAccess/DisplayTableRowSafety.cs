@@ -159,8 +159,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
         // The standard deviation is converted with factor 1 instead of the extrapolation factor
         // used for the other level columns, and carries no noise marker.
         float originalValue = JalvanorConverter.ToFloat(base.Std, 1.0f, vom.ResultUnitLevel, vom.DisplayUnitLevel);
-        string valueDisplay = JalvanorConverter.ToLevelString(originalValue, vom.DisplayUnitLevel);
-        return valueDisplay;
+        return JalvanorConverter.ToLevelString(originalValue, vom.DisplayUnitLevel);
       }
     }
 

@@ -179,9 +179,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                 // the unit conversion from result unit to display unit takes place.
                 float lLevel = JalvanorConverter.ToFloat(Std, 1,
                     vom.ResultUnitLevel, vom.DisplayUnitLevel);
-                var lLevelString = JalvanorConverter.ToLevelString(lLevel, vom.DisplayUnitLevel);
-
-                return lLevelString;
+                return JalvanorConverter.ToLevelString(lLevel, vom.DisplayUnitLevel);
             }
         }
 

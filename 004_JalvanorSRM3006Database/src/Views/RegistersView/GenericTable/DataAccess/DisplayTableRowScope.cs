@@ -126,8 +126,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             {
                 IViewOptionsModel viewOptionsModel = _datasetComplete.DatasetAdorned.ViewOptionsModel;
                 float std = JalvanorConverter.ToFloat( Std, 1f, viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel );
-                string stdFormatted = JalvanorConverter.ToLevelString( std, viewOptionsModel.DisplayUnitLevel );
-                return stdFormatted;
+                return JalvanorConverter.ToLevelString( std, viewOptionsModel.DisplayUnitLevel );
             }
         }
 
@@ -827,8 +826,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
         {
             IViewOptionsModel viewOptionsModel = _datasetComplete.DatasetAdorned.ViewOptionsModel;
             float level = JalvanorConverter.ToFloat( aValue, _datasetComplete.DatasetAdorned.EvaluationSetModel.PostprocessingDescriptor.ExtrapolationFactorPostprocessing, viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel );
-            string levelFormatted = JalvanorConverter.ToLevelString( level, viewOptionsModel.DisplayUnitLevel );
-            return levelFormatted;
+            return JalvanorConverter.ToLevelString( level, viewOptionsModel.DisplayUnitLevel );
         }
     }
 }

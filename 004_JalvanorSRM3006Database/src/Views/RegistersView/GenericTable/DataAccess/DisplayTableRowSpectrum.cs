@@ -135,8 +135,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
 				float fStd = JalvanorConverter.ToFloat(base.Std, 1.0f, viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel);
 				// Format with the unit used for the conversion; a different unit here would label
 				// the number wrongly.
-				string fmStd = JalvanorConverter.ToLevelString(fStd, viewOptionsModel.DisplayUnitLevel);
-				return fmStd;
+				return JalvanorConverter.ToLevelString(fStd, viewOptionsModel.DisplayUnitLevel);
 			}
     }
 
@@ -835,8 +834,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
 			float fVal = JalvanorConverter.ToFloat (aValue, evaluationSetModel.PostprocessingDescriptor.ExtrapolationFactorPostprocessing, viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel);
 			// Both the conversion and the formatting use DisplayUnitLevel. If only one of them
 			// changed, the text would carry a unit that does not match the number.
-			string fmVal = JalvanorConverter.ToLevelString (fVal, viewOptionsModel.DisplayUnitLevel);
-			return fmVal;
+			return JalvanorConverter.ToLevelString (fVal, viewOptionsModel.DisplayUnitLevel);
 		}
 
   }

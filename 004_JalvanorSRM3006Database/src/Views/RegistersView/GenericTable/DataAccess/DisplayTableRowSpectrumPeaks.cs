@@ -120,8 +120,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
 				// The same result-to-display unit pair as the level columns, so Std sits in the
 				// same unit as its neighbours.
 				float fStd = JalvanorConverter.ToFloat(((ITraceCollectionRowSpectrum)_rowSpectrumPeaks).Std, 1.0f, viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel);
-				string fmStd = JalvanorConverter.ToLevelString(fStd, viewOptionsModel.DisplayUnitLevel);
-				return fmStd;
+				return JalvanorConverter.ToLevelString(fStd, viewOptionsModel.DisplayUnitLevel);
 			}
     }
 
@@ -819,8 +818,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
 			float fVal = JalvanorConverter.ToFloat(aValue, _datasetComplete.DatasetAdorned.EvaluationSetModel.PostprocessingDescriptor.ExtrapolationFactorPostprocessing, viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel);
 			// The conversion and the text use the same DisplayUnitLevel, so the shown unit matches
 			// the converted number.
-			string fmVal = JalvanorConverter.ToLevelString(fVal, viewOptionsModel.DisplayUnitLevel);
-			return fmVal;
+			return JalvanorConverter.ToLevelString(fVal, viewOptionsModel.DisplayUnitLevel);
 		}
   }
 }

@@ -1133,8 +1133,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                 viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel);
             // Formatting uses the same display unit the value was just converted to. If these two
             // units differ, the number and its unit label would disagree.
-            string ret = JalvanorConverter.ToLevelString(converted, viewOptionsModel.DisplayUnitLevel);
-            return ret;
+            return JalvanorConverter.ToLevelString(converted, viewOptionsModel.DisplayUnitLevel);
         }
 
         /// <summary>
@@ -1149,8 +1148,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
             float converted = JalvanorConverter.ToFloat(aValue,
                 1.0f,
                 viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel);
-            string ret = JalvanorConverter.ToLevelString(converted, viewOptionsModel.DisplayUnitLevel);
-            return ret;
+            return JalvanorConverter.ToLevelString(converted, viewOptionsModel.DisplayUnitLevel);
         }
 
         #endregion

@@ -869,8 +869,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
 
          // Formatting uses the display unit after conversion. Passing the result unit here would
          // label converted numbers with the wrong unit.
-         string formattedString = JalvanorConverter.ToLevelString(convertedValue, currentOptions.DisplayUnitLevel);
-         return formattedString;
+         return JalvanorConverter.ToLevelString(convertedValue, currentOptions.DisplayUnitLevel);
       }
 
       /// <summary>
@@ -886,9 +885,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
          // values are meant to be extrapolated as well.
          float convertedValue = JalvanorConverter.ToFloat(aValue, 1f, currentOptions.ResultUnitLevel, currentOptions.DisplayUnitLevel);
 
-         string formattedString = JalvanorConverter.ToLevelString(convertedValue, currentOptions.DisplayUnitLevel);
-
-         return formattedString;
+         return JalvanorConverter.ToLevelString(convertedValue, currentOptions.DisplayUnitLevel);
       }
    }
 }

@@ -296,9 +296,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                     ExtrapolationFactorPostprocessing,
                 viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel);
 
-            string valueFormatted = JalvanorConverter.ToLevelString(valueConverted, viewOptionsModel.DisplayUnitLevel);
-
-            return valueFormatted;
+            return JalvanorConverter.ToLevelString(valueConverted, viewOptionsModel.DisplayUnitLevel);
         }
 
         /// <summary>
@@ -315,9 +313,7 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
                 1.0f,
                 viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel);
 
-            string valueFormatted = JalvanorConverter.ToLevelString(valueConverted, viewOptionsModel.DisplayUnitLevel);
-
-            return valueFormatted;
+            return JalvanorConverter.ToLevelString(valueConverted, viewOptionsModel.DisplayUnitLevel);
         }
 
         /// <summary>
