@@ -73,9 +73,9 @@ namespace Jalvanor.SRM3006.FwUpdateUtils
         private void WriteMinVersionInfo(XmlTextWriter writer, string tagName, Version version)
         {
             writer.WriteStartElement(tagName);
-            // ToString(4) needs all four components set; a Version with undefined Build or
+            // ToString(fieldCount) needs all four components set; a Version with undefined Build or
             // Revision throws, and WriteFile returns false.
-            writer.WriteAttributeString(FwUpdateMetafileTagNames.AttrMinVersion, version.ToString(4));
+            writer.WriteAttributeString(FwUpdateMetafileTagNames.AttrMinVersion, version.ToString(fieldCount));
             writer.WriteEndElement(); 
         }
 
@@ -83,7 +83,7 @@ namespace Jalvanor.SRM3006.FwUpdateUtils
         {
             writer.WriteStartElement(tagName);
             writer.WriteAttributeString(FwUpdateMetafileTagNames.AttrFilename, (info != null) ? info.FileName : string.Empty);
-            writer.WriteAttributeString(FwUpdateMetafileTagNames.AttrVersion,  (info != null) ? info.FileVersion.ToString(4) : string.Empty);
+            writer.WriteAttributeString(FwUpdateMetafileTagNames.AttrVersion,  (info != null) ? info.FileVersion.ToString(fieldCount) : string.Empty);
             writer.WriteEndElement(); 
 
         }
