@@ -44,8 +44,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units.SoundLevelUnit
 
             // Two steps: convert the input into the base (squared) quantity, then from base into
             // the target unit. For example, 3 A becomes base 9, and 9 back to A gives 3.
-            double unitValue = GetBaseValueInUnit(value, from);
-            double result = GetUnitValueFromBaseValue(unitValue, to);
+            double baseValue = GetBaseValueInUnit(value, from);
+            double result = GetUnitValueFromBaseValue(baseValue, to);
 
             return result;
         }
@@ -53,23 +53,23 @@ namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units.SoundLevelUnit
         /// <summary>
         /// Gets the value in the unit.
         /// </summary>
-        /// <param name="value">The value for the calculation</param>
-        /// <param name="from">The from-unit</param>
+        /// <param name="baseValue">The value for the calculation</param>
+        /// <param name="to">The to-unit</param>
         /// <returns></returns>
-        private static double GetUnitValueFromBaseValue(double value, ISoundLevelUnit from)
+        private static double GetUnitValueFromBaseValue(double baseValue, ISoundLevelUnit to)
         {
-            // The parameter is the target unit despite its name. A unit not listed here yields 0.
-            Type fromType = from.GetType();
+            // A unit not listed here yields 0.
+            Type toType = to.GetType();
             double valueInTargetUnit = 0;
 
             // Square root undoes the squaring done when converting into base. Math.Log is the
             // natural log, matching the Math.E power below; a base of 0 gives negative infinity.
-            if (fromType == typeof(UnitA))
-                valueInTargetUnit = Math.Sqrt(value);
-            else if (fromType == typeof(UnitDezibelA))
-                valueInTargetUnit = SrmUnitConverter.kdB * Math.Log(value);
-            else if (fromType == typeof(UnitRawValue))
-                valueInTargetUnit = value;
+            if (toType == typeof(UnitA))
+                valueInTargetUnit = Math.Sqrt(baseValue);
+            else if (toType == typeof(UnitDezibelA))
+                valueInTargetUnit = SrmUnitConverter.kdB * Math.Log(baseValue);
+            else if (toType == typeof(UnitRawValue))
+                valueInTargetUnit = baseValue;
 
             return valueInTargetUnit;
         }
@@ -77,21 +77,21 @@ namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units.SoundLevelUnit
         /// <summary>
         /// Gets the value in base unit.
         /// </summary>
-        /// <param name="baseValue">The value for the calculation</param>
-        /// <param name="to">The to-unit.</param>
+        /// <param name="value">The value for the calculation</param>
+        /// <param name="from">The from-unit.</param>
         /// <returns></returns>
-        private static double GetBaseValueInUnit(double baseValue, ISoundLevelUnit to)
+        private static double GetBaseValueInUnit(double value, ISoundLevelUnit from)
         {
-            // The parameter is the source unit despite its name. A unit not listed here yields 0.
-            Type toType = to.GetType();
+            // A unit not listed here yields 0.
+            Type fromType = from.GetType();
             double valueInBaseUnit = 0;
 
-            if (toType == typeof(UnitA))
-                valueInBaseUnit = Math.Pow(baseValue, 2);
-            else if (toType == typeof(UnitDezibelA))
-                valueInBaseUnit = Math.Pow(Math.E, baseValue / SrmUnitConverter.kdB);
-            else if (toType == typeof(UnitRawValue))
-                valueInBaseUnit = baseValue;
+            if (fromType == typeof(UnitA))
+                valueInBaseUnit = Math.Pow(value, 2);
+            else if (fromType == typeof(UnitDezibelA))
+                valueInBaseUnit = Math.Pow(Math.E, value / SrmUnitConverter.kdB);
+            else if (fromType == typeof(UnitRawValue))
+                valueInBaseUnit = value;
 
             return valueInBaseUnit;
         }
