@@ -22,7 +22,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Utilities.Units.AntennaFactorConverter
         /// <summary>
         /// Used constant in calculation
         /// </summary>
-        private static readonly double _D3Const = Math.Pow(2.99792458e8, 2);
+        private static readonly double _D3Const = Math.Pow(SpeedOfLight, 2);
         /// <summary>
         /// Calculated constant in calculation using other constant arguments and literals
         /// </summary>
