@@ -167,9 +167,9 @@ namespace Jalvanor.SRM3006.Configuration.Views
             {
                 return false;
             }
-            // IsLongnameEmpty returns true when the name is acceptable; when it fails, its error
+            // IsLongnameGiven returns true when the name is acceptable; when it fails, its error
             // text is passed on.
-            if (!Jalvanor.SRM3006.Configuration.LibraryBaseHelper.CategoryPresenterHelper.IsLongnameEmpty(value, out errorText))
+            if (!Jalvanor.SRM3006.Configuration.LibraryBaseHelper.CategoryPresenterHelper.IsLongnameGiven(value, out errorText))
             {
                 return false;
             }
@@ -188,8 +188,7 @@ namespace Jalvanor.SRM3006.Configuration.Views
         {
             // Assumes a routine is selected; with _actualItem null this throws instead of
             // returning an error.
-            var sP = _actualItem.SetupSequences.AddNew();
-            return sP;
+            return _actualItem.SetupSequences.AddNew();
         }
 
 
