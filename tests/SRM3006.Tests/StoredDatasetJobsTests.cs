@@ -217,6 +217,23 @@ namespace SRM3006.Tests
                 Assert.InRange(Number(dragged[0]), 949, 951);
                 Assert.InRange(Number(dragged[1]), -46.5, -45);
             }
+
+            // A scope over ten minutes, a value a minute: marker A's time is shown as a clock time.
+            string file = Path.Combine(TestFolders.Create(), "device.txt");
+            File.WriteAllLines(file, new[]
+            {
+                "[device]", "serial = T-4", "[measurement 1]", "storing = MAN", "date = 2024-06-10", "time = 14:10:05",
+                "[dataset 1.1]", "mode = SCOPE", "unit = DBUV/M", "setup = 947600000,200000,OFF,0,120,60,FREE_RUN,0,0,POSITIV,2024-06-10,14:10:00,600,60",
+                "tracecommon = 10,STOPPED", "trace = ACT,NO : 101.5 100.5 99.5 112.5 101.5 100.5 99.5 101.5 100.5 99.5", "additional = 1,NO"
+            });
+            using (DeviceStandIn device = new DeviceStandIn(file))
+            using (ProgramHost host = ProgramHost.Start())
+            {
+                DatabaseFileJobsTests.SaveDeviceDatasets(host, device, Path.ChangeExtension(file, ".srmdb"));
+                Select(host, "T-4", 1, 0);
+                host.Invoke(() => Find<Button>(Find<Control>(host.Shell, "_databaseMarkerView"), "button1").PerformClick());
+                Assert.Equal("00:03:00", host.Invoke(() => MarkerTexts(host))[0].Trim());
+            }
         }
 
         [Fact]
