@@ -67,7 +67,8 @@ namespace SRM3006.Tests
 
         /// <summary>
         /// A 5G measurement of two signals with all seven statistics: its table has 17 columns, more
-        /// than a page holds, and a signal count that no split case covers.
+        /// than a page holds, and a signal count that no split case covers. With it an LTE
+        /// measurement; a statistic of each lies at the noise floor.
         /// </summary>
         [Fact]
         public void D12_ReportOfAWide5GTableHoldsTheTable()
@@ -80,13 +81,17 @@ namespace SRM3006.Tests
                 "tracecommon = 5,200,5,2,501,8,YES,502,4,NO" };
             string[] statistics = { "ACT", "AVG", "MAX", "MIN", "MAX_AVG", "MIN_AVG", "STD" };
             for (int i = 0; i < statistics.Length; i++)
-                lines.Add("trace = " + statistics[i] + ",NO,-60.5,OK,2,SSS0,YES,-58.25,1,-6" + i + ".5,SSSMAX,NO,-59.5,1,-7" + i + ".25");
+                lines.Add("trace = " + statistics[i] + ",NO,-60.5," + (i == 3 ? "LOW" : "OK") + ",2,SSS0,YES,-58.25,1,-6" + i + ".5,SSSMAX,NO,-59.5,1,-7" + i + ".25");
+            // an LTE measurement whose MAX trace lies at the noise floor
+            lines.AddRange(new[] { "[measurement 2]", "storing = MAN", "date = 2024-06-10", "time = 14:05:00", "[dataset 2.1]", "mode = LTE", "unit = DBM",
+                "setup = 2140000000,10000000,NUMBER,0,4,0,OFF,0,OFF,NORMAL,SYNC", "tracecommon = 5,200,5,2,101,2,YES,102,1,NO",
+                "trace = ACT,NO,-60.5,OK,2,PSS,YES,-58.25,2,-61.5,-70.25,SSS,NO,-59.5,2,-62,-71.5", "trace = MAX,YES,-55,LOW,2,PSS,YES,-53,2,-56.5,-65,SSS,NO,-54,2,-57,-66" });
             File.WriteAllLines(file, lines);
             using (DeviceStandIn device = new DeviceStandIn(file))
             using (ProgramHost host = ProgramHost.Start())
             {
                 DatabaseFileJobsTests.SaveDeviceDatasets(host, device, Path.Combine(dir, "A.srmdb"));
-                host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckInPanel(list.ItemList.Nodes[0]); });
+                host.Invoke(() => { DatabaseListBaseView list = host.DatabaseListView("ViewDatabase"); list.CheckInPanel(list.ItemList.Nodes[0]); list.CheckInPanel(list.ItemList.Nodes[1]); });
                 List<string> messages = host.RunAnswering(() => ProgramHost.Click(host.DatabaseMainView, "_btnReportToRtfFile"), wizard =>
                 {
                     if (!(wizard is ReportWizard)) return;
@@ -99,6 +104,9 @@ namespace SRM3006.Tests
                 string rtf = File.ReadAllText(report);
                 Assert.Contains("61.50", rtf);
                 Assert.Contains("76.25", rtf);
+                // levels at the noise floor are marked, in the 5G and in the LTE table
+                Assert.Contains("< - 63.50 dBm", rtf);
+                Assert.Contains("< - 56.50 dBm", rtf);
             }
         }
     }

@@ -1225,9 +1225,8 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
     }
 
     /// <summary>
-    /// Converts one stored level to the current display unit and formats it. The noise flag
-    /// parameter is accepted but not passed to either converter call, so the result depends only on
-    /// the value, the extrapolation factor and the two units.
+    /// Converts one stored level to the current display unit and formats it; a value at the noise
+    /// floor (NoiseFlag.Low) is marked with a leading "< ".
     /// </summary>
     private string ConvertAndFormatLevel(float aValue, Jalvanor.SRM3006.ObjectModel.Model.Interfaces.NoiseFlag aNoiseFlag) {
       // The view options are read on every call rather than cached in the constructor, so a change
@@ -1240,7 +1239,12 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess
       float convertedValue = Jalvanor.SRM3006.Database.Services.JalvanorConverter.ToFloat(aValue, _datasetComplete.DatasetAdorned.EvaluationSetModel.PostprocessingDescriptor.ExtrapolationFactorPostprocessing, viewOptionsModel.ResultUnitLevel, viewOptionsModel.DisplayUnitLevel);
       // Formatting uses the same display unit as the conversion. Passing a different unit here
       // would label the number with a unit it was not converted to.
-      return Jalvanor.SRM3006.Database.Services.JalvanorConverter.ToLevelString(convertedValue, viewOptionsModel.DisplayUnitLevel);
+      string valueDisplay = Jalvanor.SRM3006.Database.Services.JalvanorConverter.ToLevelString(convertedValue, viewOptionsModel.DisplayUnitLevel);
+      if (aNoiseFlag == Jalvanor.SRM3006.ObjectModel.Model.Interfaces.NoiseFlag.Low)
+      {
+        valueDisplay = "< " + valueDisplay;
+      }
+      return valueDisplay;
     }
   }
 }

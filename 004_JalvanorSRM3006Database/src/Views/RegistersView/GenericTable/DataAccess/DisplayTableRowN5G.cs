@@ -845,8 +845,12 @@ namespace Jalvanor.SRM3006.Database.Views.RegistersView.GenericTable.DataAccess 
 			// of zero is treated, is settled inside JalvanorConverter.
 			float value = JalvanorConverter.ToFloat(aValue, _datasetComplete.DatasetAdorned.EvaluationSetModel.PostprocessingDescriptor.ExtrapolationFactorPostprocessing, vopts.ResultUnitLevel, vopts.DisplayUnitLevel);
 			// The string is built from the display unit, not the result unit, so the number and
-			// its unit always match the chosen view option.
-			return JalvanorConverter.ToLevelString(value, vopts.DisplayUnitLevel);
+			// its unit always match the chosen view option. A value at the noise floor is marked.
+			string valueDisplay = JalvanorConverter.ToLevelString(value, vopts.DisplayUnitLevel);
+			if (aNoiseFlag == NoiseFlag.Low) {
+				valueDisplay = "< " + valueDisplay;
+			}
+			return valueDisplay;
 		}		
 	}
 }
