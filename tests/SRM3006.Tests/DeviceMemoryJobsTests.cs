@@ -148,6 +148,11 @@ namespace SRM3006.Tests
                 }));
                 Play(host, host.DatabaseListView("ViewDatabase"), levelComment);
             }
+
+            // The measurement of a comment is rebuilt with its stored type; a type that the store
+            // does not hold is rebuilt as unknown.
+            Assert.Equal(MeasurementTypeAlritra.Unknown, Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementTypeConvert.GetMeasurementTypeAlritra(
+                Jalvanor.SRM3006.ObjectModel.Model.Interfaces.MeasurementType.IQAnalyzer));
         }
 
         [Fact]

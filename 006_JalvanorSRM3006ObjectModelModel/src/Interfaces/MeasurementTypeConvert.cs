@@ -13,13 +13,13 @@ namespace Jalvanor.SRM3006.ObjectModel.Model.Interfaces
     public static class MeasurementTypeConvert
     {
         /// <summary>
-        /// A value with no matching case falls through the switch and returns 0 cast to
-        /// MeasurementTypeAlritra, not Unknown. A new enum member needs a case here and in
-        /// GetMeasurementType.
+        /// A value with no matching case (a type that the stored enum does not hold, such as the
+        /// spectrograms and the IQ analyzer) returns Unknown. A new enum member needs a case here
+        /// and in GetMeasurementType.
         /// </summary>
         public static MeasurementTypeAlritra GetMeasurementTypeAlritra(MeasurementType aMeasurementType)
         {
-            MeasurementTypeAlritra retval = 0;
+            MeasurementTypeAlritra retval = MeasurementTypeAlritra.Unknown;
             try
             {
                 switch (aMeasurementType)
