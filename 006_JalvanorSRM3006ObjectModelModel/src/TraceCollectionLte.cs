@@ -37,6 +37,11 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
 			: base(new TraceCollectionParamsLte(aTraceCollectionLteAlritra.AverageProgress, aTraceCollectionLteAlritra.SweepCounter, aTraceCollectionLteAlritra.SweepTime))
         {
             ITraceLte lTraceLte = null;
+            // The lists are created before the trace loop, so the fallback below can fill them
+            // when that loop throws.
+            _cellId = new System.Collections.Generic.List<short>();
+            _isSelected = new System.Collections.Generic.List<bool>();
+            _noOfAntennas = new System.Collections.Generic.List<short>();
             try
             {
                 foreach (TraceTypes stype in Enum.GetValues(typeof(TraceTypes)))
@@ -48,11 +53,6 @@ namespace Jalvanor.SRM3006.ObjectModel.Model
                         this.Add(lTraceLte);
                     }
                 }
-                // The lists are created only after the trace loop. If that loop throws, they are
-                // still null when the catch block runs, and the Add calls there fail.
-                _cellId = new System.Collections.Generic.List<short>();
-                _isSelected = new System.Collections.Generic.List<bool>();
-                _noOfAntennas = new System.Collections.Generic.List<short>();
                 foreach (var lCommon in aSubMeasurementLteAlritra.CommonValues)
                 {
                     _cellId.Add(lCommon.CellId);
