@@ -68,6 +68,34 @@ namespace SRM3006.Tests
                     lan.Close();
                 }
             }
+
+            // A device that sends the start of a reply and then falls silent: the command times
+            // out and the list fails.
+            CommandListExecuter silent = new CommandListExecuter(List(Cmd("GetRemoteCmd", new RemoteCmdDTO())), new FallsSilentAfterPart());
+            System.Threading.Tasks.Task<bool> run = System.Threading.Tasks.Task.Run(() => silent.StartExecuting());
+            Assert.True(run.Wait(30000), "the executer still waits for the rest of the reply");
+            Assert.False(run.Result);
+        }
+
+        /// <summary>
+        /// A link whose device answers every command with the first characters of a reply only.
+        /// </summary>
+        private sealed class FallsSilentAfterPart : ICommunicationInterface
+        {
+            public event DataReceived OnDataReceived;
+            public event UsbRemovedDelegate OnUsbRemoved { add { } remove { } }
+            public string Name { get { return "Silent"; } }
+            public bool IsOpen { get { return true; } }
+            public string LastError { get { return string.Empty; } }
+            public bool Open() { return true; }
+            public void Close() { }
+            public int BytesInRcvBuffer() { return 0; }
+
+            public bool Write(string data)
+            {
+                System.Threading.ThreadPool.QueueUserWorkItem(state => OnDataReceived("O".ToCharArray()));
+                return true;
+            }
         }
 
         /// <summary>

@@ -412,8 +412,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
 
         /// <summary>
         /// The timeout counts as real only when no packet is being assembled and the driver buffer
-        /// is empty. Otherwise the in-progress flag is cleared, so the next expiry without data
-        /// does time out.
+        /// is empty. Otherwise the in-progress flag is cleared and the one-shot timer started
+        /// again, so the next expiry without data does time out.
         /// </summary>
         private void OnMessageTimedOut(object sender, ElapsedEventArgs e)
         {
@@ -423,6 +423,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
                 return;
             }
             _dataReceiving = false;
+            RestartTimer(_actualCmd.Timeout);
         }
 
         /// <summary>
@@ -571,10 +572,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
         {
             int tryMax = 200; // alle 10 ms ein Versuch
             Encoding cs = Encoding.GetEncoding(1252);
-            // Loops while the file exists or fewer than 200 tries (2 s at 10 ms) have passed. It
-            // leaves through break after one successful write, and retries IO errors from file
-            // locks held by other processes.
-            for (int i = 0; File.Exists(_rcvFileName) || i < tryMax ; i++)
+            // Loops for at most 200 tries (2 s at 10 ms). It leaves through break after one
+            // successful write, and retries IO errors from file locks held by other processes.
+            for (int i = 0; i < tryMax ; i++)
             {
                 try
                 { // create a writer and open the file
@@ -605,9 +605,8 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
             int tryMax = 200; // alle 10 ms ein Versuch
             string s = null;
             Encoding cs = Encoding.GetEncoding(1252);
-            // Returns null if the file never appears within about 2 s. Read errors are retried
-            // without a sleep.
-            for (int i = 0; File.Exists(_rcvFileName) || i < tryMax ; i++)
+            // Returns null if the file cannot be read within about 2 s (200 tries at 10 ms).
+            for (int i = 0; i < tryMax ; i++)
             {
                 try
                 {
@@ -625,6 +624,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Device_Communication
                         string s2 = "Exec: Waiting (up to 2s) for read access to: " + _rcvFileName + "; " + ex.Message;
                         Alritra.Logging.Logger.WriteError(s2, Category.Communication);
                     }
+                    Thread.Sleep(10);
                 }
             }
             return s;
