@@ -263,6 +263,16 @@ namespace SRM3006.Tests
                     Assert.Equal(File.ReadAllText(exported), File.ReadAllText(Path.Combine(folders[1], Path.GetFileName(exported))));
                 }
             }
+
+            // Each type name that the export writes is read back as its type; a time span of an
+            // hour and a half keeps its hour.
+            Type converter = typeof(MeasurementType).Assembly.GetType("Jalvanor.SRM3006.ObjectModel.Services.ModelCsv.CsvDbImportExportValueConverter");
+            foreach (MeasurementType type in Enum.GetValues(typeof(MeasurementType)).Cast<MeasurementType>().Where(t => t != MeasurementType.Unknown))
+            {
+                object written = converter.GetMethod("GetMeasurementTypeString").Invoke(null, new object[] { type });
+                Assert.Equal(type, converter.GetMethod("GetMeasurementTypeOutOfString").Invoke(null, new[] { written }));
+            }
+            Assert.Equal("01:30:00.000", converter.GetMethod("TimeSpanAsString").Invoke(null, new object[] { 5400.0, false }));
         }
 
         // ----- helpers -----

@@ -657,6 +657,31 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
                 return MeasurementType.N5G;
             }
 
+            if (type == "DIRECTION")
+            {
+                return MeasurementType.Direction;
+            }
+
+            if (type == "DIRECTION_EXTERNAL")
+            {
+                return MeasurementType.DirectionExternal;
+            }
+
+            if (type == "SPECTRUM_SPECTROGRAM")
+            {
+                return MeasurementType.SpectrumSgram;
+            }
+
+            if (type == "SCOPE_SPECTROGRAM")
+            {
+                return MeasurementType.ScopeSgram;
+            }
+
+            if (type == "IQ_ANALYZER")
+            {
+                return MeasurementType.IQAnalyzer;
+            }
+
             throw new ArgumentException("MeasurementType not implemented");
         }
 
@@ -2622,8 +2647,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.ModelCsv
             // whole number of milliseconds, so no precision is lost.
             TimeSpan timeSpanMicroSeconds = new TimeSpan(toMicroSeconds / 100);
             // TotalHours keeps every day as hours, so spans longer than 24 h show more than two
-            // hour digits instead of wrapping around.
-            ret += string.Format("{0:#00}:{1:00}:{2:00}.{3:000}", timeSpanMicroSeconds.TotalHours, timeSpanMicroSeconds.Minutes, timeSpanMicroSeconds.Seconds, timeSpanMicroSeconds.Milliseconds);
+            // hour digits instead of wrapping around; it is cut to whole hours, as the minutes
+            // follow.
+            ret += string.Format("{0:#00}:{1:00}:{2:00}.{3:000}", (long)timeSpanMicroSeconds.TotalHours, timeSpanMicroSeconds.Minutes, timeSpanMicroSeconds.Seconds, timeSpanMicroSeconds.Milliseconds);
 
             if (aLongFormat)
             {
