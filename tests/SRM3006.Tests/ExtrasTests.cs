@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DevComponents.AdvTree;
@@ -64,6 +65,7 @@ namespace SRM3006.Tests
             List<string> messages = new List<string>();
             List<string> options = new List<string>();
             int step = 0;
+            bool waitFormLeft = true;
             using (DeviceStandIn device = new DeviceStandIn())
             {
                 device.UseInProgram();
@@ -89,8 +91,22 @@ namespace SRM3006.Tests
                         }
                         else if (form is ActivateOptionsForm && step == 1 && messages.Count == 1)
                         {
-                            ProgramHost.Click(form, "_btnClose");
+                            // The user deactivates the active option; the list is read again.
+                            AdvTree tree = ProgramHost.Field<AdvTree>(form, "_optionsTree");
+                            tree.SelectNode(tree.Nodes[1], eTreeAction.Mouse);
+                            form.BeginInvoke(new Action(() => ProgramHost.Click(form, "_btnDeactivate")));
                             step = 2;
+                        }
+                        else if (form is ActivateOptionsForm && step == 2 && !ProgramHost.Field<AdvTree>(form, "_optionsTree").Nodes[1].Cells[0].Checked)
+                        {
+                            // Deactivate again, with no option selected after the refresh: nothing to wait for.
+                            form.BeginInvoke(new Action(() => ProgramHost.Click(form, "_btnDeactivate")));
+                            step = 3;
+                        }
+                        else if (form is ActivateOptionsForm && step >= 3 && ++step == 8)
+                        {
+                            waitFormLeft = Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Controls.OfType<ProgressBar>().Any());
+                            ProgramHost.Click(form, "_btnClose");
                         }
                     });
                     device.Dispose();
@@ -100,6 +116,7 @@ namespace SRM3006.Tests
             Assert.Single(messages);
             Assert.Contains("OPT_ACT \"GPS\",ABCDEFGH12345678", messages[0]);
             Assert.Contains("ECOptionCodeInvalid", messages[0]);
+            Assert.False(waitFormLeft);
         }
     }
 }

@@ -224,12 +224,12 @@ namespace Jalvanor.SRM3006.Extras.Views.ActivateOptionsForm
 
       private void _btnDeactivate_Click(object sender, EventArgs e)
       {
-         WaitFormHelper _waitForm = new WaitFormHelper(this);
-
          // fetch selected option
          DeviceOption option = this.GetSelectedOption();
          if (option == null)
             return;
+
+         WaitFormHelper _waitForm = new WaitFormHelper(this);
 
          // execute
          String errorMessage;
