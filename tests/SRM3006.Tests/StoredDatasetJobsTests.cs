@@ -105,6 +105,11 @@ namespace SRM3006.Tests
 
                 Node broken = Select(host, "B-1234", 2, 0);
                 Assert.Equal(Color.Red, host.Invoke(() => broken.Style.TextColor));
+                // So does one whose file holds something other than a dataset.
+                using (FileStream file = System.IO.File.Create(Path.Combine(Path.GetDirectoryName(db), "StoredData", "3_1_0.srmds")))
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(file, "broken");
+                Node other = Select(host, "B-1234", 3, 0);
+                Assert.Equal(Color.Red, host.Invoke(() => other.Style.TextColor));
 
                 // The device filter shows only the rows of the chosen device.
                 host.Invoke(() =>
@@ -139,7 +144,12 @@ namespace SRM3006.Tests
                 DataGridView table = Shown<DataGridView>(host);
                 host.Invoke(() => table.Focus());
                 Assert.Empty(host.RunAnswering(() => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
-                Assert.Contains("\r\n1\t 946.000 000 MHz\t-45.00\tdBm\t-41.00\tdBm\t\r\n", host.Invoke(() => Clipboard.GetText()));
+                // The frequency fills its number field whole and leaves the unit field empty, so
+                // each row has as many fields as the header line.
+                string copied = host.Invoke(() => Clipboard.GetText());
+                Assert.Contains("\r\n1\t 946.000 000 MHz\t\t-45.00\tdBm\t-41.00\tdBm\t\r\n", copied);
+                string[] copiedLines = copied.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal(copiedLines[0].Count(c => c == '\t'), copiedLines[1].Count(c => c == '\t'));
 
                 host.Invoke(() => Find<Control>(host.Shell, "_generalInfo").Focus());
                 Assert.Empty(host.RunAnswering(() => ProgramHost.Click(main, "_btnCopyToClipboardTS")));
@@ -234,6 +244,15 @@ namespace SRM3006.Tests
                 host.Invoke(() => Find<Button>(Find<Control>(host.Shell, "_databaseMarkerView"), "button1").PerformClick());
                 Assert.Equal("00:03:00", host.Invoke(() => MarkerTexts(host))[0].Trim());
             }
+
+            // A trace marker tells its changes under its name.
+            List<string> changes = new List<string>();
+            Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation.TraceMarker marker = new Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation.TraceMarker(
+                new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.TraceMarkerModel(
+                    new Jalvanor.SRM3006.ObjectModel.ModelAdornments.Evaluation.MarkerModel("A", 946e6, -45f, false), TraceTypes.Act));
+            marker.Changed = changes.Add;
+            marker.IsOn = true;
+            Assert.Equal(new[] { "A.OnOff" }, changes);
         }
 
         [Fact]
@@ -286,7 +305,7 @@ namespace SRM3006.Tests
             string db = CopyOfStored();
             string folder = Path.GetDirectoryName(db);
             // The site file chosen in the settings.
-            System.IO.File.WriteAllText(Path.Combine(folder, "sites.csv"), "");
+            System.IO.File.WriteAllText(Path.Combine(folder, "sites.csv"), "47.5\t11.5\tHome:\\n\r\n\r\n");
             SRMUserSettings.Instance.SiteDataFileFullPath = Path.Combine(folder, "sites.csv");
             // The system's browser command, standing in for the desktop's.
             string opened = Path.Combine(folder, "opened.txt");
@@ -312,6 +331,7 @@ namespace SRM3006.Tests
                         Find<Button>(info, "_buttonLearn").PerformClick();
                     });
                     Assert.Contains("48.15\t11.58\tOffice", System.IO.File.ReadAllText(Path.Combine(folder, "sites.csv")));
+                    Assert.Contains("47.5\t11.5\tHome", System.IO.File.ReadAllText(Path.Combine(folder, "sites.csv")));
 
                     DatabaseInfoViewPresenter presenter = host.Invoke(() => wi.Items.FindByType<DatabaseInfoViewPresenter>().Single());
                     Assert.Empty(host.RunAnswering(() => presenter.ShowMap(0)));
@@ -327,6 +347,15 @@ namespace SRM3006.Tests
                     Assert.Equal(new[] { "Roof, north side", "Office", "2nd floor", "Mast", "{Width=40, Height=30}" }, host.Invoke(() => new[] {
                         Find<TextBox>(info, "textBoxX1").Text, Find<TextBox>(info, "_textBoxXName").Text, Find<TextBox>(info, "_textBoxXDescription").Text,
                         ProgramHost.All<TextBox>(image).Single().Text, Convert.ToString(((Jalvanor.SRM3006.Database.Views.DatabaseInfoView.Controls.SingleImageControl)image).Image.Size) }));
+
+                    // A site file that is gone meanwhile: the user is told that the site was not learnt.
+                    System.IO.File.Delete(Path.Combine(folder, "sites.csv"));
+                    Assert.Equal(new[] { LanguagePicker.Instance.GetValueForID("ID_RemoveLocationFromFileFailed") }, host.RunAnswering(() =>
+                    {
+                        Find<TextBox>(info, "_textBoxXDescription").Text = "3rd floor";
+                        Find<Button>(info, "_buttonLearn").PerformClick();
+                    }));
+                    System.IO.File.WriteAllText(Path.Combine(folder, "sites.csv"), "");
                 }
             }
             finally
@@ -348,9 +377,15 @@ namespace SRM3006.Tests
             object[] call = { 0.0, 1e6, 1e6, flat.Length, flat, 2e6, 8e6, 0f, SRMUnit.dBm, SRMUnit.dBm };
             Assert.Equal(teRETURN_CODE.ReturnOkay, Evaluation("EVAL_IntegrationOverFB", call));
             Assert.Equal(-30 + 10 * Math.Log10(6 / 1.0552), (float)call[7], 3);
-            // A band narrower than four RBW is refused.
+            // A band narrower than four RBW is refused, and so is one up to the stop frequency,
+            // whose right edge bin lies past the trace.
             call[6] = 5e6;
             Assert.Equal(teRETURN_CODE.ReturnError, Evaluation("EVAL_IntegrationOverFB", call));
+            call[6] = 11e6;
+            Assert.Equal(teRETURN_CODE.ReturnError, Evaluation("EVAL_IntegrationOverFB", call));
+
+            // The peak nearest to a cursor, also when it is the last one of the list.
+            Assert.Equal(150.0, ((ItsEVAL_MEAS_POINT)Evaluation("EVAL_NextPeakByX", peaks, 149.0)).rdX);
         }
 
         [Fact]

@@ -117,12 +117,13 @@ namespace Jalvanor.SRM3006.Database.DataOut
                                 stringBuilder.Append(_postfix + displaytable[j].Identifier + _prefix);
                                 continue;
                             case "FminFormatted":
-                                // For Spectrum the minimum value is written as a number only, in a
-                                // single field, without a unit field.
+                                // For Spectrum the minimum value is written whole, unit included, in
+                                // the number field; the unit field stays empty, so the row keeps the
+                                // two fields that the header gives this column.
                                 if (aMeasurementType == MeasurementType.Spectrum)
                                     {
                                     number = JalvanorConverter.GetFormattedValueOnlyScope(displaytable[j].FminFormatted, out unit);
-                                    stringBuilder.Append(_postfix + number + _prefix);
+                                    stringBuilder.Append(_postfix + number + _prefix + unit + _prefix);
                                     }
                                 else
                                     {

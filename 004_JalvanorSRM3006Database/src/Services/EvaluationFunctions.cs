@@ -544,8 +544,12 @@ namespace Jalvanor.SRM3006.Database.Services
                 }
 
                 // counter is post-incremented, so index 0 is checked twice; the loop ends when the
-                // last entry is reached, which is never compared itself.
+                // last entry is reached, which is compared after the loop.
                 psPoint = psPeaks[counter++];
+            }
+            if (Math.Abs(rdX - psLast.rdX) < Math.Abs(rdX - minimum.rdX))
+            {
+                minimum = psLast;
             }
 
             if (minimum != psLast)
@@ -620,8 +624,9 @@ namespace Jalvanor.SRM3006.Database.Services
 	        lIFmaxIdx	= (Int32) rdRESmaxIdx;
 	        rdRESmaxIdx = rdRESmaxIdx - lIFmaxIdx;							// feature, how much of the index is not needed
 
-	        // check array indices to avoid access violation
-	        if(lIFminIdx >= ulCnt || lIFmaxIdx >= ulCnt)
+	        // check array indices to avoid access violation; the right edge sample lIFmaxIdx + 1
+	        // is read too
+	        if(lIFminIdx >= ulCnt || lIFmaxIdx + 1 >= ulCnt)
 	            return teRETURN_CODE.ReturnError;
 
 	        // Extra hard index limit that applies in addition to ulCnt.

@@ -14,6 +14,7 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation
 
 		public TraceMarker(ITraceMarkerModel aTraceMarkerModel) : base(aTraceMarkerModel)
 		{
+			_name = aTraceMarkerModel.Name;
 		}
 
 		public override bool IsOn
@@ -24,8 +25,6 @@ namespace Jalvanor.SRM3006.ObjectModel.ModelAccess.Evaluation
 				if (this._markerModel.IsOn != value)
 				{
 					this._markerModel.IsOn = value;
-					// _name is never assigned in the shown code, so the notification string starts
-					// with whatever _name holds, not with Name.
 					this.Changed?.Invoke(this._name + ".OnOff");
 				}
 			}

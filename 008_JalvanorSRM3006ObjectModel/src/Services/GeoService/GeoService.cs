@@ -290,9 +290,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.GeoService
                 if (System.IO.File.Exists(PathToLocationFile))
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    // Loops until the delete succeeds, waiting 100 ms between tries, so a file
-                    // held open elsewhere blocks this call indefinitely.
-                    while (!TryDeleteFile(PathToLocationFile))
+                    // Tries the delete for about five seconds, waiting 100 ms between tries; a file
+                    // still held open elsewhere then makes the write below fail into the catch.
+                    int tries = 0;
+                    while (!TryDeleteFile(PathToLocationFile) && ++tries < 50)
                     {
                         System.Threading.Thread.Sleep(100);
                     }
@@ -311,10 +312,10 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.GeoService
             }
             catch
             {
-                // The dialog is created but ShowDialog is not called here.
                 MessageBoxView view = new MessageBoxView( LanguagePicker.Instance.GetValueForID("ID_RemoveLocationFromFileFailed"), 
                                                          LanguagePicker.Instance.GetValueForID("ID_ErrorMessageTitle"),
                                                          MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                view.ShowDialog();
             }
         }
 
@@ -348,10 +349,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.GeoService
                 string[] lines = System.IO.File.ReadAllLines(PathToLocationFile);
                 foreach (string siteLine in lines)
                 {
-                    // && binds tighter than ||, so a line is kept when it parses with a different
-                    // latitude, or whenever its longitude differs; when parsing fails gp is null
-                    // and reading gp.Longitude throws into the catch below.
-                    if (ParseSiteLine(siteLine, out gp, out name, out descr) && gp.Latitude != latitue || gp.Longitude != longitude)
+                    // A line is kept when it does not parse (a blank line, say) or when either
+                    // coordinate differs.
+                    if (!ParseSiteLine(siteLine, out gp, out name, out descr) || gp.Latitude != latitue || gp.Longitude != longitude)
                     {
                         contents.Add(siteLine);
                         continue;
@@ -388,6 +388,7 @@ namespace Jalvanor.SRM3006.ObjectModel.Services.GeoService
                 MessageBoxView view = new MessageBoxView(LanguagePicker.Instance.GetValueForID("ID_RemoveLocationFromFileFailed"),
                                                          LanguagePicker.Instance.GetValueForID("ID_ErrorMessageTitle"),
                                                          MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                view.ShowDialog();
             }
             // True only when an existing line was replaced, not when the location was appended.
             return found;

@@ -699,7 +699,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                 if (aDatasetId == null)
                 { aDatasetCompleteDst = null; }
             }
-            catch (SerializationException serializationException)
+            // Any failure to read the dataset (a missing or locked file, too) is reported as
+            // unreadable, so the list marks the row.
+            catch (Exception serializationException)
             {
                 throw new SerializationException(serializationException.Message);
             }
