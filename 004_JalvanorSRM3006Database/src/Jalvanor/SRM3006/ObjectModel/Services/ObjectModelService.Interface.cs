@@ -699,8 +699,9 @@ namespace Jalvanor.SRM3006.ObjectModel.Services
                 if (aDatasetId == null)
                 { aDatasetCompleteDst = null; }
             }
-            // Any failure to read the dataset (a missing or locked file, too) is reported as
-            // unreadable, so the list marks the row.
+            // Any failure to read the dataset file (a locked file, or one that holds something
+            // else, too) is reported as unreadable, so the list marks the row. A missing file is
+            // no failure: the persistency returns no dataset for it.
             catch (Exception serializationException)
             {
                 throw new SerializationException(serializationException.Message);
